@@ -1,0 +1,7 @@
+namespace TelreRo.Common.Forms
+{
+    /// <summary>
+    /// Handles KZTreeView.TreeViewNodeDropped.
+    /// </summary>
+    public delegate void TreeNodeDroppedEventHandler(object sender, TreeNodeDroppedEventArgs e);
+}
