@@ -92,10 +92,9 @@ namespace TelreRo.TrainingManager
             menuStripMain.Enabled = true;
             toolStripStatusLabelUser.Text = Personnel.CurrentUser.LOGINNAME;
 
-            TabPage[] selected = tabControlMain.TabPages.Find(RoamingSettings.Default.MainWindowSelectedTab, false);
-            if (selected.Length > 0)
+            if (tabControlMain.TabPages.ContainsKey(RoamingSettings.Default.MainWindowSelectedTab))
             {
-                tabControlMain.SelectedTab = selected[0];
+                tabControlMain.SelectedTab = tabControlMain.TabPages[RoamingSettings.Default.MainWindowSelectedTab];
             }
             Program.CreatePresenters();
         }

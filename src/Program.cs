@@ -22,6 +22,8 @@ namespace TelreRo.TrainingManager
 
         private static MainForm mainView;
         private static CourseCatalogPresenter courseCatalogPresenter;
+        private static ClassSessionFormPresenter classSessionFormPresenter;
+        private static AssignmentsListPresenter assignmentsListPresenter;
 
         [STAThread]
         static void Main()
@@ -58,7 +60,7 @@ namespace TelreRo.TrainingManager
         /// </summary>
         public static string ScriptFile
         {
-            get { return Path.Combine(Path.Combine(Application.StartupPath, "Database"), "TrainingManager.sql"); }
+            get { return Path.Combine(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database"), "TrainingManager.sql"); }
         }
 
         public static MainForm MainView
@@ -69,6 +71,16 @@ namespace TelreRo.TrainingManager
         public static CourseCatalogPresenter CourseCatalogPresenter
         {
             get { return courseCatalogPresenter; }
+        }
+
+        public static ClassSessionFormPresenter ClassSessionFormPresenter
+        {
+            get { return classSessionFormPresenter; }
+        }
+
+        public static AssignmentsListPresenter AssignmentsListPresenter
+        {
+            get { return assignmentsListPresenter; }
         }
 
         /// <summary>

@@ -21,7 +21,7 @@ namespace TelreRo.TrainingManager.UserControls
 
             // Non-administrators can still see the status and counts, but the buttons that change
             // the setting or delete entries are disabled for them.
-            if (!Personnel.CurrentUser.IsSystemAdministrator)
+            if (!BLL.Personnel.CurrentUser.IsSystemAdministrator)
             {
                 this.kryptonButtonDeleteEntries.Enabled = false;
                 this.kryptonButtonToggleAuditTrailOnOff.Enabled = false;
@@ -154,7 +154,7 @@ namespace TelreRo.TrainingManager.UserControls
             {
                 // This repeats the constructor's check, so a non-administrator is refused even if
                 // the button becomes enabled again.
-                if (!Personnel.CurrentUser.IsSystemAdministrator) { throw new BLL.TrainingRecordAccessDeniedException(); }
+                if (!BLL.Personnel.CurrentUser.IsSystemAdministrator) { throw new BLL.TrainingRecordAccessDeniedException(); }
 
                 // The comparison uses the full picker values, but the delete below uses date parts
                 // only.

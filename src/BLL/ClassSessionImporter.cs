@@ -1,0 +1,11 @@
+using System;
+
+namespace TelreRo.TrainingManager.BLL
+{
+    public class ClassSessionImporter : BusinessEntityImporterBase
+    {
+        public ClassSessionImporter(bool overwrite) : base(overwrite)
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace TelreRo.TrainingManager.BLL
+{
+    public class CourseImporter : BusinessEntityImporterBase
+    {
+        public CourseImporter(bool overwrite) : base(overwrite)
+        {
+        }
+    }
+}

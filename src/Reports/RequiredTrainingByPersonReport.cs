@@ -1,0 +1,12 @@
+using System;
+
+namespace TelreRo.TrainingManager.Reports
+{
+    public class RequiredTrainingByPersonReport : TrainingManagerReport
+    {
+        public RequiredTrainingByPersonReport()
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

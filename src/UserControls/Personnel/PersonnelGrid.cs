@@ -1,0 +1,8 @@
+using System;
+
+namespace TelreRo.TrainingManager.UserControls.Personnel
+{
+    public class PersonnelGrid : GridBase
+    {
+    }
+}

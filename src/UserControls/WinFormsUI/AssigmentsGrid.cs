@@ -1,0 +1,9 @@
+using System;
+using TelreRo.TrainingManager.UserControls;
+
+namespace TelreRo.TrainingManager.WinFormsUI
+{
+    public class AssigmentsGrid : GridBase
+    {
+    }
+}

@@ -1,0 +1,37 @@
+using System;
+using System.IO;
+using TelreRo.Common;
+using TelreRo.Common.DAL;
+using TelreRo.TrainingManager;
+using TelreRo.TrainingManager.Properties;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace TrainingManager.Tests
+{
+    /// <summary>
+    /// One fresh database for the whole test run, built from the script that ships with the
+    /// program, opened the way Program.Main opens it.
+    /// </summary>
+    public static class TestDatabase
+    {
+        private static readonly object gate = new object();
+        private static bool opened;
+
+        public static void Open()
+        {
+            lock (gate)
+            {
+                if (opened)
+                {
+                    return;
+                }
+                AppSettings.Default = RoamingSettings.Default;
+                string file = Path.Combine(Path.GetTempPath(), "TrainingManagerTests-" + Guid.NewGuid().ToString("N") + ".fdb");
+                TelreRoDatabase.Open(file, Program.ScriptFile);
+                opened = true;
+            }
+        }
+    }
+}
