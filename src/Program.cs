@@ -34,8 +34,13 @@ namespace TelreRo.TrainingManager
             AppSettings.Default = RoamingSettings.Default;
             TelreRoDatabase.Open(DatabaseFile, ScriptFile);
 
+            Application.Run(CreateMainView());
+        }
+
+        internal static MainForm CreateMainView()
+        {
             mainView = new MainForm();
-            Application.Run(mainView);
+            return mainView;
         }
 
         /// <summary>

@@ -18,6 +18,7 @@ namespace TrainingManager.Tests
     {
         private static readonly object gate = new object();
         private static bool opened;
+        private static MainForm mainView;
 
         public static void Open()
         {
@@ -32,6 +33,22 @@ namespace TrainingManager.Tests
                 TelreRoDatabase.Open(file, Program.ScriptFile);
                 opened = true;
             }
+        }
+
+        /// <summary>
+        /// The main window, made by the program's own start code once per run and shown, with
+        /// automatic login turned off.
+        /// </summary>
+        public static MainForm MainView()
+        {
+            Open();
+            if (mainView == null)
+            {
+                RoamingSettings.Default.LoginAutomatically = false;
+                mainView = Program.CreateMainView();
+                mainView.Show();
+            }
+            return mainView;
         }
     }
 }
