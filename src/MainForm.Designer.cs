@@ -42,6 +42,7 @@ namespace TelreRo.TrainingManager
             this.tabPagePersonnel = new System.Windows.Forms.TabPage();
             this.tabPageAssignTraining = new System.Windows.Forms.TabPage();
             this.tabPageReports = new System.Windows.Forms.TabPage();
+            this.reportUserControl1 = new TelreRo.TrainingManager.UserControls.Reports.ReportUserControl();
             this.statusStripMain = new System.Windows.Forms.StatusStrip();
             this.toolStripStatusLabelUser = new System.Windows.Forms.ToolStripStatusLabel();
             this.toolStripStatusLabelRowCount = new System.Windows.Forms.ToolStripStatusLabel();
@@ -49,6 +50,7 @@ namespace TelreRo.TrainingManager
             this.menuStripMain.SuspendLayout();
             this.tabControlMain.SuspendLayout();
             this.tabPageCourseCatalog.SuspendLayout();
+            this.tabPageReports.SuspendLayout();
             this.statusStripMain.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -146,8 +148,14 @@ namespace TelreRo.TrainingManager
             // 
             // tabPageReports
             // 
+            this.tabPageReports.Controls.Add(this.reportUserControl1);
             this.tabPageReports.Name = "tabPageReports";
             this.tabPageReports.Text = "Reports";
+            // 
+            // reportUserControl1
+            // 
+            this.reportUserControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.reportUserControl1.Name = "reportUserControl1";
             // 
             // statusStripMain
             // 
@@ -192,6 +200,7 @@ namespace TelreRo.TrainingManager
             this.menuStripMain.PerformLayout();
             this.tabControlMain.ResumeLayout(false);
             this.tabPageCourseCatalog.ResumeLayout(false);
+            this.tabPageReports.ResumeLayout(false);
             this.statusStripMain.ResumeLayout(false);
             this.statusStripMain.PerformLayout();
             this.ResumeLayout(false);
@@ -214,6 +223,7 @@ namespace TelreRo.TrainingManager
         private System.Windows.Forms.TabPage tabPagePersonnel;
         private System.Windows.Forms.TabPage tabPageAssignTraining;
         private System.Windows.Forms.TabPage tabPageReports;
+        private TelreRo.TrainingManager.UserControls.Reports.ReportUserControl reportUserControl1;
         private System.Windows.Forms.StatusStrip statusStripMain;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelUser;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelRowCount;

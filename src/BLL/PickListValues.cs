@@ -19,7 +19,7 @@ namespace TelreRo.TrainingManager.BLL
 
         private const int TrainingStatusPickListID = 1;
         private const int ClassificationPickListID = 2;
-        private const int JobRolePickListID = 3;
+        internal const int JobRolePickListID = 3;
         private const int LocationPickListID = 5;
 
         /// <summary>

@@ -1,12 +1,16 @@
-using System;
+using DevExpress.XtraReports.UI;
 
 namespace TelreRo.TrainingManager.Reports
 {
+    /// <summary>
+    /// Training records grouped by person.
+    /// </summary>
     public class TranscriptReport : TrainingManagerReport
     {
         public TranscriptReport()
         {
-            throw new NotImplementedException();
+            FilterLabel = new XRLabel();
+            GroupFooter = new GroupFooterBand();
         }
     }
 }

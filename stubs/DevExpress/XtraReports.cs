@@ -59,16 +59,23 @@ namespace DevExpress.XtraReports.UI
 
     /// <summary>
     /// A line of text on a report. The preview shows the Text of every XRLabel that the report
-    /// exposes as a public property.
+    /// exposes as a public property. Width (hundredths of an inch) is kept only.
     /// </summary>
     public class XRLabel : Component
     {
         private string text = string.Empty;
+        private int width;
 
         public string Text
         {
             get { return text; }
             set { text = value; }
+        }
+
+        public int Width
+        {
+            get { return width; }
+            set { width = value; }
         }
     }
 
