@@ -30,6 +30,10 @@ namespace TelreRo.TrainingManager
         {
             this.menuStripMain = new System.Windows.Forms.MenuStrip();
             this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.importPersonnelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.importCoursesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.importTrainingRecordsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.importToolStripSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.logOffToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -66,10 +70,36 @@ namespace TelreRo.TrainingManager
             // fileToolStripMenuItem
             // 
             this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.importPersonnelToolStripMenuItem,
+            this.importCoursesToolStripMenuItem,
+            this.importTrainingRecordsToolStripMenuItem,
+            this.importToolStripSeparator,
             this.logOffToolStripMenuItem,
             this.exitToolStripMenuItem});
             this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
             this.fileToolStripMenuItem.Text = "&File";
+            // 
+            // importPersonnelToolStripMenuItem
+            // 
+            this.importPersonnelToolStripMenuItem.Name = "importPersonnelToolStripMenuItem";
+            this.importPersonnelToolStripMenuItem.Text = "Import &Personnel...";
+            this.importPersonnelToolStripMenuItem.Click += new System.EventHandler(this.importPersonnelToolStripMenuItem_Click);
+            // 
+            // importCoursesToolStripMenuItem
+            // 
+            this.importCoursesToolStripMenuItem.Name = "importCoursesToolStripMenuItem";
+            this.importCoursesToolStripMenuItem.Text = "Import &Courses...";
+            this.importCoursesToolStripMenuItem.Click += new System.EventHandler(this.importCoursesToolStripMenuItem_Click);
+            // 
+            // importTrainingRecordsToolStripMenuItem
+            // 
+            this.importTrainingRecordsToolStripMenuItem.Name = "importTrainingRecordsToolStripMenuItem";
+            this.importTrainingRecordsToolStripMenuItem.Text = "Import &Training Records...";
+            this.importTrainingRecordsToolStripMenuItem.Click += new System.EventHandler(this.importTrainingRecordsToolStripMenuItem_Click);
+            // 
+            // importToolStripSeparator
+            // 
+            this.importToolStripSeparator.Name = "importToolStripSeparator";
             // 
             // logOffToolStripMenuItem
             // 
@@ -202,6 +232,10 @@ namespace TelreRo.TrainingManager
 
         private System.Windows.Forms.MenuStrip menuStripMain;
         private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem importPersonnelToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem importCoursesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem importTrainingRecordsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator importToolStripSeparator;
         private System.Windows.Forms.ToolStripMenuItem logOffToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;

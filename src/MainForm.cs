@@ -124,6 +124,35 @@ namespace TelreRo.TrainingManager
 
         #region Menu
 
+        private void importPersonnelToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            showImportForm("PersonnelView");
+        }
+
+        private void importCoursesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            showImportForm("CoursesView");
+        }
+
+        private void importTrainingRecordsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            showImportForm("TranscriptView");
+        }
+
+        /// <summary>
+        /// Opens the import wizard for the record type; the course catalogue refreshes after an
+        /// import.
+        /// </summary>
+        private void showImportForm(string recordType)
+        {
+            using (ImportForm importForm = new ImportForm())
+            {
+                importForm.RecordType = recordType;
+                Presenters.CourseCatalogPresenter.AddImportListener(importForm);
+                importForm.ShowDialog(this);
+            }
+        }
+
         private void logOffToolStripMenuItem_Click(object sender, EventArgs e)
         {
             UserAccount.Logoff();
