@@ -34,6 +34,9 @@ namespace TelreRo.TrainingManager
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.changePasswordToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.optionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.selectionFieldsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.updateDataForWebEditionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.contentsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tabControlMain = new System.Windows.Forms.TabControl();
@@ -86,7 +89,10 @@ namespace TelreRo.TrainingManager
             // toolsToolStripMenuItem
             // 
             this.toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.changePasswordToolStripMenuItem});
+            this.changePasswordToolStripMenuItem,
+            this.optionsToolStripMenuItem,
+            this.selectionFieldsToolStripMenuItem,
+            this.updateDataForWebEditionToolStripMenuItem});
             this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
             this.toolsToolStripMenuItem.Text = "&Tools";
             // 
@@ -95,6 +101,24 @@ namespace TelreRo.TrainingManager
             this.changePasswordToolStripMenuItem.Name = "changePasswordToolStripMenuItem";
             this.changePasswordToolStripMenuItem.Text = "Change &Password...";
             this.changePasswordToolStripMenuItem.Click += new System.EventHandler(this.changePasswordToolStripMenuItem_Click);
+            // 
+            // optionsToolStripMenuItem
+            // 
+            this.optionsToolStripMenuItem.Name = "optionsToolStripMenuItem";
+            this.optionsToolStripMenuItem.Text = "&Options...";
+            this.optionsToolStripMenuItem.Click += new System.EventHandler(this.optionsToolStripMenuItem_Click);
+            // 
+            // selectionFieldsToolStripMenuItem
+            // 
+            this.selectionFieldsToolStripMenuItem.Name = "selectionFieldsToolStripMenuItem";
+            this.selectionFieldsToolStripMenuItem.Text = "&Selection Fields...";
+            this.selectionFieldsToolStripMenuItem.Click += new System.EventHandler(this.selectionFieldsToolStripMenuItem_Click);
+            // 
+            // updateDataForWebEditionToolStripMenuItem
+            // 
+            this.updateDataForWebEditionToolStripMenuItem.Name = "updateDataForWebEditionToolStripMenuItem";
+            this.updateDataForWebEditionToolStripMenuItem.Text = "&Update Data for Web Edition...";
+            this.updateDataForWebEditionToolStripMenuItem.Click += new System.EventHandler(this.updateDataForWebEditionToolStripMenuItem_Click);
             // 
             // helpToolStripMenuItem
             // 
@@ -206,6 +230,9 @@ namespace TelreRo.TrainingManager
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem changePasswordToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem optionsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem selectionFieldsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem updateDataForWebEditionToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem contentsToolStripMenuItem;
         private System.Windows.Forms.TabControl tabControlMain;

@@ -160,6 +160,44 @@ namespace TelreRo.TrainingManager
             }
         }
 
+        private void optionsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (Options options = new Options())
+            {
+                options.FormClosing += new FormClosingEventHandler(options_FormClosing);
+                options.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// OK saves while the dialog is still open: a refused save turns the result into Cancel,
+        /// so the report options are not kept either.
+        /// </summary>
+        private void options_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            Options options = (Options)sender;
+            if (options.DialogResult == DialogResult.OK)
+            {
+                options.SaveChanges();
+            }
+        }
+
+        private void selectionFieldsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (SelectionFieldsManager selectionFieldsManager = new SelectionFieldsManager())
+            {
+                selectionFieldsManager.ShowDialog(this);
+            }
+        }
+
+        private void updateDataForWebEditionToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (UpdateDataForWebEdition updateDataForWebEdition = new UpdateDataForWebEdition())
+            {
+                updateDataForWebEdition.ShowDialog(this);
+            }
+        }
+
         private void contentsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Program.OpenHelp(string.Empty);

@@ -669,8 +669,8 @@ namespace TelreRo.TrainingManager.Forms
             Application.Idle -= Application_Idle;
             PickListValues.JobRolesChanged -= PickListValues_JobRolesChanged;
             // JobRolesChanged is raised with null sender and arguments, and only when a job role
-            // change was reported while this form was open.
-            if (jobRolesChanged)
+            // change was reported while this form was open and something listens.
+            if (jobRolesChanged && JobRolesChanged != null)
                 JobRolesChanged(null, null);
         }
     }

@@ -41,7 +41,14 @@ namespace TelreRo.TrainingManager.Forms
                 BLL.ValidationReporter r = new BLL.ValidationReporter(TelreRo.Common.DAL.TelreRoDatabase.ConnectionString, fileName);
                 r.CreateValidationReport();
                 // Opens the report with the program associated with .txt files.
-                Process.Start(fileName.FullName);
+                try
+                {
+                    Process.Start(fileName.FullName);
+                }
+                catch (System.ComponentModel.Win32Exception ex)
+                {
+                    TelreRo.Common.Forms.MessageBoxInformation.Show("The report was written to " + fileName.FullName + " but could not be opened: " + ex.Message, "Data Validation Report");
+                }
             }
             finally
             {
