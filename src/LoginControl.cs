@@ -100,6 +100,14 @@ namespace TelreRo.TrainingManager
             login();
         }
 
+        private void textBox_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+            {
+                login();
+            }
+        }
+
         private void checkBoxRememberPassword_CheckedChanged(object sender, EventArgs e)
         {
             checkBoxLoginAutomatically.Enabled = checkBoxRememberPassword.Checked;
@@ -159,6 +167,7 @@ namespace TelreRo.TrainingManager
             this.textBoxLoginName.Name = "textBoxLoginName";
             this.textBoxLoginName.Size = new Size(240, 20);
             this.textBoxLoginName.TabIndex = 1;
+            this.textBoxLoginName.KeyDown += new KeyEventHandler(this.textBox_KeyDown);
             // 
             // labelPassword
             // 
@@ -173,6 +182,7 @@ namespace TelreRo.TrainingManager
             this.textBoxPassword.Size = new Size(240, 20);
             this.textBoxPassword.TabIndex = 2;
             this.textBoxPassword.UseSystemPasswordChar = true;
+            this.textBoxPassword.KeyDown += new KeyEventHandler(this.textBox_KeyDown);
             // 
             // checkBoxRememberPassword
             // 

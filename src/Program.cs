@@ -31,10 +31,22 @@ namespace TelreRo.TrainingManager
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
+            Application.ThreadException += new System.Threading.ThreadExceptionEventHandler(Application_ThreadException);
             AppSettings.Default = RoamingSettings.Default;
             TelreRoDatabase.Open(DatabaseFile, ScriptFile);
 
             Application.Run(CreateMainView());
+            // The pooled attachments are closed here, on this thread: detached by the pool's own
+            // thread while the process ends, the embedded engine never returns.
+            FirebirdSql.Data.FirebirdClient.FbConnection.ClearAllPools();
+        }
+
+        /// <summary>
+        /// An error that no window handled is shown, and the program goes on.
+        /// </summary>
+        private static void Application_ThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
+        {
+            MessageBoxWarning.Show(e.Exception.Message, "Training Manager");
         }
 
         internal static MainForm CreateMainView()
