@@ -40,6 +40,7 @@ namespace TelreRo.TrainingManager
             this.tabPageCourseCatalog = new System.Windows.Forms.TabPage();
             this.courseCatalogView1 = new TelreRo.TrainingManager.UserControls.CourseCatalogView();
             this.tabPagePersonnel = new System.Windows.Forms.TabPage();
+            this.personnelView1 = new TelreRo.TrainingManager.UserControls.Personnel.PersonnelView();
             this.tabPageAssignTraining = new System.Windows.Forms.TabPage();
             this.tabPageReports = new System.Windows.Forms.TabPage();
             this.statusStripMain = new System.Windows.Forms.StatusStrip();
@@ -49,6 +50,7 @@ namespace TelreRo.TrainingManager
             this.menuStripMain.SuspendLayout();
             this.tabControlMain.SuspendLayout();
             this.tabPageCourseCatalog.SuspendLayout();
+            this.tabPagePersonnel.SuspendLayout();
             this.statusStripMain.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -136,8 +138,14 @@ namespace TelreRo.TrainingManager
             // 
             // tabPagePersonnel
             // 
+            this.tabPagePersonnel.Controls.Add(this.personnelView1);
             this.tabPagePersonnel.Name = "tabPagePersonnel";
             this.tabPagePersonnel.Text = "Personnel";
+            // 
+            // personnelView1
+            // 
+            this.personnelView1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.personnelView1.Name = "personnelView1";
             // 
             // tabPageAssignTraining
             // 
@@ -192,6 +200,7 @@ namespace TelreRo.TrainingManager
             this.menuStripMain.PerformLayout();
             this.tabControlMain.ResumeLayout(false);
             this.tabPageCourseCatalog.ResumeLayout(false);
+            this.tabPagePersonnel.ResumeLayout(false);
             this.statusStripMain.ResumeLayout(false);
             this.statusStripMain.PerformLayout();
             this.ResumeLayout(false);
@@ -212,6 +221,7 @@ namespace TelreRo.TrainingManager
         private System.Windows.Forms.TabPage tabPageCourseCatalog;
         private TelreRo.TrainingManager.UserControls.CourseCatalogView courseCatalogView1;
         private System.Windows.Forms.TabPage tabPagePersonnel;
+        private TelreRo.TrainingManager.UserControls.Personnel.PersonnelView personnelView1;
         private System.Windows.Forms.TabPage tabPageAssignTraining;
         private System.Windows.Forms.TabPage tabPageReports;
         private System.Windows.Forms.StatusStrip statusStripMain;

@@ -31,6 +31,11 @@ namespace TelreRo.TrainingManager
             get { return courseCatalogView1; }
         }
 
+        public UserControls.Personnel.PersonnelView PersonnelView
+        {
+            get { return personnelView1; }
+        }
+
         public LoginControl LoginControl
         {
             get { return loginControl1; }

@@ -22,6 +22,7 @@ namespace TelreRo.TrainingManager
 
         private static MainForm mainView;
         private static CourseCatalogPresenter courseCatalogPresenter;
+        private static PersonnelPresenter personnelPresenter;
         private static ClassSessionFormPresenter classSessionFormPresenter;
         private static AssignmentsListPresenter assignmentsListPresenter;
 
@@ -92,6 +93,10 @@ namespace TelreRo.TrainingManager
             if (courseCatalogPresenter == null)
             {
                 courseCatalogPresenter = new CourseCatalogPresenter();
+            }
+            if (personnelPresenter == null)
+            {
+                personnelPresenter = new PersonnelPresenter();
             }
         }
 

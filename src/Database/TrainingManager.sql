@@ -795,6 +795,19 @@ INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", 
 INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (10, 0, 'Date Created', 'DATECREATED', 'System.DateTime', 9, FALSE);
 INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (11, 0, 'Date Updated', 'DATEUPDATED', 'System.DateTime', 10, FALSE);
 
+/* Grid 1: the personnel list, showing PERSONNELVIEW. */
+INSERT INTO "UserGrids" ("UserGridID", "RecordType", "GridName") VALUES (1, 'PersonnelView', 'Personnel');
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (12, 1, 'Name', 'DISPLAYNAME', 'System.String', 0, TRUE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (13, 1, 'Personnel Number', 'PERSONNELBARCODE', 'System.String', 1, TRUE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (14, 1, 'Group', 'PERSONNELGROUPNAME', 'System.String', 2, TRUE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (15, 1, 'Status', 'PERSONNELSTATUS', 'System.String', 3, TRUE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (16, 1, 'Supervisor', 'SUPERVISORNAME', 'System.String', 4, TRUE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (17, 1, 'Job Roles', 'JOBROLESUMMARY', 'System.String', 5, TRUE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (18, 1, 'Login Name', 'LOGINNAME', 'System.String', 6, FALSE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (19, 1, 'E-mail Address', 'EMAILADDRESS', 'System.String', 7, FALSE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (20, 1, 'Phone Number', 'PHONENUMBER', 'System.String', 8, FALSE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (21, 1, 'Classification', 'CLASSIFICATION', 'System.String', 9, FALSE);
+
 INSERT INTO "AppSettings" ("AppSettingID", "SettingName", "SettingValue") VALUES (1, 'AuditTrailStatus', 'ON');
 
 INSERT INTO SCHEMAVERSION (SCHEMAVERSIONID, VERSIONNUMBER, DATEAPPLIED) VALUES (1, 1, CURRENT_TIMESTAMP);
@@ -808,8 +821,8 @@ ALTER TABLE "PickListValues" ALTER COLUMN "PickListValueID" RESTART WITH 99;
 ALTER TABLE "Personnel" ALTER COLUMN "PersonnelID" RESTART WITH 1;
 ALTER TABLE "PersonnelSystemRoles" ALTER COLUMN "PersonnelSystemRoleID" RESTART WITH 2;
 ALTER TABLE "EmailTemplates" ALTER COLUMN "EmailTemplateID" RESTART WITH 1;
-ALTER TABLE "UserGrids" ALTER COLUMN "UserGridID" RESTART WITH 0;
-ALTER TABLE "UserGridColumns" ALTER COLUMN "UserGridColumnID" RESTART WITH 11;
+ALTER TABLE "UserGrids" ALTER COLUMN "UserGridID" RESTART WITH 1;
+ALTER TABLE "UserGridColumns" ALTER COLUMN "UserGridColumnID" RESTART WITH 21;
 ALTER TABLE "AppSettings" ALTER COLUMN "AppSettingID" RESTART WITH 1;
 ALTER TABLE SCHEMAVERSION ALTER COLUMN SCHEMAVERSIONID RESTART WITH 1;
 

@@ -34,8 +34,14 @@ namespace TelreRo.TrainingManager.Forms
         public PersonnelForm()
         {
             // The rich edit library is loaded before InitializeComponent creates any controls. The
-            // return value is not checked.
-            LoadLibrary("riched20");
+            // return value is not checked; where there is no kernel32 (Mono on Linux) nothing is loaded.
+            try
+            {
+                LoadLibrary("riched20");
+            }
+            catch (DllNotFoundException)
+            {
+            }
             this.InitializeComponent();
             // The personnel number box is enabled only while Manual is checked, so an automatic
             // number cannot be typed over.

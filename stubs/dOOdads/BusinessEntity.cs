@@ -225,7 +225,7 @@ namespace MyGeneration.dOOdads
 
         public void SetColumnNull(string columnName)
         {
-            currentRow[columnName] = DBNull.Value;
+            SetValue(columnName, DBNull.Value);
         }
 
         /// <summary>
@@ -336,9 +336,16 @@ namespace MyGeneration.dOOdads
             return currentRow[columnName];
         }
 
+        /// <summary>
+        /// A value equal to the current one is not written, so that a form writing back values it
+        /// did not change (Mono validates every bound control on closing) leaves the row unchanged.
+        /// </summary>
         private void SetValue(string columnName, object value)
         {
-            currentRow[columnName] = value;
+            if (!object.Equals(currentRow[columnName], value))
+            {
+                currentRow[columnName] = value;
+            }
         }
 
         protected int GetInt(string columnName)
