@@ -22,6 +22,7 @@ namespace TelreRo.TrainingManager
 
         private static MainForm mainView;
         private static CourseCatalogPresenter courseCatalogPresenter;
+        private static CourseFormPresenter courseFormPresenter;
         private static ClassSessionFormPresenter classSessionFormPresenter;
         private static AssignmentsListPresenter assignmentsListPresenter;
 
@@ -92,6 +93,7 @@ namespace TelreRo.TrainingManager
             if (courseCatalogPresenter == null)
             {
                 courseCatalogPresenter = new CourseCatalogPresenter();
+                courseFormPresenter = new CourseFormPresenter(mainView.CourseCatalogView);
             }
         }
 

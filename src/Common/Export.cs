@@ -64,7 +64,7 @@ namespace TelreRo.Common
                 switch (format)
                 {
                     case ExportFormat.CSV:
-                        writeCsv(table, saveFileDialog.FileName);
+                        WriteCsv(table, saveFileDialog.FileName);
                         break;
                     default:
                         throw new NotSupportedException("Export format " + format.ToString() + " is not supported by the " + application + " export.");
@@ -72,7 +72,10 @@ namespace TelreRo.Common
             }
         }
 
-        private static void writeCsv(DataTable table, string fileName)
+        /// <summary>
+        /// Writes the rows of the table to the file as CSV, as ExportDetails does.
+        /// </summary>
+        public static void WriteCsv(DataTable table, string fileName)
         {
             // Binary columns (pictures, attachments) hold no text to show, so they are left out.
             List<DataColumn> columns = new List<DataColumn>();

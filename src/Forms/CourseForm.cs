@@ -43,8 +43,8 @@ namespace TelreRo.TrainingManager.Forms
 		public CourseForm()
 		{
 			// The riched20 library is loaded before InitializeComponent so it is present before
-			// the notes RichTextBox is created.
-			IntPtr LibHandle = LoadLibrary("riched20");
+			// the notes RichTextBox is created; there is no such library (nor kernel32) on Unix.
+			IntPtr LibHandle = Environment.OSVersion.Platform == PlatformID.Unix ? IntPtr.Zero : LoadLibrary("riched20");
 			InitializeComponent();
 			this.FileAttachmentsControl.FileAdded += new System.EventHandler(this.FileAttachmentsControl_FileAdded);
 			this.FileAttachmentsControl.FileRemoved += new System.EventHandler(this.FileAttachmentsControl_FileRemoved);

@@ -135,7 +135,9 @@ namespace TelreRo.TrainingManager.Forms {
              * this property, if necessary, to persist the data to the database via a reference to
              * the DataSource's BusinessEntity.
              */
-            this.DataSource = new TelreRo.TrainingManager.BLL.CourseVersionHistory();
+            // The controls are bound once the row exists; a date picker cannot show the empty
+            // date of an entity without rows.
+            this.datasource = new TelreRo.TrainingManager.BLL.CourseVersionHistory();
 
             // A courseVersionID of -1 means add a new row for courseID. Any other value loads that
             // row, and courseID is not used.
@@ -148,6 +150,7 @@ namespace TelreRo.TrainingManager.Forms {
                 this.buttonOk.Text = "Update";
                 this.kryptonHeader1.Text = "Update the course version details.";
             }
+            this.bindControls();
 
             return base.ShowDialog();
         }

@@ -13,6 +13,7 @@ namespace TelreRo.TrainingManager.UserControls
         private string gridItemType = "Item";
         private string recordType = "Record";
         private bool includeDefaultContextMenu = true;
+        private int reportedRowCount;
         #endregion
 
         #region Constructors
@@ -22,6 +23,9 @@ namespace TelreRo.TrainingManager.UserControls
             // Only the columns SetColumns builds from the database are shown. Binding would
             // otherwise add a column for every field of the source.
             GridView.AutoGenerateColumns = false;
+            // Mono starts editing a clicked cell despite EditProgrammatically; the lists are not
+            // edited in place.
+            GridView.ReadOnly = true;
             GridView.RowsAdded += new DataGridViewRowsAddedEventHandler(gridView_RowsAdded);
             GridView.RowsRemoved += new DataGridViewRowsRemovedEventHandler(gridView_RowsRemoved);
             // The menu state is refreshed whenever the message loop goes idle, not when the
@@ -57,6 +61,11 @@ namespace TelreRo.TrainingManager.UserControls
             editItemToolStripMenuItem.Enabled = itemsSelected;
             deleteItemToolStripMenuItem.Enabled = itemsSelected;
             copyToNewToolStripMenuItem.Enabled = itemsSelected;
+            // Mono binds rows without raising RowsAdded, so a changed count is passed on here.
+            if (GridView.RowCount != reportedRowCount)
+            {
+                RowsAddedOrRemoved();
+            }
         }
         private void gridView_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
         {
@@ -70,6 +79,7 @@ namespace TelreRo.TrainingManager.UserControls
         {
             // The sender is the new row count as a boxed int, not this control, and the args are
             // null. Subscribers must cast the sender.
+            reportedRowCount = GridView.RowCount;
             if (RowCountChanged != null)
                 RowCountChanged(GridView.RowCount, null);
         }
