@@ -23,6 +23,7 @@ namespace TelreRo.TrainingManager
         private static MainForm mainView;
         private static CourseCatalogPresenter courseCatalogPresenter;
         private static PersonnelPresenter personnelPresenter;
+        private static CourseFormPresenter courseFormPresenter;
         private static ClassSessionFormPresenter classSessionFormPresenter;
         private static AssignmentsListPresenter assignmentsListPresenter;
 
@@ -110,6 +111,7 @@ namespace TelreRo.TrainingManager
             if (courseCatalogPresenter == null)
             {
                 courseCatalogPresenter = new CourseCatalogPresenter();
+                courseFormPresenter = new CourseFormPresenter(mainView.CourseCatalogView);
             }
             if (personnelPresenter == null)
             {

@@ -422,21 +422,14 @@ namespace TrainingManager.Tests
         #region Helpers
 
         /// <summary>
-        /// Opens the Tools menu item of a new main window; the queued answers drive its dialogs.
+        /// Opens the Tools menu item of the main window; the queued answers drive its dialogs.
         /// </summary>
         private static void openFromMenu(string menuItemName)
         {
             Application.Idle += new EventHandler(answerTopDialog);
             try
             {
-                using (MainForm main = new MainForm())
-                {
-                    foreach (string name in new string[] { "LoginCompleted", "LoginFailed", "LogoffRequested" })
-                    {
-                        typeof(UserAccount).GetEvent(name).RemoveEventHandler(null, Delegate.CreateDelegate(typeof(EventHandler), main, "UserAccount_" + name));
-                    }
-                    ((ToolStripItem)typeof(MainForm).GetField(menuItemName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main)).PerformClick();
-                }
+                ((ToolStripItem)typeof(MainForm).GetField(menuItemName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(TestDatabase.MainView())).PerformClick();
             }
             finally
             {

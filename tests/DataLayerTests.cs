@@ -20,6 +20,7 @@ namespace TrainingManager.Tests
         public DataLayerTests(DataSet dataSet)
         {
             d = dataSet;
+            TestDatabase.Use(d.File);
             UserAccount.Login("admin", "admin");
         }
 
@@ -471,9 +472,10 @@ namespace TrainingManager.Tests
         {
             public readonly int Operator, Welder, Plant, ShiftA, Office, Safety, Fire, Quality, Lockout, Extinguisher, Iso, Ann, Bob, Cid, Tia;
 
+            public readonly string File = TestDatabase.Create();
+
             public DataSet()
             {
-                TestDatabase.Open();
                 UserAccount.Login("admin", "admin");
                 AuditTrailLog.TurnOff();
 

@@ -127,6 +127,12 @@ namespace TrainingManager.Tests
             TrainingManagerUser user = new TrainingManagerUser("erin");
             Assert.True(user.IsSystemAdministrator);
             Assert.True(user.IsTrainingRecordsAdministrator);
+
+            // Other tests count on the seeded administrator being the only one.
+            UserAccount.Login("admin", "admin");
+            person.LoadByPrimaryKey(personnelID);
+            person.MarkAsDeleted();
+            person.Save();
         }
     }
 }

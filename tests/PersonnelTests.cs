@@ -24,15 +24,10 @@ namespace TrainingManager.Tests
         public PersonnelTests()
         {
             TestDatabase.Open();
-            if (mainForm == null)
-            {
-                mainForm = new MainForm();
-                typeof(Program).GetField("mainView", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, mainForm);
-                mainForm.Show();
-                UserAccount.Login("admin", "admin");
-                TabControl tabs = Field<TabControl>(mainForm, "tabControlMain");
-                tabs.SelectedTab = tabs.TabPages["tabPagePersonnel"];
-            }
+            mainForm = TestDatabase.MainView();
+            UserAccount.Login("admin", "admin");
+            TabControl tabs = Field<TabControl>(mainForm, "tabControlMain");
+            tabs.SelectedTab = tabs.TabPages["tabPagePersonnel"];
         }
 
         private static PersonnelView View
@@ -74,7 +69,8 @@ namespace TrainingManager.Tests
                     return;
                 }
                 handled = top;
-                queue.Dequeue()(top);
+                // Run after the tick, so that a window the step opens gets ticks of its own.
+                top.BeginInvoke(queue.Dequeue(), top);
                 if (queue.Count == 0)
                 {
                     timer.Stop();

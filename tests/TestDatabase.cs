@@ -11,28 +11,41 @@ using Xunit;
 namespace TrainingManager.Tests
 {
     /// <summary>
-    /// One fresh database for the whole test run, built from the script that ships with the
-    /// program, opened the way Program.Main opens it.
+    /// The databases of a test run, built from the script that ships with the program and opened
+    /// the way Program.Main opens its database: one shared by the tests that drive the main window,
+    /// and fresh ones for the tests that need data of their own.
     /// </summary>
     public static class TestDatabase
     {
-        private static readonly object gate = new object();
-        private static bool opened;
+        private static string sharedFile;
         private static MainForm mainView;
 
+        /// <summary>
+        /// Makes the shared database the current one.
+        /// </summary>
         public static void Open()
         {
-            lock (gate)
+            if (sharedFile == null)
             {
-                if (opened)
-                {
-                    return;
-                }
-                AppSettings.Default = RoamingSettings.Default;
-                string file = Path.Combine(Path.GetTempPath(), "TrainingManagerTests-" + Guid.NewGuid().ToString("N") + ".fdb");
-                TelreRoDatabase.Open(file, Program.ScriptFile);
-                opened = true;
+                sharedFile = Create();
             }
+            Use(sharedFile);
+        }
+
+        /// <summary>
+        /// A new database file, made the current one.
+        /// </summary>
+        public static string Create()
+        {
+            AppSettings.Default = RoamingSettings.Default;
+            string file = Path.Combine(Path.GetTempPath(), "TrainingManagerTests-" + Guid.NewGuid().ToString("N") + ".fdb");
+            Use(file);
+            return file;
+        }
+
+        public static void Use(string file)
+        {
+            TelreRoDatabase.Open(file, Program.ScriptFile);
         }
 
         /// <summary>

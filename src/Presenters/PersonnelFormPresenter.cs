@@ -87,14 +87,12 @@ namespace TelreRo.TrainingManager.Presenters
             // to create the group. (Mono has no Form.Validate.)
             form.ValidateChildren();
             bool isNew = form.DataSource.RowState == DataRowState.Added;
-            if (isNew && !Program.IsLicensed() && Program.TrialExceeded("Personnel"))
-            {
-                return false;
-            }
             try
             {
                 form.DataSource.Save();
                 form.PersonnelGeneralControl.SaveChanges();
+                form.FileAttachments.RecordNumber = form.DataSource.PersonnelID;
+                form.FileAttachments.SaveChanges();
             }
             catch (InvalidPersonnelNumberException)
             {

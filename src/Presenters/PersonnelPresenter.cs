@@ -180,10 +180,6 @@ namespace TelreRo.TrainingManager.Presenters
 
         private void personnelView_NewPersonClicked(object sender, EventArgs e)
         {
-            if (!Program.IsLicensed() && Program.TrialExceeded("Personnel"))
-            {
-                return;
-            }
             openPerson(FormMode.New, -1);
         }
 

@@ -264,6 +264,7 @@ namespace TelreRo.TrainingManager.UserControls.Personnel
 
         protected override void Dispose(bool disposing)
         {
+            Transcript.TranscriptChanged -= new EventHandler(Transcript_TranscriptChanged);
             if (disposing && (components != null))
             {
                 components.Dispose();
