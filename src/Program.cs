@@ -117,6 +117,10 @@ namespace TelreRo.TrainingManager
             {
                 personnelPresenter = new PersonnelPresenter();
             }
+            if (classSessionFormPresenter == null)
+            {
+                classSessionFormPresenter = new ClassSessionFormPresenter();
+            }
         }
 
         public static void OpenHelp(string topicPage)

@@ -808,6 +808,33 @@ INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", 
 INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (20, 1, 'Phone Number', 'PHONENUMBER', 'System.String', 8, FALSE);
 INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (21, 1, 'Classification', 'CLASSIFICATION', 'System.String', 9, FALSE);
 
+/* Grid 4: a person's training records (personnel form, Transcript tab), showing TRANSCRIPTVIEW. */
+INSERT INTO "UserGrids" ("UserGridID", "RecordType", "GridName") VALUES (4, 'TranscriptView', 'Transcript');
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (38, 4, 'Course', 'COURSETITLE', 'System.String', 0, TRUE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (39, 4, 'Course Number', 'COURSENUMBER', 'System.String', 1, TRUE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (40, 4, 'Version', 'COURSEVERSION', 'System.Int32', 2, TRUE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (41, 4, 'Status', 'STATUS', 'System.String', 3, TRUE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (42, 4, 'Begin Date', 'BEGINDATE', 'System.DateTime', 4, TRUE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (43, 4, 'Completion Date', 'COMPLETIONDATE', 'System.DateTime', 5, TRUE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (44, 4, 'Score', 'SCORE', 'System.Decimal', 6, TRUE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (45, 4, 'Hours', 'HOURS', 'System.Decimal', 7, TRUE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (46, 4, 'Location', 'LOCATION', 'System.String', 8, FALSE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (47, 4, 'Trainer', 'TRAINERNAME', 'System.String', 9, FALSE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (48, 4, 'Student Cost', 'STUDENTCOST', 'System.Decimal', 10, FALSE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (49, 4, 'Notes', 'NOTES', 'System.String', 11, FALSE);
+
+/* Grid 5: the students of a class session, showing ENROLLEDSTUDENTSVIEW. */
+INSERT INTO "UserGrids" ("UserGridID", "RecordType", "GridName") VALUES (5, 'EnrolledStudentsView', 'Enrolled Students');
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (50, 5, 'Name', 'DISPLAYNAME', 'System.String', 0, TRUE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (51, 5, 'Personnel Number', 'PERSONNELBARCODE', 'System.String', 1, TRUE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (52, 5, 'Group', 'PERSONNELGROUPNAME', 'System.String', 2, TRUE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (53, 5, 'Status', 'STATUS', 'System.String', 3, TRUE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (54, 5, 'Completion Date', 'COMPLETIONDATE', 'System.DateTime', 4, TRUE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (55, 5, 'Score', 'SCORE', 'System.Decimal', 5, TRUE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (56, 5, 'Student Cost', 'STUDENTCOST', 'System.Decimal', 6, TRUE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (57, 5, 'Job Roles', 'PERSONNELJOBROLES', 'System.String', 7, FALSE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (58, 5, 'Notes', 'NOTES', 'System.String', 8, FALSE);
+
 INSERT INTO "AppSettings" ("AppSettingID", "SettingName", "SettingValue") VALUES (1, 'AuditTrailStatus', 'ON');
 
 INSERT INTO SCHEMAVERSION (SCHEMAVERSIONID, VERSIONNUMBER, DATEAPPLIED) VALUES (1, 1, CURRENT_TIMESTAMP);
@@ -821,8 +848,8 @@ ALTER TABLE "PickListValues" ALTER COLUMN "PickListValueID" RESTART WITH 99;
 ALTER TABLE "Personnel" ALTER COLUMN "PersonnelID" RESTART WITH 1;
 ALTER TABLE "PersonnelSystemRoles" ALTER COLUMN "PersonnelSystemRoleID" RESTART WITH 2;
 ALTER TABLE "EmailTemplates" ALTER COLUMN "EmailTemplateID" RESTART WITH 1;
-ALTER TABLE "UserGrids" ALTER COLUMN "UserGridID" RESTART WITH 1;
-ALTER TABLE "UserGridColumns" ALTER COLUMN "UserGridColumnID" RESTART WITH 21;
+ALTER TABLE "UserGrids" ALTER COLUMN "UserGridID" RESTART WITH 5;
+ALTER TABLE "UserGridColumns" ALTER COLUMN "UserGridColumnID" RESTART WITH 58;
 ALTER TABLE "AppSettings" ALTER COLUMN "AppSettingID" RESTART WITH 1;
 ALTER TABLE SCHEMAVERSION ALTER COLUMN SCHEMAVERSIONID RESTART WITH 1;
 

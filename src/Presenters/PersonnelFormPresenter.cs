@@ -71,6 +71,11 @@ namespace TelreRo.TrainingManager.Presenters
             form.AllowSystemAdministratorFunctions(BLL.Personnel.CurrentUser.IsSystemAdministrator);
             form.AllowTrainingRecordsAdministratorFunctions(BLL.Personnel.CurrentUser.IsTrainingRecordsAdministrator);
             showRecord(form);
+            // The Transcript tab lists the person's training records (none yet for a new person).
+            form.TranscriptControl.Grid.GridID = 4;
+            form.TranscriptControl.Grid.RecordType = "TranscriptView";
+            form.TranscriptControl.Grid.SetColumns();
+            form.TranscriptControl.LoadGridData();
 
             form.SaveAndCloseClicked += new EventHandler(form_SaveAndCloseClicked);
             form.NewPersonnelGroupEntered += new EventHandler(form_NewPersonnelGroupEntered);
