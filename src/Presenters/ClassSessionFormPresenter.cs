@@ -412,6 +412,8 @@ namespace TelreRo.TrainingManager.Presenters
                 {
                     DataRow row = table.NewRow();
                     row[ClassRosterView.ColumnNames.CLASSSESSIONID] = form.ClassSessionID;
+                    // Sorted with the session's rows, so the blank rows come after the students.
+                    row[ClassRosterView.ColumnNames.STARTDATETIME] = session.StartDateTime;
                     table.Rows.Add(row);
                 }
                 foreach (DataRow row in table.Rows)

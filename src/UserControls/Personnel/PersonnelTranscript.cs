@@ -149,6 +149,10 @@ namespace TelreRo.TrainingManager.UserControls.Personnel
                 TranscriptView transcriptView = new TranscriptView();
                 transcriptView.Where.TRANSCRIPTID.Value = transcript.TranscriptID;
                 transcriptView.Where.TRANSCRIPTID.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
+                // A record of another person (a classmate saved from the class session form) loads
+                // no row, so nothing is merged into this person's list.
+                transcriptView.Where.PERSONNELID.Value = PersonnelID;
+                transcriptView.Where.PERSONNELID.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
                 transcriptView.Query.Load();
 
                 if (this.Grid == null) throw new ApplicationException("Null Grid");
