@@ -378,8 +378,9 @@ namespace TelreRo.TrainingManager.Forms
                         this.AllStudentsDataTable.Table.Rows.Add(newStudentRow);
                     }
 
-                    // Remove from Selected List
-                    this.gridBaseSelectedStudents.GridView.Rows.Remove(row);
+                    // Remove from Selected List (the bound row itself: Mono's Rows.Remove leaves it
+                    // in the table)
+                    ((DataRowView)row.DataBoundItem).Delete();
                     checkBookingStatus();
                 }
             }
