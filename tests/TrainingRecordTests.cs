@@ -161,6 +161,8 @@ namespace TrainingManager.Tests
             record.CompletionDate = date;
             record.Score = score;
             record.Hours = hours;
+            // OK is enabled on the next idle pass once a course and version are chosen.
+            Application.RaiseIdle(EventArgs.Empty);
         }
 
         private static void Press(Form form, string button)
@@ -449,8 +451,8 @@ namespace TrainingManager.Tests
             int keptDefault = AppSettings.Default.ClassRosterExtraRows;
             ModalScript script = new ModalScript(delegate(Form dialog)
             {
-                Field<KZNumericUpDown>(dialog, "kryptonNumericUpDownExtraRowsDefault").Value = 4;
-                Field<KZNumericUpDown>(dialog, "kryptonNumericUpDownExtraRowsThisTime").Value = 2;
+                Field<KryptonNumericUpDown>(dialog, "kryptonNumericUpDownExtraRowsDefault").Value = 4;
+                Field<KryptonNumericUpDown>(dialog, "kryptonNumericUpDownExtraRowsThisTime").Value = 2;
                 Press(dialog, "buttonOk");
             });
             using (script)
