@@ -49,6 +49,7 @@ namespace TelreRo.TrainingManager
             this.tabPagePersonnel = new System.Windows.Forms.TabPage();
             this.personnelView1 = new TelreRo.TrainingManager.UserControls.Personnel.PersonnelView();
             this.tabPageAssignTraining = new System.Windows.Forms.TabPage();
+            this.assignTrainingView1 = new TelreRo.TrainingManager.UserControls.AssignTrainingView();
             this.tabPageReports = new System.Windows.Forms.TabPage();
             this.reportUserControl1 = new TelreRo.TrainingManager.UserControls.Reports.ReportUserControl();
             this.statusStripMain = new System.Windows.Forms.StatusStrip();
@@ -59,6 +60,7 @@ namespace TelreRo.TrainingManager
             this.tabControlMain.SuspendLayout();
             this.tabPageCourseCatalog.SuspendLayout();
             this.tabPagePersonnel.SuspendLayout();
+            this.tabPageAssignTraining.SuspendLayout();
             this.tabPageReports.SuspendLayout();
             this.statusStripMain.SuspendLayout();
             this.SuspendLayout();
@@ -205,8 +207,14 @@ namespace TelreRo.TrainingManager
             // 
             // tabPageAssignTraining
             // 
+            this.tabPageAssignTraining.Controls.Add(this.assignTrainingView1);
             this.tabPageAssignTraining.Name = "tabPageAssignTraining";
             this.tabPageAssignTraining.Text = "Assign Training";
+            // 
+            // assignTrainingView1
+            // 
+            this.assignTrainingView1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.assignTrainingView1.Name = "assignTrainingView1";
             // 
             // tabPageReports
             // 
@@ -263,6 +271,7 @@ namespace TelreRo.TrainingManager
             this.tabControlMain.ResumeLayout(false);
             this.tabPageCourseCatalog.ResumeLayout(false);
             this.tabPagePersonnel.ResumeLayout(false);
+            this.tabPageAssignTraining.ResumeLayout(false);
             this.tabPageReports.ResumeLayout(false);
             this.statusStripMain.ResumeLayout(false);
             this.statusStripMain.PerformLayout();
@@ -293,6 +302,7 @@ namespace TelreRo.TrainingManager
         private System.Windows.Forms.TabPage tabPagePersonnel;
         private TelreRo.TrainingManager.UserControls.Personnel.PersonnelView personnelView1;
         private System.Windows.Forms.TabPage tabPageAssignTraining;
+        private TelreRo.TrainingManager.UserControls.AssignTrainingView assignTrainingView1;
         private System.Windows.Forms.TabPage tabPageReports;
         private TelreRo.TrainingManager.UserControls.Reports.ReportUserControl reportUserControl1;
         private System.Windows.Forms.StatusStrip statusStripMain;

@@ -36,6 +36,11 @@ namespace TelreRo.TrainingManager
             get { return personnelView1; }
         }
 
+        public AssignTrainingView AssignTrainingView
+        {
+            get { return assignTrainingView1; }
+        }
+
         public LoginControl LoginControl
         {
             get { return loginControl1; }

@@ -117,6 +117,10 @@ namespace TelreRo.TrainingManager
             {
                 personnelPresenter = new PersonnelPresenter();
             }
+            if (assignmentsListPresenter == null)
+            {
+                assignmentsListPresenter = new AssignmentsListPresenter();
+            }
         }
 
         public static void OpenHelp(string topicPage)

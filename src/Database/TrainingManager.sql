@@ -808,6 +808,28 @@ INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", 
 INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (20, 1, 'Phone Number', 'PHONENUMBER', 'System.String', 8, FALSE);
 INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (21, 1, 'Classification', 'CLASSIFICATION', 'System.String', 9, FALSE);
 
+/* Grid 2: the assignments list of the Assign Training tab, showing REQUIREDCOURSESALLDISTINCT. */
+INSERT INTO "UserGrids" ("UserGridID", "RecordType", "GridName") VALUES (2, 'RequiredCoursesAllDistinct', 'Assignments');
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (22, 2, 'Course', 'COURSENAME', 'System.String', 0, TRUE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (23, 2, 'Course Number', 'COURSENUMBER', 'System.String', 1, TRUE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (24, 2, 'Assignment Type', 'REQTYPE', 'System.String', 2, TRUE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (25, 2, 'Assigned To', 'REQNAME', 'System.String', 3, TRUE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (26, 2, 'Recurrence', 'RECURRENCE', 'System.String', 4, TRUE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (27, 2, 'Initial Due', 'INITIALTYPE', 'System.String', 5, TRUE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (28, 2, 'Initial Due Date', 'INITIALDUEDATE', 'System.DateTime', 6, FALSE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (29, 2, 'Date Created', 'DATECREATED', 'System.DateTime', 7, FALSE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (30, 2, 'Date Updated', 'DATEUPDATED', 'System.DateTime', 8, FALSE);
+
+/* Grid 3: a person's assignments (personnel form), showing REQUIREDCOURSES_ALL. */
+INSERT INTO "UserGrids" ("UserGridID", "RecordType", "GridName") VALUES (3, 'RequiredCourses_All', 'Training Plan');
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (31, 3, 'Course', 'COURSENAME', 'System.String', 0, TRUE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (32, 3, 'Course Number', 'COURSENUMBER', 'System.String', 1, TRUE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (33, 3, 'Assignment Type', 'REQTYPE', 'System.String', 2, TRUE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (34, 3, 'Assigned Through', 'REQNAME', 'System.String', 3, TRUE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (35, 3, 'Recurrence', 'RECURRENCE', 'System.String', 4, TRUE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (36, 3, 'Initial Due', 'INITIALTYPE', 'System.String', 5, TRUE);
+INSERT INTO "UserGridColumns" ("UserGridColumnID", "UserGrid_ID", "ColumnName", "FieldName", "FieldType", "ColumnOrder", "Visible") VALUES (37, 3, 'Initial Due Date', 'INITIALDUEDATE', 'System.DateTime', 6, FALSE);
+
 INSERT INTO "AppSettings" ("AppSettingID", "SettingName", "SettingValue") VALUES (1, 'AuditTrailStatus', 'ON');
 
 INSERT INTO SCHEMAVERSION (SCHEMAVERSIONID, VERSIONNUMBER, DATEAPPLIED) VALUES (1, 1, CURRENT_TIMESTAMP);
@@ -821,8 +843,8 @@ ALTER TABLE "PickListValues" ALTER COLUMN "PickListValueID" RESTART WITH 99;
 ALTER TABLE "Personnel" ALTER COLUMN "PersonnelID" RESTART WITH 1;
 ALTER TABLE "PersonnelSystemRoles" ALTER COLUMN "PersonnelSystemRoleID" RESTART WITH 2;
 ALTER TABLE "EmailTemplates" ALTER COLUMN "EmailTemplateID" RESTART WITH 1;
-ALTER TABLE "UserGrids" ALTER COLUMN "UserGridID" RESTART WITH 1;
-ALTER TABLE "UserGridColumns" ALTER COLUMN "UserGridColumnID" RESTART WITH 21;
+ALTER TABLE "UserGrids" ALTER COLUMN "UserGridID" RESTART WITH 3;
+ALTER TABLE "UserGridColumns" ALTER COLUMN "UserGridColumnID" RESTART WITH 37;
 ALTER TABLE "AppSettings" ALTER COLUMN "AppSettingID" RESTART WITH 1;
 ALTER TABLE SCHEMAVERSION ALTER COLUMN SCHEMAVERSIONID RESTART WITH 1;
 

@@ -74,6 +74,7 @@ namespace TelreRo.TrainingManager.Presenters
 
             form.SaveAndCloseClicked += new EventHandler(form_SaveAndCloseClicked);
             form.NewPersonnelGroupEntered += new EventHandler(form_NewPersonnelGroupEntered);
+            form.AssignmentsTabLayout += new EventHandler(form_AssignmentsTabLayout);
             return form;
         }
 
@@ -188,6 +189,26 @@ namespace TelreRo.TrainingManager.Presenters
                 // the form is cancelling its own closing.
                 form.BeginInvoke(new MethodInvoker(form.Close));
             }
+        }
+
+        /// <summary>
+        /// The person's assignments are loaded when their tab is first laid out.
+        /// </summary>
+        private static void form_AssignmentsTabLayout(object sender, EventArgs e)
+        {
+            PersonnelForm form = (PersonnelForm)sender;
+            if (!form.TrainingPlanLoaded)
+            {
+                form.TrainingPlanLoaded = true;
+                form.TrainingPlanControl.Grid.GridID = 3;
+                form.TrainingPlanControl.Grid.GridItemType = "Assignment";
+                form.TrainingPlanControl.Grid.RecordType = "RequiredCourses_All";
+                form.TrainingPlanControl.Grid.SetColumns();
+                RequiredCourses_All trainingPlan = new RequiredCourses_All();
+                trainingPlan.LoadByPersonnelID(form.PersonnelID, true);
+                form.TrainingPlanDataSource = trainingPlan;
+            }
+            form.TrainingPlanControl.Grid.FillColumnsEvenly();
         }
 
         /// <summary>

@@ -236,7 +236,7 @@ namespace TelreRo.TrainingManager.UserControls.Personnel
         /// </summary>
         public int PersonnelID
         {
-            get { return ((PersonnelForm) TopLevelControl).PersonnelID; }
+            get { return ((PersonnelForm) TopLevelControl).DataSource.RowState == DataRowState.Added ? -1 : ((PersonnelForm) TopLevelControl).PersonnelID; }
         }
 
         private void loadGridData()
