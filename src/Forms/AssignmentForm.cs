@@ -56,11 +56,13 @@ namespace TelreRo.TrainingManager.Forms
         private void bindControls()
         {
             bindAssignmentTypes();
+            // The repeat count and unit are bound first: checking "Repeat every" copies them to
+            // the row.
+            numericUpDownRepeatValue.DataBindings.Add("Value", DataSource, "RecertificationValue");
+            comboBoxRepeatFrequency.DataBindings.Add("SelectedItem", DataSource, "RecertificationUnit", true, DataSourceUpdateMode.OnPropertyChanged);
             radioButtonOneTimeOnly.DataBindings.Add("Checked", DataSource, "IsOneTimeRequirement");
             radioButtonRepeatEvery.DataBindings.Add("Checked", DataSource, "IsCalendarBased");
             radioButtonWhenVersionChanges.DataBindings.Add("Checked", DataSource, "IsVersionBased");
-            numericUpDownRepeatValue.DataBindings.Add("Value", DataSource, "RecertificationValue");
-            comboBoxRepeatFrequency.DataBindings.Add("SelectedItem", DataSource, "RecertificationUnit", true, DataSourceUpdateMode.OnPropertyChanged);
             comboBoxCourses.DataBindings.Add("SelectedValue", DataSource, "NullableCourseID", true, DataSourceUpdateMode.OnPropertyChanged);
             comboBoxReqTypeValues.DataBindings.Add("SelectedValue", DataSource, "NullableRecordID", true, DataSourceUpdateMode.OnPropertyChanged);
             // The repeat count and unit are editable only while "Repeat every" is checked.

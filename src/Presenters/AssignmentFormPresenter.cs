@@ -44,6 +44,7 @@ namespace TelreRo.TrainingManager.Presenters
                 item.RecertificationValue = 1;
                 item.RecertificationUnit = "Years";
                 item.InitialType = "Immediately";
+                item.InitialDueDate = DateTime.Today;
                 item.GracePeriodFromHireDate = 0;
                 if (owner != null)
                 {

@@ -114,6 +114,7 @@ namespace TelreRo.TrainingManager.Presenters
             }
             table.AcceptChanges();
             RoamingSettings.Default.LastCacheTimeAssignments = mergeTime;
+            filterResults();
         }
 
         /// <summary>
@@ -144,8 +145,8 @@ namespace TelreRo.TrainingManager.Presenters
                 }
             }
             table.AcceptChanges();
+            filterResults();
             assignTrainingView.ShowNoResultsMessage(showMessage && bindingSource.Count == 0);
-            showRowCount(bindingSource.Count);
         }
 
         /// <summary>
@@ -376,19 +377,13 @@ namespace TelreRo.TrainingManager.Presenters
         }
 
         /// <summary>
-        /// Shown: the status bar shows this list's count. Hidden: the changes made meanwhile are
-        /// merged in when the tab is shown again.
+        /// Shown or hidden: the changes made elsewhere are merged in when the tab is shown (the
+        /// view merges when it is idle on its tab), and the status bar shows this list's count.
         /// </summary>
         private void assignTrainingView_VisibleChanged(object sender, EventArgs e)
         {
-            if (assignTrainingView.Visible)
-            {
-                showRowCount(bindingSource.Count);
-            }
-            else
-            {
-                AssignTrainingView.Refreshed = false;
-            }
+            AssignTrainingView.Refreshed = false;
+            showRowCount(bindingSource.Count);
         }
 
         private void GridView_Sorted(object sender, EventArgs e)

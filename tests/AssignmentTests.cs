@@ -1,0 +1,372 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using ComponentFactory.Krypton.Toolkit;
+using DevExpress.XtraPrinting.Preview;
+using MyGeneration.dOOdads;
+using TelreRo.TrainingManager;
+using TelreRo.TrainingManager.BLL;
+using TelreRo.TrainingManager.Forms;
+using TelreRo.TrainingManager.Presenters;
+using TelreRo.TrainingManager.UserControls;
+using TelreRo.TrainingManager.UserControls.Personnel;
+using Xunit;
+
+namespace TrainingManager.Tests
+{
+    /// <summary>
+    /// Training assignments: the Assign Training tab of the main window and the Assignments tab
+    /// of a person's form, driven as the program joins them.
+    /// </summary>
+    public class AssignmentTests
+    {
+        private const BindingFlags Hidden = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+        private static MainForm mainForm;
+
+        public AssignmentTests()
+        {
+            mainForm = TestDatabase.MainView();
+            UserAccount.Login("admin", "admin");
+            TabControl tabs = field<TabControl>(mainForm, "tabControlMain");
+            tabs.SelectedTab = tabs.TabPages["tabPageAssignTraining"];
+            Application.DoEvents();
+            call(view, "buttonSpecAll_Click", field<object>(view, "buttonSpecAll"), EventArgs.Empty);
+        }
+
+        private static AssignTrainingView view
+        {
+            get { return mainForm.AssignTrainingView; }
+        }
+
+        private static T field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, Hidden).GetValue(owner);
+        }
+
+        private static void call(object owner, string method, params object[] args)
+        {
+            owner.GetType().GetMethod(method, Hidden).Invoke(owner, args);
+            Application.DoEvents();
+        }
+
+        private static void click(Control parent, string item)
+        {
+            foreach (Control toolStrip in parent.Controls.Find("toolStrip1", true))
+            {
+                if (((ToolStrip)toolStrip).Items.ContainsKey(item))
+                {
+                    // The toolbar enables its buttons when the program goes idle.
+                    Application.DoEvents();
+                    call(((ToolStrip)toolStrip).Items[item], "OnClick", EventArgs.Empty);
+                    return;
+                }
+            }
+            throw new ArgumentException(item);
+        }
+
+        /// <summary>
+        /// Runs the job, answering the modal windows it opens with the steps. A step that fails
+        /// cancels its window, and its error is the test's.
+        /// </summary>
+        private static void run(Action job, params Action<Form>[] steps)
+        {
+            Exception error = null;
+            Action<Form>[] guarded = new Action<Form>[steps.Length];
+            for (int i = 0; i < steps.Length; i++)
+            {
+                Action<Form> step = steps[i];
+                guarded[i] = delegate(Form form)
+                {
+                    try
+                    {
+                        step(form);
+                    }
+                    catch (Exception ex)
+                    {
+                        error = error ?? ex;
+                        form.DialogResult = DialogResult.Cancel;
+                    }
+                };
+            }
+            ModalScript script = new ModalScript(guarded);
+            try
+            {
+                script.Run(job);
+            }
+            catch (Exception ex)
+            {
+                error = error ?? ex;
+            }
+            try
+            {
+                script.Dispose();
+            }
+            catch (Exception ex)
+            {
+                error = error ?? ex;
+            }
+            if (error != null)
+            {
+                throw new Exception("A step failed", error);
+            }
+        }
+
+        /// <summary>
+        /// Fills the assignment form and saves it.
+        /// </summary>
+        private static Action<Form> save(Action<AssignmentForm> fill)
+        {
+            return delegate(Form form)
+            {
+                fill((AssignmentForm)form);
+                // What the form does when the program goes idle: Save is enabled when complete.
+                call(form, "Application_Idle", null, EventArgs.Empty);
+                Button ok = ModalScript.Find<Button>(form, "buttonOk");
+                Assert.True(ok.Enabled);
+                ok.PerformClick();
+            };
+        }
+
+        private static void choose(Form form, string comboBox, object value)
+        {
+            ModalScript.Find<ComboBox>(form, comboBox).SelectedValue = value;
+        }
+
+        private static void check(Form form, string radioButton)
+        {
+            ModalScript.Find<RadioButton>(form, radioButton).Checked = true;
+        }
+
+        private static int addCourse(string title)
+        {
+            Courses course = new Courses();
+            course.AddNew();
+            course.CourseTitle = title;
+            course.AutoBarcode = true;
+            course.CourseCategory_ID = -1;
+            course.Save();
+            return course.CourseID;
+        }
+
+        private static int addGroup(string name, int parentID)
+        {
+            PersonnelGroups group = new PersonnelGroups();
+            group.AddNew();
+            group.PersonnelGroupName = name;
+            group.ParentPersonnelGroup_ID = parentID;
+            group.Save();
+            return group.PersonnelGroupID;
+        }
+
+        private static int addPerson(string last, int groupID)
+        {
+            Personnel person = new Personnel();
+            person.AddNew();
+            person.FirstName = "Al";
+            person.LastName = last;
+            person.AutoBarcode = true;
+            if (groupID > 0)
+            {
+                person.PersonnelGroup_ID = groupID;
+            }
+            person.Save();
+            return person.PersonnelID;
+        }
+
+        private static int assign(TrainingTemplateItems.AssignMentTypes type, int recordID, int courseID, bool includeSubgroups)
+        {
+            TrainingTemplateItems item = new TrainingTemplateItems();
+            item.AddNew();
+            item.TemplateType_ID = (int)type;
+            item.Record_ID = recordID;
+            item.Course_ID = courseID;
+            item.IncludeSubgroups = includeSubgroups;
+            item.IsOneTimeRequirement = true;
+            item.RecertificationValue = 1;
+            item.RecertificationUnit = "Years";
+            item.InitialType = "Immediately";
+            item.Save();
+            return item.TrainingTemplateItemID;
+        }
+
+        private static TrainingTemplateItems load(int templateItemID)
+        {
+            TrainingTemplateItems item = new TrainingTemplateItems();
+            item.LoadByPrimaryKey(templateItemID);
+            return item;
+        }
+
+        /// <summary>
+        /// The TRAININGTEMPLATEITEMIDs of the rows a grid shows.
+        /// </summary>
+        private static List<int> listed(GridBase grid)
+        {
+            List<int> ids = new List<int>();
+            foreach (DataGridViewRow row in grid.GridView.Rows)
+            {
+                ids.Add(Convert.ToInt32(((DataRowView)row.DataBoundItem)["TRAININGTEMPLATEITEMID"]));
+            }
+            return ids;
+        }
+
+        private static void select(GridBase grid, int templateItemID)
+        {
+            grid.GridView.ClearSelection();
+            grid.GridView.Rows[listed(grid).IndexOf(templateItemID)].Selected = true;
+        }
+
+        private static void refresh()
+        {
+            call(view, "toolStripButton1_Click", null, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// A person's form as the Personnel tab opens it, on its Assignments tab.
+        /// </summary>
+        private static PersonnelForm personForm(int personnelID)
+        {
+            PersonnelForm form = PersonnelFormPresenter.CreatePersonnelForm(FormMode.Edit, personnelID);
+            form.Show();
+            TabControl tabs = ModalScript.Find<TabControl>(form, "tabControlPersonnel");
+            tabs.SelectedTab = tabs.TabPages["tabPageTrainingPlan"];
+            Application.DoEvents();
+            return form;
+        }
+
+        private static void close(PersonnelForm form)
+        {
+            form.IsDirty = false;
+            form.Dispose();
+        }
+
+        [Fact]
+        public void TheTabListsFiltersCountsAndMergesAssignments()
+        {
+            int course = addCourse("Browse Course");
+            int group = addGroup("Browse Group", -1);
+            int person = addPerson("Browse", -1);
+            int groupItem = assign(TrainingTemplateItems.AssignMentTypes.Group, group, course, false);
+            int personItem = assign(TrainingTemplateItems.AssignMentTypes.Personnel, person, course, false);
+            refresh();
+            Assert.Subset(new HashSet<int>(listed(view.Grid)), new HashSet<int> { groupItem, personItem });
+
+            call(view, "buttonSpecGroup_Click", field<object>(view, "buttonSpecGroup"), EventArgs.Empty);
+            field<ToolStripComboBox>(view, "toolStripComboBoxFilterValue").ComboBox.SelectedValue = group;
+            Application.DoEvents();
+            Assert.Equal(new List<int> { groupItem }, listed(view.Grid));
+            Assert.Equal("1 record", field<ToolStripStatusLabel>(mainForm, "toolStripStatusLabelRowCount").Text);
+            call(view, "buttonSpecIndividual_Click", field<object>(view, "buttonSpecIndividual"), EventArgs.Empty);
+            field<ToolStripComboBox>(view, "toolStripComboBoxFilterValue").ComboBox.SelectedValue = person;
+            Application.DoEvents();
+            Assert.Equal(new List<int> { personItem }, listed(view.Grid));
+
+            // Saved and deleted elsewhere: taken in when the tab is shown again.
+            TabControl tabs = field<TabControl>(mainForm, "tabControlMain");
+            tabs.SelectedTab = tabs.TabPages["tabPagePersonnel"];
+            Application.DoEvents();
+            int laterItem = assign(TrainingTemplateItems.AssignMentTypes.Personnel, person, addCourse("Browse Later"), false);
+            TrainingTemplateItems gone = load(personItem);
+            gone.MarkAsDeleted();
+            gone.Save();
+            tabs.SelectedTab = tabs.TabPages["tabPageAssignTraining"];
+            // What the view does when the program goes idle (DoEvents does not raise Idle).
+            call(view, "Application_Idle", null, EventArgs.Empty);
+            Assert.Equal(new List<int> { laterItem }, listed(view.Grid));
+        }
+
+        [Fact]
+        public void NewAssignmentFromTheTabIsSavedWithItsChoices()
+        {
+            int course = addCourse("New From Tab");
+            int group = addGroup("New Tab Group", -1);
+            int templateItemID = -1;
+            run(delegate { click(view, "toolStripButtonNewAssignment"); },
+                save(delegate(AssignmentForm form)
+                {
+                    ModalScript.Find<ComboBox>(form, "comboBoxAssignmentType").SelectedIndex = 2;
+                    Application.DoEvents();
+                    ModalScript.Click(ModalScript.Find<Control>(form, "kryptonButtonCourseSearch"));
+                    choose(form, "comboBoxReqTypeValues", group);
+                    form.SubGroupsCheckboxState = CheckState.Checked;
+                    check(form, "radioButtonRepeatEvery");
+                    ModalScript.Find<KryptonNumericUpDown>(form, "numericUpDownRepeatValue").Value = 6;
+                    ModalScript.Find<ComboBox>(form, "comboBoxRepeatFrequency").SelectedItem = "Months";
+                    ModalScript.Find<ComboBox>(form, "comboBoxTrainingIsDue").SelectedItem = "By Specific Date";
+                    // The date box shows when the program goes idle.
+                    call(form, "Application_Idle", null, EventArgs.Empty);
+                    ModalScript.Find<KryptonDateTimePicker>(form, "kryptonDateTimePickerSpecificDate").Value = new DateTime(2030, 5, 1);
+                }),
+                delegate(Form search)
+                {
+                    ModalScript.Find<TextBox>(search, "textBoxSearch").Text = "New From Tab";
+                    ModalScript.Find<ListBox>(search, "listBoxItems").SelectedIndex = 0;
+                    ModalScript.Find<Button>(search, "buttonOk").PerformClick();
+                });
+            templateItemID = Convert.ToInt32(BusinessEntity.ExecuteScalar("SELECT MAX(\"TrainingTemplateItemID\") FROM \"TrainingTemplateItems\" WHERE \"Course_ID\" = @p0", course));
+            TrainingTemplateItems saved = load(templateItemID);
+            Assert.Equal((int)TrainingTemplateItems.AssignMentTypes.Group, saved.TemplateType_ID);
+            Assert.Equal(group, saved.Record_ID);
+            Assert.True(saved.IncludeSubgroups);
+            Assert.True(saved.IsCalendarBased);
+            Assert.Equal(6, saved.RecertificationValue);
+            Assert.Equal("Months", saved.RecertificationUnit);
+            Assert.Equal("By Specific Date", saved.InitialType);
+            Assert.Equal(new DateTime(2030, 5, 1), saved.InitialDueDate.Date);
+            Assert.Contains(templateItemID, listed(view.Grid));
+        }
+
+        [Fact]
+        public void EnterEditsTheAssignmentAndItsRowFollows()
+        {
+            int templateItemID = assign(TrainingTemplateItems.AssignMentTypes.Group, addGroup("Edit Group", -1), addCourse("Edit Course"), false);
+            refresh();
+            select(view.Grid, templateItemID);
+            run(delegate { call(view.Grid.GridView, "OnKeyDown", new KeyEventArgs(Keys.Enter)); },
+                save(delegate(AssignmentForm form)
+                {
+                    Assert.Equal("Group", form.AssignmentType);
+                    check(form, "radioButtonWhenVersionChanges");
+                }));
+            Assert.True(load(templateItemID).IsVersionBased);
+            DataRowView row = (DataRowView)view.Grid.GridView.Rows[listed(view.Grid).IndexOf(templateItemID)].DataBoundItem;
+            Assert.Equal("When version changes", row["RECURRENCE"]);
+        }
+
+        [Fact]
+        public void DeleteRemovesTheSelectedAssignments()
+        {
+            int templateItemID = assign(TrainingTemplateItems.AssignMentTypes.Group, addGroup("Delete Group", -1), addCourse("Delete Course"), false);
+            refresh();
+            select(view.Grid, templateItemID);
+            run(delegate { click(view, "toolStripButtonDeleteAssignment"); }, ModalScript.Answer(DialogResult.Yes));
+            Assert.Equal(0, load(templateItemID).RowCount);
+            Assert.DoesNotContain(templateItemID, listed(view.Grid));
+        }
+
+        [Fact]
+        public void ExportWritesTheAssignmentsToACsvFile()
+        {
+            int templateItemID = assign(TrainingTemplateItems.AssignMentTypes.Group, addGroup("Export Group", -1), addCourse("Exported Assignment"), false);
+            refresh();
+            select(view.Grid, templateItemID);
+            string file = Path.Combine(Path.GetTempPath(), "issue8-assignments.csv");
+            File.Delete(file);
+            run(delegate { click(view, "toolStripButtonExportAssignments"); },
+                delegate(Form dialog)
+                {
+                    ((ExportForm)dialog).FileName = file;
+                    CheckedListBox columns = ModalScript.Find<CheckedListBox>(dialog, "checkedListBoxColumns");
+                    for (int i = 0; i < columns.Items.Count; i++)
+                    {
+                        columns.SetItemChecked(i, (string)columns.Items[i] == "COURSENAME" || (string)columns.Items[i] == "REQNAME");
+                    }
+                    ModalScript.Find<Button>(dialog, "buttonOk").PerformClick();
+                },
+                ModalScript.Answer(DialogResult.OK));
+            Assert.Contains("\"Export Group\",\"Exported Assignment\"", File.ReadAllLines(file));
+        }
+    }
+}
