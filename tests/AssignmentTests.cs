@@ -319,6 +319,92 @@ namespace TrainingManager.Tests
         }
 
         [Fact]
+        public void NewIndividualAssignmentFromAPersonsForm()
+        {
+            int person = addPerson("Plan New", -1);
+            int course = addCourse("Plan New Course");
+            PersonnelForm form = personForm(person);
+            run(delegate { click(form.TrainingPlanControl, "toolStripButtonNewPlanEntry"); },
+                save(delegate(AssignmentForm assignment)
+                {
+                    Assert.False(assignment.AssignmentTypeEnabled);
+                    Assert.False(assignment.PersonnelSelectionEnabled);
+                    Assert.Equal("Individual", assignment.AssignmentType);
+                    choose(assignment, "comboBoxCourses", course);
+                }));
+            DataRowView row = (DataRowView)form.TrainingPlanControl.Grid.GridView.Rows[0].DataBoundItem;
+            Assert.Equal(1, form.TrainingPlanControl.Grid.GridView.Rows.Count);
+            Assert.Equal(course, Convert.ToInt32(row["COURSEID"]));
+            Assert.Equal("Individual", Convert.ToString(row["REQTYPE"]).Trim());
+            close(form);
+        }
+
+        [Fact]
+        public void AnInactivePersonGetsNoNewAssignment()
+        {
+            Personnel person = new Personnel();
+            person.LoadByPrimaryKey(addPerson("Plan Inactive", -1));
+            person.Status_ID = 6;
+            person.Save();
+            PersonnelForm form = personForm(person.PersonnelID);
+            string caption = null;
+            run(delegate { click(form.TrainingPlanControl, "toolStripButtonNewPlanEntry"); },
+                delegate(Form box) { caption = box.Text; box.DialogResult = DialogResult.OK; });
+            Assert.Equal("Inactive Personnel", caption);
+            Assert.Equal(0, Convert.ToInt32(BusinessEntity.ExecuteScalar("SELECT COUNT(*) FROM \"TrainingTemplateItems\" WHERE \"Record_ID\" = @p0 AND \"TemplateType_ID\" = 4", person.PersonnelID)));
+            close(form);
+        }
+
+        [Fact]
+        public void OnlyIndividualAssignmentsAreEditedAndDeletedFromAPerson()
+        {
+            int group = addGroup("Plan Edit Group", -1);
+            int person = addPerson("Plan Edit", group);
+            int groupItem = assign(TrainingTemplateItems.AssignMentTypes.Group, group, addCourse("Plan Group Course"), false);
+            int personItem = assign(TrainingTemplateItems.AssignMentTypes.Personnel, person, addCourse("Plan Own Course"), false);
+            PersonnelForm form = personForm(person);
+            GridBase grid = form.TrainingPlanControl.Grid;
+            List<string> captions = new List<string>();
+            Action<Form> answer = delegate(Form box) { captions.Add(box.Text); box.DialogResult = DialogResult.Yes; };
+
+            select(grid, groupItem);
+            run(delegate { call(grid.GridView, "OnKeyDown", new KeyEventArgs(Keys.Enter)); }, answer);
+            run(delegate { call(grid.GridView, "OnKeyDown", new KeyEventArgs(Keys.Delete)); }, answer, answer);
+            Assert.Equal(new List<string> { "Edit option not available", "Confirm delete", "Delete option not available" }, captions);
+            Assert.Equal(1, load(groupItem).RowCount);
+
+            select(grid, personItem);
+            run(delegate { call(grid.GridView, "OnKeyDown", new KeyEventArgs(Keys.Enter)); },
+                save(delegate(AssignmentForm assignment)
+                {
+                    Assert.False(assignment.PersonnelSelectionEnabled);
+                    check(assignment, "radioButtonRepeatEvery");
+                }));
+            Assert.True(load(personItem).IsCalendarBased);
+            select(grid, personItem);
+            run(delegate { call(grid.GridView, "OnKeyDown", new KeyEventArgs(Keys.Delete)); }, ModalScript.Answer(DialogResult.Yes));
+            Assert.Equal(0, load(personItem).RowCount);
+            Assert.Equal(new List<int> { groupItem }, listed(grid));
+            close(form);
+        }
+
+        [Fact]
+        public void PreviewShowsThePersonsRequiredTrainingWithItsStatus()
+        {
+            int person = addPerson("Plan Report", -1);
+            assign(TrainingTemplateItems.AssignMentTypes.Personnel, person, addCourse("Plan Report Course"), false);
+            PersonnelForm form = personForm(person);
+            click(form.TrainingPlanControl, "toolStripButtonPrintTrainingPlan");
+            PrintPreviewFormEx preview = (PrintPreviewFormEx)Application.OpenForms[Application.OpenForms.Count - 1];
+            DataGridView rows = (DataGridView)preview.Controls[0];
+            Assert.Equal(1, rows.Rows.Count);
+            Assert.Equal("Due", ((DataRowView)rows.Rows[0].DataBoundItem)["Status"]);
+            Assert.Equal("Plan Report Course", ((DataRowView)rows.Rows[0].DataBoundItem)["COURSENAME"]);
+            preview.Close();
+            close(form);
+        }
+
+        [Fact]
         public void EnterEditsTheAssignmentAndItsRowFollows()
         {
             int templateItemID = assign(TrainingTemplateItems.AssignMentTypes.Group, addGroup("Edit Group", -1), addCourse("Edit Course"), false);
