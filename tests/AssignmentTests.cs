@@ -405,6 +405,93 @@ namespace TrainingManager.Tests
         }
 
         [Fact]
+        public void ExportWritesAPersonsAssignmentsToACsvFile()
+        {
+            int person = addPerson("Plan Export", -1);
+            assign(TrainingTemplateItems.AssignMentTypes.Personnel, person, addCourse("Plan Exported Course"), false);
+            PersonnelForm form = personForm(person);
+            string file = Path.Combine(Path.GetTempPath(), "issue8-plan.csv");
+            File.Delete(file);
+            run(delegate { click(form.TrainingPlanControl, "toolStripButtonExport"); },
+                delegate(Form dialog)
+                {
+                    // The file dialog: its file name box, then Save.
+                    foreach (Control control in dialog.Controls)
+                    {
+                        if (control is ComboBox && control.Text.EndsWith(".csv") && !control.Text.Contains("*"))
+                        {
+                            control.Text = file;
+                        }
+                    }
+                    foreach (Control control in dialog.Controls)
+                    {
+                        if (control is Button && control.Text == "Save")
+                        {
+                            ((Button)control).PerformClick();
+                        }
+                    }
+                });
+            close(form);
+            string[] lines = File.ReadAllLines(file);
+            Assert.Equal(2, lines.Length);
+            Assert.Contains("\"Plan Exported Course\"", lines[1]);
+        }
+
+        [Fact]
+        public void AGroupAssignmentReachesSubgroupMembersOnlyWhenAsked()
+        {
+            int parent = addGroup("Reach Parent", -1);
+            int member = addPerson("Reach Member", parent);
+            int subgroupMember = addPerson("Reach Subgroup", addGroup("Reach Child", parent));
+            int templateItemID = assign(TrainingTemplateItems.AssignMentTypes.Group, parent, addCourse("Reach Course"), false);
+            Assert.True(new RequiredCourses_All().LoadByPersonnelID(member, true));
+            Assert.False(new RequiredCourses_All().LoadByPersonnelID(subgroupMember, true));
+
+            refresh();
+            select(view.Grid, templateItemID);
+            run(delegate { call(view.Grid.GridView, "OnKeyDown", new KeyEventArgs(Keys.Enter)); },
+                save(delegate(AssignmentForm form)
+                {
+                    Assert.Equal(CheckState.Unchecked, form.SubGroupsCheckboxState);
+                    form.SubGroupsCheckboxState = CheckState.Checked;
+                }));
+            Assert.True(new RequiredCourses_All().LoadByPersonnelID(subgroupMember, true));
+            Assert.True(new RequiredCourses_All().LoadByPersonnelID(member, true));
+        }
+
+        [Fact]
+        public void StatusAndExpirationFollowTheRecordsAndTheRecurrence()
+        {
+            int person = addPerson("Status", -1);
+            DateTime completed = DateTime.Today.AddDays(-400);
+            int[] courses = { addCourse("Status Yearly"), addCourse("Status Two Yearly"), addCourse("Status Not Done") };
+            for (int i = 0; i < courses.Length; i++)
+            {
+                TrainingTemplateItems item = load(assign(TrainingTemplateItems.AssignMentTypes.Personnel, person, courses[i], false));
+                item.IsCalendarBased = true;
+                item.RecertificationValue = i + 1;
+                item.Save();
+            }
+            for (int i = 0; i < 2; i++)
+            {
+                BusinessEntity.ExecuteNonQuery("INSERT INTO \"Transcript\" (\"Personnel_ID\", \"Course_ID\", \"Status_ID\", \"CompletionDate\") VALUES (@p0, @p1, 2, @p2)", person, courses[i], completed);
+            }
+            RequiredCoursesAllWithRequiredVersion plan = new RequiredCoursesAllWithRequiredVersion(person);
+            plan.UpdateForStatusReport();
+            Dictionary<int, DataRow> rows = new Dictionary<int, DataRow>();
+            foreach (DataRow row in plan.DefaultView.Table.Rows)
+            {
+                rows[Convert.ToInt32(row["COURSEID"])] = row;
+            }
+            Assert.Equal("Overdue", rows[courses[0]]["Status"]);
+            Assert.Equal(completed.AddYears(1), rows[courses[0]]["EXPIRATIONDATE"]);
+            Assert.Equal("Current", rows[courses[1]]["Status"]);
+            Assert.Equal(completed.AddYears(2), rows[courses[1]]["EXPIRATIONDATE"]);
+            Assert.Equal("Due", rows[courses[2]]["Status"]);
+            Assert.Equal(DateTime.Today, rows[courses[2]]["EXPIRATIONDATE"]);
+        }
+
+        [Fact]
         public void EnterEditsTheAssignmentAndItsRowFollows()
         {
             int templateItemID = assign(TrainingTemplateItems.AssignMentTypes.Group, addGroup("Edit Group", -1), addCourse("Edit Course"), false);
