@@ -495,6 +495,10 @@ namespace TrainingManager.Tests
         public void EnterEditsTheAssignmentAndItsRowFollows()
         {
             int templateItemID = assign(TrainingTemplateItems.AssignMentTypes.Group, addGroup("Edit Group", -1), addCourse("Edit Course"), false);
+            TrainingTemplateItems item = load(templateItemID);
+            item.InitialType = "By Specific Date";
+            item.InitialDueDate = new DateTime(2031, 2, 3);
+            item.Save();
             refresh();
             select(view.Grid, templateItemID);
             run(delegate { call(view.Grid.GridView, "OnKeyDown", new KeyEventArgs(Keys.Enter)); },
@@ -504,6 +508,7 @@ namespace TrainingManager.Tests
                     check(form, "radioButtonWhenVersionChanges");
                 }));
             Assert.True(load(templateItemID).IsVersionBased);
+            Assert.Equal(new DateTime(2031, 2, 3), load(templateItemID).InitialDueDate.Date);
             DataRowView row = (DataRowView)view.Grid.GridView.Rows[listed(view.Grid).IndexOf(templateItemID)].DataBoundItem;
             Assert.Equal("When version changes", row["RECURRENCE"]);
         }

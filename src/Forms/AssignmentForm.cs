@@ -69,8 +69,10 @@ namespace TelreRo.TrainingManager.Forms
             numericUpDownRepeatValue.DataBindings.Add("Enabled", radioButtonRepeatEvery, "Checked");
             comboBoxRepeatFrequency.DataBindings.Add("Enabled", radioButtonRepeatEvery, "Checked");
             kryptonNumericUpDownGracePeriod.DataBindings.Add("Value", DataSource, "GracePeriodFromHireDate", true, DataSourceUpdateMode.OnPropertyChanged);
-            comboBoxTrainingIsDue.DataBindings.Add("SelectedItem", DataSource, "InitialType", true, DataSourceUpdateMode.OnPropertyChanged);
+            // The date is bound before the due choice: choosing "By Specific Date" copies the
+            // date to the row.
             kryptonDateTimePickerSpecificDate.DataBindings.Add("Value", DataSource, "InitialDueDate", true, DataSourceUpdateMode.OnPropertyChanged);
+            comboBoxTrainingIsDue.DataBindings.Add("SelectedItem", DataSource, "InitialType", true, DataSourceUpdateMode.OnPropertyChanged);
             // Pushes a stored due date into the picker only when the column has a value. A null
             // column leaves the designer default in place.
             if (!DataSource.IsColumnNull("InitialDueDate"))

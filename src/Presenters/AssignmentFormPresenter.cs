@@ -44,12 +44,17 @@ namespace TelreRo.TrainingManager.Presenters
                 item.RecertificationValue = 1;
                 item.RecertificationUnit = "Years";
                 item.InitialType = "Immediately";
-                item.InitialDueDate = DateTime.Today;
                 item.GracePeriodFromHireDate = 0;
                 if (owner != null)
                 {
                     item.Record_ID = owner.PersonnelID;
                 }
+            }
+            // The date box is bound to a date: without one it offers today. Only a due date by
+            // specific date is saved.
+            if (item.IsColumnNull(TrainingTemplateItems.ColumnNames.InitialDueDate))
+            {
+                item.InitialDueDate = DateTime.Today;
             }
             // The view's type names the job-role type 'Job'.
             assignmentType = assignmentType.Trim();
