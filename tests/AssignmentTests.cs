@@ -321,9 +321,15 @@ namespace TrainingManager.Tests
         [Fact]
         public void NewIndividualAssignmentFromAPersonsForm()
         {
-            int person = addPerson("Plan New", -1);
             int course = addCourse("Plan New Course");
-            PersonnelForm form = personForm(person);
+            // A person not saved yet is saved first.
+            PersonnelForm form = PersonnelFormPresenter.CreatePersonnelForm(FormMode.New, -1);
+            form.Show();
+            ModalScript.Find<TextBox>(form, "textBoxFirstName").Text = "Al";
+            ModalScript.Find<TextBox>(form, "textBoxLastName").Text = "Plan New";
+            TabControl tabs = ModalScript.Find<TabControl>(form, "tabControlPersonnel");
+            tabs.SelectedTab = tabs.TabPages["tabPageTrainingPlan"];
+            Application.DoEvents();
             run(delegate { click(form.TrainingPlanControl, "toolStripButtonNewPlanEntry"); },
                 save(delegate(AssignmentForm assignment)
                 {
@@ -336,6 +342,8 @@ namespace TrainingManager.Tests
             Assert.Equal(1, form.TrainingPlanControl.Grid.GridView.Rows.Count);
             Assert.Equal(course, Convert.ToInt32(row["COURSEID"]));
             Assert.Equal("Individual", Convert.ToString(row["REQTYPE"]).Trim());
+            Assert.Equal(form.PersonnelID, Convert.ToInt32(row["PERSONNELID"]));
+            Assert.Equal("Plan New, Al", Convert.ToString(row["REQNAME"]));
             close(form);
         }
 
