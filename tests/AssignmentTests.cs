@@ -344,6 +344,10 @@ namespace TrainingManager.Tests
             Assert.Equal("Individual", Convert.ToString(row["REQTYPE"]).Trim());
             Assert.Equal(form.PersonnelID, Convert.ToInt32(row["PERSONNELID"]));
             Assert.Equal("Plan New, Al", Convert.ToString(row["REQNAME"]));
+            // The tab tells the count when the program goes idle.
+            typeof(GridBase).GetMethod("Application_Idle", Hidden).Invoke(form.TrainingPlanControl.Grid, new object[] { null, EventArgs.Empty });
+            call(form.TrainingPlanControl, "Application_Idle", null, EventArgs.Empty);
+            Assert.Equal("Assignments (1)", ModalScript.Find<TabControl>(form, "tabControlPersonnel").TabPages["tabPageTrainingPlan"].Text);
             close(form);
         }
 

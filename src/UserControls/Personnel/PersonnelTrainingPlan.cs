@@ -47,6 +47,8 @@ namespace TelreRo.TrainingManager.UserControls.Personnel
             personnelTrainingPlanGrid1.NewItemClicked += personnelTrainingPlanGrid1_NewItemClicked;
             personnelTrainingPlanGrid1.GridView.RowsAdded += GridView_RowsAdded;
             personnelTrainingPlanGrid1.GridView.RowsRemoved += GridView_RowsRemoved;
+            // Mono binds rows without raising RowsAdded; the grid passes on a changed count.
+            personnelTrainingPlanGrid1.RowCountChanged += Grid_RowCountChanged;
             // The tab text is updated on idle, so a burst of row events from one rebind rewrites
             // the text once rather than once per row.
             Application.Idle += Application_Idle;
@@ -70,6 +72,12 @@ namespace TelreRo.TrainingManager.UserControls.Personnel
             // The count is read back from the grid, not from the event args, so it is the number
             // of rows left after removal.
             tabPageCount = Grid.GridView.Rows.Count;
+            tabPageCountChanged = true;
+        }
+
+        void Grid_RowCountChanged(object sender, EventArgs e)
+        {
+            tabPageCount = Convert.ToInt32(sender);
             tabPageCountChanged = true;
         }
 
