@@ -38,9 +38,6 @@ namespace TelreRo.TrainingManager
             TelreRoDatabase.Open(DatabaseFile, ScriptFile);
 
             Application.Run(CreateMainView());
-            // The pooled attachments are closed here, on this thread: detached by the pool's own
-            // thread while the process ends, the embedded engine never returns.
-            FirebirdSql.Data.FirebirdClient.FbConnection.ClearAllPools();
         }
 
         /// <summary>

@@ -39,6 +39,9 @@ namespace TelreRo.Common.DAL
             builder.UserID = "SYSDBA";
             builder.Password = "masterkey";
             builder.Charset = "UTF8";
+            // Each attachment is detached on the thread that closes it: the pool detaches on
+            // worker threads, where the embedded engine can spin for ever when the program ends.
+            builder.Pooling = false;
             ConnectionString = builder.ToString();
 
             if (File.Exists(databaseFile))
