@@ -56,19 +56,23 @@ namespace TelreRo.TrainingManager.Forms
         private void bindControls()
         {
             bindAssignmentTypes();
+            // The repeat count and unit are bound first: checking "Repeat every" copies them to
+            // the row.
+            numericUpDownRepeatValue.DataBindings.Add("Value", DataSource, "RecertificationValue");
+            comboBoxRepeatFrequency.DataBindings.Add("SelectedItem", DataSource, "RecertificationUnit", true, DataSourceUpdateMode.OnPropertyChanged);
             radioButtonOneTimeOnly.DataBindings.Add("Checked", DataSource, "IsOneTimeRequirement");
             radioButtonRepeatEvery.DataBindings.Add("Checked", DataSource, "IsCalendarBased");
             radioButtonWhenVersionChanges.DataBindings.Add("Checked", DataSource, "IsVersionBased");
-            numericUpDownRepeatValue.DataBindings.Add("Value", DataSource, "RecertificationValue");
-            comboBoxRepeatFrequency.DataBindings.Add("SelectedItem", DataSource, "RecertificationUnit", true, DataSourceUpdateMode.OnPropertyChanged);
             comboBoxCourses.DataBindings.Add("SelectedValue", DataSource, "NullableCourseID", true, DataSourceUpdateMode.OnPropertyChanged);
             comboBoxReqTypeValues.DataBindings.Add("SelectedValue", DataSource, "NullableRecordID", true, DataSourceUpdateMode.OnPropertyChanged);
             // The repeat count and unit are editable only while "Repeat every" is checked.
             numericUpDownRepeatValue.DataBindings.Add("Enabled", radioButtonRepeatEvery, "Checked");
             comboBoxRepeatFrequency.DataBindings.Add("Enabled", radioButtonRepeatEvery, "Checked");
             kryptonNumericUpDownGracePeriod.DataBindings.Add("Value", DataSource, "GracePeriodFromHireDate", true, DataSourceUpdateMode.OnPropertyChanged);
-            comboBoxTrainingIsDue.DataBindings.Add("SelectedItem", DataSource, "InitialType", true, DataSourceUpdateMode.OnPropertyChanged);
+            // The date is bound before the due choice: choosing "By Specific Date" copies the
+            // date to the row.
             kryptonDateTimePickerSpecificDate.DataBindings.Add("Value", DataSource, "InitialDueDate", true, DataSourceUpdateMode.OnPropertyChanged);
+            comboBoxTrainingIsDue.DataBindings.Add("SelectedItem", DataSource, "InitialType", true, DataSourceUpdateMode.OnPropertyChanged);
             // Pushes a stored due date into the picker only when the column has a value. A null
             // column leaves the designer default in place.
             if (!DataSource.IsColumnNull("InitialDueDate"))
