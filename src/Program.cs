@@ -118,6 +118,10 @@ namespace TelreRo.TrainingManager
             {
                 assignmentsListPresenter = new AssignmentsListPresenter();
             }
+            if (classSessionFormPresenter == null)
+            {
+                classSessionFormPresenter = new ClassSessionFormPresenter();
+            }
         }
 
         public static void OpenHelp(string topicPage)
