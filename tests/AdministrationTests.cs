@@ -1,9 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using MyGeneration.dOOdads;
 using TelreRo.Common.DAL;
@@ -18,22 +16,14 @@ namespace TrainingManager.Tests
 {
     /// <summary>
     /// Options, audit trail, selection fields, the web-edition clean-up and help, opened from the
-    /// main window's Tools menu. While the menu item runs, each modal dialog that comes up is
-    /// handed, on Application.Idle, the next queued answer, unless an answer is still at work on
-    /// it; a dialog with no answer queued is closed and reported.
+    /// main window's Tools menu; a ModalScript answers the dialogs that come up.
     /// </summary>
     public class AdministrationTests
     {
-        private static readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
-        private static readonly List<string> unexpectedDialogs = new List<string>();
-        private static readonly List<Form> acting = new List<Form>();
-
         public AdministrationTests()
         {
             TestDatabase.Open();
             UserAccount.Login("admin", "admin");
-            answers.Clear();
-            unexpectedDialogs.Clear();
         }
 
         #region Options
@@ -48,17 +38,16 @@ namespace TrainingManager.Tests
             }
             keepingSharedFiles(delegate(string folder)
             {
-                answer(delegate(Form f)
+                openFromMenu("optionsToolStripMenuItem", delegate(Form f)
                 {
                     Options options = (Options)f;
                     options.SelectTab("tabPageEmailTemplate");
-                    find<EmailTemplateControl>(f, "emailTemplate1").Subject = "Options test subject";
+                    ModalScript.Find<EmailTemplateControl>(f, "emailTemplate1").Subject = "Options test subject";
                     options.reportOptions1.SelectedHeader = "Options test header";
                     options.logoControl1.LogoName = logo;
                     options.logoControl1.LogoChanged = true;
                     ((Button)f.AcceptButton).PerformClick();
                 });
-                openFromMenu("optionsToolStripMenuItem");
 
                 Assert.Equal("Options test subject", templateSubject());
                 Assert.True(File.Exists(Path.Combine(folder, "CompanyLogo.png")));
@@ -85,15 +74,13 @@ namespace TrainingManager.Tests
             keepingSharedFiles(delegate(string folder)
             {
                 File.Delete(Path.Combine(folder, "ReportOptions.txt"));
-                answer(delegate(Form f)
+                openFromMenu("optionsToolStripMenuItem", delegate(Form f)
                 {
-                    toggleEnabled = find<Control>(f, "kryptonButtonToggleAuditTrailOnOff").Enabled;
-                    find<EmailTemplateControl>(f, "emailTemplate1").Subject = "Trainee subject";
+                    toggleEnabled = ModalScript.Find<Control>(f, "kryptonButtonToggleAuditTrailOnOff").Enabled;
+                    ModalScript.Find<EmailTemplateControl>(f, "emailTemplate1").Subject = "Trainee subject";
                     ((Options)f).reportOptions1.SelectedHeader = "Trainee header";
                     ((Button)f.AcceptButton).PerformClick();
-                });
-                answer(delegate(Form f) { message = f.Text; f.DialogResult = DialogResult.OK; });
-                openFromMenu("optionsToolStripMenuItem");
+                }, delegate(Form f) { message = f.Text; f.DialogResult = DialogResult.OK; });
 
                 Assert.Equal("Access denied", message);
                 Assert.Equal(subject, templateSubject());
@@ -106,13 +93,11 @@ namespace TrainingManager.Tests
         public void TheOptionsHelpButtonTellsThatTheUserGuideIsMissing()
         {
             string message = null;
-            answer(delegate(Form f)
+            openFromMenu("optionsToolStripMenuItem", delegate(Form f)
             {
                 click(f, "kryptonButtonHelp");
                 f.DialogResult = DialogResult.Cancel;
-            });
-            answer(delegate(Form f) { message = f.Text; f.DialogResult = DialogResult.OK; });
-            openFromMenu("optionsToolStripMenuItem");
+            }, delegate(Form f) { message = f.Text; f.DialogResult = DialogResult.OK; });
 
             Assert.Equal("User guide not found", message);
         }
@@ -127,7 +112,7 @@ namespace TrainingManager.Tests
             int writtenWhileOff = -1;
             int writtenWhileOn = -1;
             string status = null;
-            answer(delegate(Form f)
+            openFromMenu("optionsToolStripMenuItem", delegate(Form f)
             {
                 ((Options)f).SelectTab("tabPageAuditTrail");
                 click(f, "kryptonButtonToggleAuditTrailOnOff");
@@ -138,12 +123,9 @@ namespace TrainingManager.Tests
                 total = AuditTrailLog.GetTotalRecordCount();
                 newList("Audit on list");
                 writtenWhileOn = AuditTrailLog.GetTotalRecordCount() - total;
-                status = find<Control>(f, "labelLogStatus").Text;
+                status = ModalScript.Find<Control>(f, "labelLogStatus").Text;
                 f.DialogResult = DialogResult.Cancel;
-            });
-            answer(DialogResult.Yes);
-            answer(DialogResult.Yes);
-            openFromMenu("optionsToolStripMenuItem");
+            }, ModalScript.Answer(DialogResult.Yes), ModalScript.Answer(DialogResult.Yes));
 
             Assert.Equal(0, writtenWhileOff);
             Assert.True(writtenWhileOn > 0);
@@ -156,15 +138,13 @@ namespace TrainingManager.Tests
         {
             newList("Audited list");
             string total = null;
-            answer(delegate(Form f)
+            openFromMenu("optionsToolStripMenuItem", delegate(Form f)
             {
                 ((Options)f).SelectTab("tabPageAuditTrail");
                 click(f, "kryptonButtonDeleteEntries");
-                total = find<Control>(f, "kryptonWrapLabelTotal").Text;
+                total = ModalScript.Find<Control>(f, "kryptonWrapLabelTotal").Text;
                 f.DialogResult = DialogResult.Cancel;
-            });
-            answer(DialogResult.Yes);
-            openFromMenu("optionsToolStripMenuItem");
+            }, ModalScript.Answer(DialogResult.Yes));
 
             Assert.Equal(0, AuditTrailLog.GetRecordCount(DateTime.Today, DateTime.Today.AddDays(1).AddSeconds(-1)));
             Assert.Equal("Total: " + AuditTrailLog.GetTotalRecordCount().ToString(), total);
@@ -177,16 +157,14 @@ namespace TrainingManager.Tests
             int count = AuditTrailLog.GetTotalRecordCount();
             bool warningShown = false;
             string message = null;
-            answer(delegate(Form f)
+            openFromMenu("optionsToolStripMenuItem", delegate(Form f)
             {
                 ((Options)f).SelectTab("tabPageAuditTrail");
-                find<DateTimePicker>(f, "kryptonDateTimePickerFromDate").Value = DateTime.Today.AddDays(2);
-                warningShown = find<Control>(f, "kryptonWrapLabelDateStatus").Visible;
+                ModalScript.Find<DateTimePicker>(f, "kryptonDateTimePickerFromDate").Value = DateTime.Today.AddDays(2);
+                warningShown = ModalScript.Find<Control>(f, "kryptonWrapLabelDateStatus").Visible;
                 click(f, "kryptonButtonDeleteEntries");
                 f.DialogResult = DialogResult.Cancel;
-            });
-            answer(delegate(Form f) { message = f.Text; f.DialogResult = DialogResult.OK; });
-            openFromMenu("optionsToolStripMenuItem");
+            }, delegate(Form f) { message = f.Text; f.DialogResult = DialogResult.OK; });
 
             Assert.True(warningShown);
             Assert.Equal("Wrong date settings", message);
@@ -201,25 +179,21 @@ namespace TrainingManager.Tests
         public void APickListIsAddedRenamedAndDeleted()
         {
             // The first commit's designer hides the pick-list buttons, so their handlers are run.
-            answer(delegate(Form f)
+            openFromMenu("selectionFieldsToolStripMenuItem", delegate(Form f)
             {
-                run(f, "buttonAddSelectionField_Click");
-                run(f, "buttonEditSelectionField_Click");
+                ModalScript.Call(f, "buttonAddSelectionField_Click", null, EventArgs.Empty);
+                ModalScript.Call(f, "buttonEditSelectionField_Click", null, EventArgs.Empty);
                 f.DialogResult = DialogResult.Cancel;
-            });
-            typeText("Shift Pattern");
-            typeText("Shift Patterns");
-            openFromMenu("selectionFieldsToolStripMenuItem");
+            }, typeText("Shift Pattern"), typeText("Shift Patterns"));
             int id = pickListID("Shift Patterns");
             Assert.True(id > 0);
 
-            answer(delegate(Form f)
+            openFromMenu("selectionFieldsToolStripMenuItem", delegate(Form f)
             {
                 selectItem(f, "listViewPickLists", "Shift Patterns");
-                run(f, "buttonDeleteSelectionField_Click");
+                ModalScript.Call(f, "buttonDeleteSelectionField_Click", null, EventArgs.Empty);
                 f.DialogResult = DialogResult.Cancel;
             });
-            openFromMenu("selectionFieldsToolStripMenuItem");
             Assert.Equal(0, pickListID("Shift Patterns"));
         }
 
@@ -227,14 +201,12 @@ namespace TrainingManager.Tests
         public void AValueIsAddedAtTheEndOfItsList()
         {
             int list = newList("Add list", "First", "Second");
-            answer(delegate(Form f)
+            openFromMenu("selectionFieldsToolStripMenuItem", delegate(Form f)
             {
                 selectItem(f, "listViewPickLists", "Add list");
                 click(f, "buttonAddSelectionValue");
                 f.DialogResult = DialogResult.Cancel;
-            });
-            typeText("Third");
-            openFromMenu("selectionFieldsToolStripMenuItem");
+            }, typeText("Third"));
 
             Assert.Equal("First, Second, Third", valuesOf(list));
         }
@@ -243,16 +215,13 @@ namespace TrainingManager.Tests
         public void AValueNotInUseIsEditedAfterAPlainQuestion()
         {
             int list = newList("Edit list", "Old text");
-            answer(delegate(Form f)
+            openFromMenu("selectionFieldsToolStripMenuItem", delegate(Form f)
             {
                 selectItem(f, "listViewPickLists", "Edit list");
                 selectItem(f, "listViewSelectionValues", "Old text");
                 click(f, "buttonEditSelectionValue");
                 f.DialogResult = DialogResult.Cancel;
-            });
-            typeText("New text");
-            answer(DialogResult.Yes);
-            openFromMenu("selectionFieldsToolStripMenuItem");
+            }, typeText("New text"), ModalScript.Answer(DialogResult.Yes));
 
             Assert.Equal("New text", valuesOf(list));
         }
@@ -268,16 +237,13 @@ namespace TrainingManager.Tests
             welder.Classification_ID = value;
             welder.Save();
             string warning = null;
-            answer(delegate(Form f)
+            openFromMenu("selectionFieldsToolStripMenuItem", delegate(Form f)
             {
                 selectItem(f, "listViewPickLists", "Classification");
                 selectItem(f, "listViewSelectionValues", "Welders");
                 click(f, "buttonEditSelectionValue");
                 f.DialogResult = DialogResult.Cancel;
-            });
-            typeText("Welding staff");
-            answer(delegate(Form f) { warning = ((ConfirmRecordDelete)f).HeaderText; f.DialogResult = DialogResult.Cancel; });
-            openFromMenu("selectionFieldsToolStripMenuItem");
+            }, typeText("Welding staff"), delegate(Form f) { warning = ((ConfirmRecordDelete)f).HeaderText; f.DialogResult = DialogResult.Cancel; });
 
             Assert.StartsWith("There are 1 personnel records with the Classification: Welders.", warning);
             Assert.Equal("Welders", valueText(value));
@@ -302,15 +268,13 @@ namespace TrainingManager.Tests
             SelectionFieldsManager.JobRolesChanged += jobRolesChanged;
             try
             {
-                answer(delegate(Form f)
+                openFromMenu("selectionFieldsToolStripMenuItem", delegate(Form f)
                 {
                     selectItem(f, "listViewPickLists", "Job Role");
                     selectItem(f, "listViewSelectionValues", "Riveter");
                     click(f, "buttonDeleteSelectionValue");
                     f.DialogResult = DialogResult.Cancel;
-                });
-                answer(DialogResult.Yes);
-                openFromMenu("selectionFieldsToolStripMenuItem");
+                }, ModalScript.Answer(DialogResult.Yes));
             }
             finally
             {
@@ -326,14 +290,13 @@ namespace TrainingManager.Tests
         public void AValueIsMovedUp()
         {
             int list = newList("Move list", "A", "B", "C");
-            answer(delegate(Form f)
+            openFromMenu("selectionFieldsToolStripMenuItem", delegate(Form f)
             {
                 selectItem(f, "listViewPickLists", "Move list");
                 selectItem(f, "listViewSelectionValues", "C");
                 click(f, "buttonMoveSelectionValueUp");
                 f.DialogResult = DialogResult.Cancel;
             });
-            openFromMenu("selectionFieldsToolStripMenuItem");
 
             Assert.Equal("A, C, B", valuesOf(list));
         }
@@ -342,14 +305,12 @@ namespace TrainingManager.Tests
         public void AListIsSortedAlphabetically()
         {
             int list = newList("Sort list", "Pear", "Apple", "Fig");
-            answer(delegate(Form f)
+            openFromMenu("selectionFieldsToolStripMenuItem", delegate(Form f)
             {
                 selectItem(f, "listViewPickLists", "Sort list");
                 click(f, "kryptonButtonSort");
                 f.DialogResult = DialogResult.Cancel;
-            });
-            answer(DialogResult.Yes);
-            openFromMenu("selectionFieldsToolStripMenuItem");
+            }, ModalScript.Answer(DialogResult.Yes));
 
             Assert.Equal("Apple, Fig, Pear", valuesOf(list));
         }
@@ -422,116 +383,58 @@ namespace TrainingManager.Tests
         #region Helpers
 
         /// <summary>
-        /// Opens the Tools menu item of the main window; the queued answers drive its dialogs.
+        /// Opens the Tools menu item of the main window; the steps answer its dialogs.
         /// </summary>
-        private static void openFromMenu(string menuItemName)
+        private static void openFromMenu(string menuItemName, params Action<Form>[] steps)
         {
-            Application.Idle += new EventHandler(answerTopDialog);
-            try
+            ModalScript.Play(delegate
             {
-                ((ToolStripItem)typeof(MainForm).GetField(menuItemName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(TestDatabase.MainView())).PerformClick();
-            }
-            finally
-            {
-                Application.Idle -= new EventHandler(answerTopDialog);
-            }
-            Assert.Empty(unexpectedDialogs);
-            Assert.Empty(answers);
-        }
-
-        private static void answerTopDialog(object sender, EventArgs e)
-        {
-            Form top = null;
-            foreach (Form form in Application.OpenForms)
-            {
-                if (form.Modal && form.Visible && form.DialogResult == DialogResult.None && !acting.Contains(form))
-                {
-                    top = form;
-                }
-            }
-            if (top == null)
-            {
-                return;
-            }
-            if (answers.Count == 0)
-            {
-                unexpectedDialogs.Add(top.Text);
-                top.DialogResult = DialogResult.Abort;
-                return;
-            }
-            acting.Add(top);
-            try
-            {
-                answers.Dequeue()(top);
-            }
-            finally
-            {
-                acting.Remove(top);
-            }
-        }
-
-        private static void answer(Action<Form> action)
-        {
-            answers.Enqueue(action);
-        }
-
-        private static void answer(DialogResult result)
-        {
-            answers.Enqueue(delegate(Form f) { f.DialogResult = result; });
+                ModalScript.Field<ToolStripItem>(TestDatabase.MainView(), menuItemName).PerformClick();
+            }, steps);
         }
 
         /// <summary>
         /// Types the text into the dialog's text box and presses OK.
         /// </summary>
-        private static void typeText(string text)
+        private static Action<Form> typeText(string text)
         {
-            answers.Enqueue(delegate(Form f)
+            return delegate(Form f)
             {
                 foreach (Control control in f.Controls.Find(f is SelectionFieldValue ? "textBoxValue" : "textBoxName", true))
                 {
                     control.Text = text;
                 }
                 ((Button)f.AcceptButton).PerformClick();
-            });
+            };
         }
 
         private static void runWebEditionButton(string buttonName)
         {
-            answer(delegate(Form f)
+            openFromMenu("updateDataForWebEditionToolStripMenuItem", delegate(Form f)
             {
-                find<TextBox>(f, "txtValidationKey").Text = (string)typeof(UpdateDataForWebEdition)
-                    .GetField("keyValue", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-            });
-            answer(delegate(Form f)
+                ModalScript.Find<TextBox>(f, "txtValidationKey").Text = ModalScript.Field<string>(f, "keyValue");
+            }, delegate(Form f)
             {
                 click(f, buttonName);
                 f.DialogResult = DialogResult.Cancel;
-            });
-            answer(DialogResult.OK);
-            openFromMenu("updateDataForWebEditionToolStripMenuItem");
-        }
-
-        private static T find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true)[0];
+            }, ModalScript.Answer(DialogResult.OK));
         }
 
         private static void click(Form f, string buttonName)
         {
-            find<Button>(f, buttonName).PerformClick();
+            ModalScript.Find<Button>(f, buttonName).PerformClick();
         }
 
-        private static void run(Form f, string handlerName)
-        {
-            f.GetType().GetMethod(handlerName, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
-        }
-
+        /// <summary>
+        /// Selects the item, followed by the idle pass that enables the buttons for it.
+        /// </summary>
         private static void selectItem(Form f, string listViewName, string text)
         {
-            foreach (ListViewItem item in find<ListView>(f, listViewName).Items)
+            foreach (ListViewItem item in ModalScript.Find<ListView>(f, listViewName).Items)
             {
                 item.Selected = item.SubItems[item.SubItems.Count - 1].Text == text;
             }
+            Application.RaiseIdle(EventArgs.Empty);
         }
 
         /// <summary>

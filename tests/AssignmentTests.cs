@@ -30,10 +30,10 @@ namespace TrainingManager.Tests
         {
             mainForm = TestDatabase.MainView();
             UserAccount.Login("admin", "admin");
-            TabControl tabs = field<TabControl>(mainForm, "tabControlMain");
+            TabControl tabs = ModalScript.Field<TabControl>(mainForm, "tabControlMain");
             tabs.SelectedTab = tabs.TabPages["tabPageAssignTraining"];
             Application.DoEvents();
-            call(view, "buttonSpecAll_Click", field<object>(view, "buttonSpecAll"), EventArgs.Empty);
+            call(view, "buttonSpecAll_Click", ModalScript.Field<object>(view, "buttonSpecAll"), EventArgs.Empty);
         }
 
         private static AssignTrainingView view
@@ -41,14 +41,9 @@ namespace TrainingManager.Tests
             get { return mainForm.AssignTrainingView; }
         }
 
-        private static T field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, Hidden).GetValue(owner);
-        }
-
         private static void call(object owner, string method, params object[] args)
         {
-            owner.GetType().GetMethod(method, Hidden).Invoke(owner, args);
+            ModalScript.Call(owner, method, args);
             Application.DoEvents();
         }
 
@@ -142,38 +137,12 @@ namespace TrainingManager.Tests
 
         private static int addCourse(string title)
         {
-            Courses course = new Courses();
-            course.AddNew();
-            course.CourseTitle = title;
-            course.AutoBarcode = true;
-            course.CourseCategory_ID = -1;
-            course.Save();
-            return course.CourseID;
-        }
-
-        private static int addGroup(string name, int parentID)
-        {
-            PersonnelGroups group = new PersonnelGroups();
-            group.AddNew();
-            group.PersonnelGroupName = name;
-            group.ParentPersonnelGroup_ID = parentID;
-            group.Save();
-            return group.PersonnelGroupID;
+            return TestDatabase.AddCourse(title, -1);
         }
 
         private static int addPerson(string last, int groupID)
         {
-            Personnel person = new Personnel();
-            person.AddNew();
-            person.FirstName = "Al";
-            person.LastName = last;
-            person.AutoBarcode = true;
-            if (groupID > 0)
-            {
-                person.PersonnelGroup_ID = groupID;
-            }
-            person.Save();
-            return person.PersonnelID;
+            return TestDatabase.AddPerson("Al", last, groupID).PersonnelID;
         }
 
         private static int assign(TrainingTemplateItems.AssignMentTypes type, int recordID, int courseID, bool includeSubgroups)
@@ -246,25 +215,25 @@ namespace TrainingManager.Tests
         public void TheTabListsFiltersCountsAndMergesAssignments()
         {
             int course = addCourse("Browse Course");
-            int group = addGroup("Browse Group", -1);
+            int group = TestDatabase.AddGroup("Browse Group", -1);
             int person = addPerson("Browse", -1);
             int groupItem = assign(TrainingTemplateItems.AssignMentTypes.Group, group, course, false);
             int personItem = assign(TrainingTemplateItems.AssignMentTypes.Personnel, person, course, false);
             refresh();
             Assert.Subset(new HashSet<int>(listed(view.Grid)), new HashSet<int> { groupItem, personItem });
 
-            call(view, "buttonSpecGroup_Click", field<object>(view, "buttonSpecGroup"), EventArgs.Empty);
-            field<ToolStripComboBox>(view, "toolStripComboBoxFilterValue").ComboBox.SelectedValue = group;
+            call(view, "buttonSpecGroup_Click", ModalScript.Field<object>(view, "buttonSpecGroup"), EventArgs.Empty);
+            ModalScript.Field<ToolStripComboBox>(view, "toolStripComboBoxFilterValue").ComboBox.SelectedValue = group;
             Application.DoEvents();
             Assert.Equal(new List<int> { groupItem }, listed(view.Grid));
-            Assert.Equal("1 record", field<ToolStripStatusLabel>(mainForm, "toolStripStatusLabelRowCount").Text);
-            call(view, "buttonSpecIndividual_Click", field<object>(view, "buttonSpecIndividual"), EventArgs.Empty);
-            field<ToolStripComboBox>(view, "toolStripComboBoxFilterValue").ComboBox.SelectedValue = person;
+            Assert.Equal("1 record", ModalScript.Field<ToolStripStatusLabel>(mainForm, "toolStripStatusLabelRowCount").Text);
+            call(view, "buttonSpecIndividual_Click", ModalScript.Field<object>(view, "buttonSpecIndividual"), EventArgs.Empty);
+            ModalScript.Field<ToolStripComboBox>(view, "toolStripComboBoxFilterValue").ComboBox.SelectedValue = person;
             Application.DoEvents();
             Assert.Equal(new List<int> { personItem }, listed(view.Grid));
 
             // Saved and deleted elsewhere: taken in when the tab is shown again.
-            TabControl tabs = field<TabControl>(mainForm, "tabControlMain");
+            TabControl tabs = ModalScript.Field<TabControl>(mainForm, "tabControlMain");
             tabs.SelectedTab = tabs.TabPages["tabPagePersonnel"];
             Application.DoEvents();
             int laterItem = assign(TrainingTemplateItems.AssignMentTypes.Personnel, person, addCourse("Browse Later"), false);
@@ -281,7 +250,7 @@ namespace TrainingManager.Tests
         public void NewAssignmentFromTheTabIsSavedWithItsChoices()
         {
             int course = addCourse("New From Tab");
-            int group = addGroup("New Tab Group", -1);
+            int group = TestDatabase.AddGroup("New Tab Group", -1);
             int templateItemID = -1;
             run(delegate { click(view, "toolStripButtonNewAssignment"); },
                 save(delegate(AssignmentForm form)
@@ -370,7 +339,7 @@ namespace TrainingManager.Tests
         [Fact]
         public void OnlyIndividualAssignmentsAreEditedAndDeletedFromAPerson()
         {
-            int group = addGroup("Plan Edit Group", -1);
+            int group = TestDatabase.AddGroup("Plan Edit Group", -1);
             int person = addPerson("Plan Edit", group);
             int groupItem = assign(TrainingTemplateItems.AssignMentTypes.Group, group, addCourse("Plan Group Course"), false);
             int personItem = assign(TrainingTemplateItems.AssignMentTypes.Personnel, person, addCourse("Plan Own Course"), false);
@@ -452,9 +421,9 @@ namespace TrainingManager.Tests
         [Fact]
         public void AGroupAssignmentReachesSubgroupMembersOnlyWhenAsked()
         {
-            int parent = addGroup("Reach Parent", -1);
+            int parent = TestDatabase.AddGroup("Reach Parent", -1);
             int member = addPerson("Reach Member", parent);
-            int subgroupMember = addPerson("Reach Subgroup", addGroup("Reach Child", parent));
+            int subgroupMember = addPerson("Reach Subgroup", TestDatabase.AddGroup("Reach Child", parent));
             int templateItemID = assign(TrainingTemplateItems.AssignMentTypes.Group, parent, addCourse("Reach Course"), false);
             Assert.True(new RequiredCourses_All().LoadByPersonnelID(member, true));
             Assert.False(new RequiredCourses_All().LoadByPersonnelID(subgroupMember, true));
@@ -506,7 +475,7 @@ namespace TrainingManager.Tests
         [Fact]
         public void EnterEditsTheAssignmentAndItsRowFollows()
         {
-            int templateItemID = assign(TrainingTemplateItems.AssignMentTypes.Group, addGroup("Edit Group", -1), addCourse("Edit Course"), false);
+            int templateItemID = assign(TrainingTemplateItems.AssignMentTypes.Group, TestDatabase.AddGroup("Edit Group", -1), addCourse("Edit Course"), false);
             TrainingTemplateItems item = load(templateItemID);
             item.InitialType = "By Specific Date";
             item.InitialDueDate = new DateTime(2031, 2, 3);
@@ -528,7 +497,7 @@ namespace TrainingManager.Tests
         [Fact]
         public void DeleteRemovesTheSelectedAssignments()
         {
-            int templateItemID = assign(TrainingTemplateItems.AssignMentTypes.Group, addGroup("Delete Group", -1), addCourse("Delete Course"), false);
+            int templateItemID = assign(TrainingTemplateItems.AssignMentTypes.Group, TestDatabase.AddGroup("Delete Group", -1), addCourse("Delete Course"), false);
             refresh();
             select(view.Grid, templateItemID);
             run(delegate { click(view, "toolStripButtonDeleteAssignment"); }, ModalScript.Answer(DialogResult.Yes));
@@ -539,7 +508,7 @@ namespace TrainingManager.Tests
         [Fact]
         public void ExportWritesTheAssignmentsToACsvFile()
         {
-            int templateItemID = assign(TrainingTemplateItems.AssignMentTypes.Group, addGroup("Export Group", -1), addCourse("Exported Assignment"), false);
+            int templateItemID = assign(TrainingTemplateItems.AssignMentTypes.Group, TestDatabase.AddGroup("Export Group", -1), addCourse("Exported Assignment"), false);
             refresh();
             select(view.Grid, templateItemID);
             string file = Path.Combine(Path.GetTempPath(), "issue8-assignments.csv");

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using MyGeneration.dOOdads;
@@ -25,7 +24,6 @@ namespace TrainingManager.Tests
     public class CourseCatalogTests
     {
         private static MainForm mainForm;
-        private static Timer dialogTimer;
 
         public CourseCatalogTests()
         {
@@ -48,17 +46,12 @@ namespace TrainingManager.Tests
 
         private static KZTreeView tree
         {
-            get { return find<KZTreeView>(view, "treeView1"); }
-        }
-
-        private static T find<T>(Control parent, string name) where T : class
-        {
-            return parent.Controls.Find(name, true)[0] as T;
+            get { return ModalScript.Find<KZTreeView>(view, "treeView1"); }
         }
 
         private static void click(Control parent, string toolStrip, string item)
         {
-            find<ToolStrip>(parent, toolStrip).Items[item].PerformClick();
+            ModalScript.Find<ToolStrip>(parent, toolStrip).Items[item].PerformClick();
             Application.DoEvents();
         }
 
@@ -67,57 +60,8 @@ namespace TrainingManager.Tests
         /// </summary>
         private static void call(object target, string method, params object[] args)
         {
-            target.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+            ModalScript.Call(target, method, args);
             Application.DoEvents();
-        }
-
-        /// <summary>
-        /// Handles the modal dialogs that open next, one action each, in order. The queue left
-        /// holds the actions whose dialog never opened.
-        /// </summary>
-        private static Queue<Action<Form>> onDialogs(params Action<Form>[] actions)
-        {
-            Queue<Action<Form>> pending = new Queue<Action<Form>>(actions);
-            List<Form> handled = new List<Form>();
-            if (dialogTimer != null)
-            {
-                dialogTimer.Dispose();
-            }
-            Timer timer = new Timer();
-            dialogTimer = timer;
-            timer.Interval = 50;
-            timer.Tick += delegate
-            {
-                foreach (Form form in Application.OpenForms)
-                {
-                    if (form.Modal && form.Visible && !handled.Contains(form))
-                    {
-                        handled.Add(form);
-                        pending.Dequeue()(form);
-                        if (pending.Count == 0)
-                        {
-                            timer.Dispose();
-                        }
-                        return;
-                    }
-                }
-            };
-            timer.Start();
-            return pending;
-        }
-
-        private static Action<Form> answer(DialogResult result)
-        {
-            return delegate(Form form) { form.DialogResult = result; };
-        }
-
-        private static Action<Form> accept(Action<Form> fill)
-        {
-            return delegate(Form form)
-            {
-                fill(form);
-                find<Button>(form, "buttonOk").PerformClick();
-            };
         }
 
         private static int addCategory(string name, int parentID)
@@ -128,24 +72,13 @@ namespace TrainingManager.Tests
             return CourseCatalogPresenter.AddCourseCategory(form);
         }
 
-        private static int addCourse(string title, int categoryID)
-        {
-            Courses course = new Courses();
-            course.AddNew();
-            course.CourseTitle = title;
-            course.AutoBarcode = true;
-            course.CourseCategory_ID = categoryID;
-            course.Save();
-            return course.CourseID;
-        }
-
         /// <summary>
         /// A new course in a category of its own, listed and selected.
         /// </summary>
         private static int listedCourse(string title)
         {
             int category = addCategory(title + " Category", -1);
-            int course = addCourse(title, category);
+            int course = TestDatabase.AddCourse(title, category);
             showCategory(category);
             selectCourse(title);
             return course;
@@ -211,7 +144,7 @@ namespace TrainingManager.Tests
         {
             click(view, "toolStrip1", "toolStripButtonNewCourse");
             CourseForm form = courseForms()[0];
-            find<TextBox>(form, "textBoxCourseName").Text = title;
+            ModalScript.Find<TextBox>(form, "textBoxCourseName").Text = title;
             return form;
         }
 
@@ -266,21 +199,21 @@ namespace TrainingManager.Tests
         public void CategoryShowsItsCoursesAndSubcategoriesWithTheRowCount()
         {
             int parent = addCategory("Browse Parent", -1);
-            addCourse("Browse A", parent);
-            addCourse("Browse B", addCategory("Browse Child", parent));
+            TestDatabase.AddCourse("Browse A", parent);
+            TestDatabase.AddCourse("Browse B", addCategory("Browse Child", parent));
             showCategory(parent);
             Application.RaiseIdle(EventArgs.Empty);
             Assert.Equal("Browse Parent", view.RightHeader.Text);
             Assert.Equal(titles("Browse A", "Browse B"), listedTitles());
-            Assert.Equal("2 records", find<StatusStrip>(mainForm, "statusStripMain").Items["toolStripStatusLabelRowCount"].Text);
+            Assert.Equal("2 records", ModalScript.Find<StatusStrip>(mainForm, "statusStripMain").Items["toolStripStatusLabelRowCount"].Text);
         }
 
         [Fact]
         public void SearchNarrowsTheList()
         {
             int category = addCategory("Search Category", -1);
-            addCourse("Search Welding", category);
-            addCourse("Search Painting", category);
+            TestDatabase.AddCourse("Search Welding", category);
+            TestDatabase.AddCourse("Search Painting", category);
             showCategory(category);
             view.SearchBox.Text = "Weld";
             Assert.Equal(titles("Search Welding"), listedTitles());
@@ -291,13 +224,13 @@ namespace TrainingManager.Tests
         public void ActiveInactiveAndAllFilters()
         {
             int category = addCategory("Filter Category", -1);
-            addCourse("Filter Active", category);
-            Courses inactive = loadCourse(addCourse("Filter Inactive", category));
+            TestDatabase.AddCourse("Filter Active", category);
+            Courses inactive = loadCourse(TestDatabase.AddCourse("Filter Inactive", category));
             inactive.Status_ID = (int)Courses.Status.Deactivated;
             inactive.Save();
             showCategory(category);
             Assert.Equal(titles("Filter Active"), listedTitles());
-            KryptonHeader header = find<KryptonHeader>(view, "kryptonHeaderRightPane");
+            KryptonHeader header = ModalScript.Find<KryptonHeader>(view, "kryptonHeaderRightPane");
             call(header.ButtonSpecs[1], "PerformClick");
             Assert.Equal(titles("Filter Inactive"), listedTitles());
             call(header.ButtonSpecs[2], "PerformClick");
@@ -310,7 +243,7 @@ namespace TrainingManager.Tests
         {
             int category = addCategory("Refresh Category", -1);
             showCategory(category);
-            addCourse("Refresh Course", category);
+            TestDatabase.AddCourse("Refresh Course", category);
             Assert.Empty(listedTitles());
             click(view, "toolStrip1", "toolStripButtonRefresh");
             Assert.Equal(titles("Refresh Course"), listedTitles());
@@ -333,11 +266,11 @@ namespace TrainingManager.Tests
         [Fact]
         public void NewCategoryFromTheToolbarAndTheContextMenu()
         {
-            onDialogs(accept(delegate(Form form) { ((CourseCategoryForm)form).CourseCategoryText = "Toolbar Category"; }));
-            click(view.CourseTreeView, "toolStrip2", "toolStripButtonNewCourseCategory");
+            ModalScript.Play(delegate { click(view.CourseTreeView, "toolStrip2", "toolStripButtonNewCourseCategory"); },
+                ModalScript.Accept(delegate(Form form) { ((CourseCategoryForm)form).CourseCategoryText = "Toolbar Category"; }));
             int parent = Convert.ToInt32(tree.SelectedNode.Tag);
-            onDialogs(accept(delegate(Form form) { ((CourseCategoryForm)form).CourseCategoryText = "Menu Category"; }));
-            call(tree.ContextMenuStrip.Items[0], "PerformClick");
+            ModalScript.Play(delegate { call(tree.ContextMenuStrip.Items[0], "PerformClick"); },
+                ModalScript.Accept(delegate(Form form) { ((CourseCategoryForm)form).CourseCategoryText = "Menu Category"; }));
             Assert.Equal("Toolbar Category", CourseCategory.GetCourseCategoryNameByID(parent));
             Assert.Equal("Menu Category", tree.SelectedNode.Text);
             Assert.Equal(parent, parentOf(Convert.ToInt32(tree.SelectedNode.Tag)));
@@ -348,12 +281,11 @@ namespace TrainingManager.Tests
         {
             int parent = addCategory("Edit Parent", -1);
             int category = addCategory("Edit Me", -1);
-            onDialogs(accept(delegate(Form form)
+            ModalScript.Play(delegate { call(tree.ContextMenuStrip.Items[1], "PerformClick"); }, ModalScript.Accept(delegate(Form form)
             {
                 ((CourseCategoryForm)form).CourseCategoryText = "Edited";
                 ((CourseCategoryForm)form).ParentCourseCategoryID = parent;
             }));
-            call(tree.ContextMenuStrip.Items[1], "PerformClick");
             Assert.Equal("Edited", CourseCategory.GetCourseCategoryNameByID(category));
             Assert.Equal(parent, parentOf(category));
             Assert.Equal("Edit Parent", tree.SelectedNode.Parent.Text);
@@ -372,9 +304,7 @@ namespace TrainingManager.Tests
         {
             int course = listedCourse("Category Delete");
             int category = loadCourse(course).CourseCategory_ID;
-            Queue<Action<Form>> pending = onDialogs(answer(DialogResult.Yes));
-            call(tree.ContextMenuStrip.Items[2], "PerformClick");
-            Assert.Empty(pending);
+            ModalScript.Play(delegate { call(tree.ContextMenuStrip.Items[2], "PerformClick"); }, ModalScript.Answer(DialogResult.Yes));
             Assert.Equal(0, loadCourse(course).RowCount);
             Assert.Equal(string.Empty, CourseCategory.GetCourseCategoryNameByID(category));
             Assert.Empty(tree.Nodes.Find(category.ToString(), true));
@@ -394,8 +324,8 @@ namespace TrainingManager.Tests
         {
             int source = addCategory("Rows Source", -1);
             int target = addCategory("Rows Target", -1);
-            int first = addCourse("Rows One", source);
-            int second = addCourse("Rows Two", source);
+            int first = TestDatabase.AddCourse("Rows One", source);
+            int second = TestDatabase.AddCourse("Rows Two", source);
             showCategory(source);
             view.Grid.GridView.SelectAll();
             drop(view.Grid.GridView.SelectedRows, target);
@@ -408,7 +338,7 @@ namespace TrainingManager.Tests
         {
             int category = addCategory("New Course Category", -1);
             CourseForm form = newCourse("Crane Operation");
-            find<TextBox>(form, "textBoxCourseCredits").Text = "3";
+            ModalScript.Find<TextBox>(form, "textBoxCourseCredits").Text = "3";
             saveAndClose(form);
             Assert.False(form.Visible);
             Courses saved = loadCourse(form.DataSource.CourseID);
@@ -427,7 +357,7 @@ namespace TrainingManager.Tests
             call(view.Grid.GridView, "OnKeyDown", new KeyEventArgs(Keys.Enter));
             CourseForm form = courseForms()[0];
             Assert.Equal(course, form.DataSource.CourseID);
-            find<TextBox>(form, "textBoxCourseName").Text = "Enter Course Renamed";
+            ModalScript.Find<TextBox>(form, "textBoxCourseName").Text = "Enter Course Renamed";
             saveAndClose(form);
             Assert.Equal("Enter Course Renamed", loadCourse(course).CourseTitle);
             Assert.Equal(titles("Enter Course Renamed"), listedTitles());
@@ -438,11 +368,12 @@ namespace TrainingManager.Tests
         {
             int course = listedCourse("Prompt Course");
             CourseForm form = editSelectedCourse();
-            find<TextBox>(form, "textBoxCourseName").Text = "Prompt Course Changed";
-            Queue<Action<Form>> pending = onDialogs(answer(DialogResult.Yes));
-            form.Close();
-            Application.DoEvents();
-            Assert.Empty(pending);
+            ModalScript.Find<TextBox>(form, "textBoxCourseName").Text = "Prompt Course Changed";
+            ModalScript.Play(delegate
+            {
+                form.Close();
+                Application.DoEvents();
+            }, ModalScript.Answer(DialogResult.Yes));
             Assert.False(form.Visible);
             Assert.Equal("Prompt Course Changed", loadCourse(course).CourseTitle);
         }
@@ -452,11 +383,9 @@ namespace TrainingManager.Tests
         {
             tree.SelectedNode = tree.Nodes[0];
             CourseForm form = newCourse("Typed Category Course");
-            KZComboBox combo = find<KZComboBox>(form, "comboBoxCourseCategory");
+            KZComboBox combo = ModalScript.Find<KZComboBox>(form, "comboBoxCourseCategory");
             combo.Text = "Typed Category";
-            Queue<Action<Form>> pending = onDialogs(accept(delegate(Form dialog) { }));
-            call(combo, "OnValidated", EventArgs.Empty);
-            Assert.Empty(pending);
+            ModalScript.Play(delegate { call(combo, "OnValidated", EventArgs.Empty); }, ModalScript.Accept(delegate(Form dialog) { }));
             saveAndClose(form);
             Assert.Equal("Typed Category", CourseCategory.GetCourseCategoryNameByID(form.DataSource.CourseCategory_ID));
         }
@@ -467,18 +396,16 @@ namespace TrainingManager.Tests
             int category = addCategory("Searched Category", -1);
             BusinessEntity.ExecuteNonQuery("INSERT INTO \"Personnel\" (\"FirstName\", \"LastName\", \"PersonnelBarcode\", \"IsTrainer\") VALUES ('Tess', 'Trainer', 'T-1', TRUE)");
             CourseForm form = newCourse("Searched Course");
-            onDialogs(accept(delegate(Form dialog)
+            ModalScript.Play(delegate { ModalScript.Find<Button>(form, "kryptonButtonCourseCategorySearch").PerformClick(); }, ModalScript.Accept(delegate(Form dialog)
             {
-                KZTreeView categories = find<KZTreeView>(dialog, "treeViewItems");
+                KZTreeView categories = ModalScript.Find<KZTreeView>(dialog, "treeViewItems");
                 categories.SelectedNode = categories.Nodes.Find(category.ToString(), true)[0];
             }));
-            find<Button>(form, "kryptonButtonCourseCategorySearch").PerformClick();
-            onDialogs(accept(delegate(Form dialog)
+            ModalScript.Play(delegate { ModalScript.Find<Button>(form, "kryptonButtonSearchTrainers").PerformClick(); }, ModalScript.Accept(delegate(Form dialog)
             {
-                find<TextBox>(dialog, "textBoxSearch").Text = "Tess";
-                find<ListBox>(dialog, "listBoxItems").SelectedIndex = 0;
+                ModalScript.Find<TextBox>(dialog, "textBoxSearch").Text = "Tess";
+                ModalScript.Find<ListBox>(dialog, "listBoxItems").SelectedIndex = 0;
             }));
-            find<Button>(form, "kryptonButtonSearchTrainers").PerformClick();
             saveAndClose(form);
             Assert.Equal(category, form.DataSource.CourseCategory_ID);
             Assert.Equal(field("Personnel", "\"PersonnelID\"", "PersonnelBarcode", "T-1"), form.DataSource.DefaultTrainer_ID);
@@ -491,13 +418,13 @@ namespace TrainingManager.Tests
             string file = Path.Combine(Path.GetTempPath(), "issue5-attachment.txt");
             File.WriteAllText(file, "notes");
             CourseForm form = editSelectedCourse();
-            call(find<ListBox>(form, "listBoxFiles"), "OnDragDrop",
+            call(ModalScript.Find<ListBox>(form, "listBoxFiles"), "OnDragDrop",
                 new DragEventArgs(new DataObject(DataFormats.FileDrop, new string[] { file }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
             Assert.True(form.IsDirty);
             saveAndClose(form);
             Assert.Equal("issue5-attachment.txt", field("FileAttachments", "\"FileName\"", "Course_ID", course));
             form = editSelectedCourse();
-            find<ListBox>(form, "listBoxFiles").SelectedIndex = 0;
+            ModalScript.Find<ListBox>(form, "listBoxFiles").SelectedIndex = 0;
             click(form.FileAttachmentsControl, "toolStrip1", "toolStripButtonRemove");
             saveAndClose(form);
             Assert.Equal(0, count("FileAttachments", "Course_ID", course));
@@ -510,7 +437,7 @@ namespace TrainingManager.Tests
             CourseForm form = editSelectedCourse();
             Application.RaiseIdle(EventArgs.Empty);
             Assert.Equal("Administrator, System", form.TrainingPlanControl.Grid.GridView.Rows[0].Cells[0].Value);
-            Assert.Equal("Assignments (1)", find<TabPage>(form, "tabPageAssignments").Text);
+            Assert.Equal("Assignments (1)", ModalScript.Find<TabPage>(form, "tabPageAssignments").Text);
         }
 
         private static CourseForm withVersions(string title, int versions)
@@ -537,19 +464,18 @@ namespace TrainingManager.Tests
         {
             CourseForm form = withVersions("Versions", 1);
             DataGridView grid = form.VersionHistoryControl.Grid.GridView;
-            onDialogs(accept(delegate(Form dialog) { find<TextBox>(dialog, "textBoxDocumentTitle").Text = "Manual B"; }));
-            clickVersions(form, "toolStripButtonNewVersion");
+            ModalScript.Play(delegate { clickVersions(form, "toolStripButtonNewVersion"); },
+                ModalScript.Accept(delegate(Form dialog) { ModalScript.Find<TextBox>(dialog, "textBoxDocumentTitle").Text = "Manual B"; }));
             Assert.Equal(2, grid.Rows.Count);
             Assert.Equal("Manual B", field("CourseVersionHistory", "MAX(\"DocumentTitle\")", "Course_ID", form.DataSource.CourseID));
             grid.Rows[0].Selected = true;
             grid.Rows[1].Selected = false;
-            onDialogs(accept(delegate(Form dialog) { find<TextBox>(dialog, "textBoxDocumentNumber").Text = "DOC-7"; }));
-            clickVersions(form, "toolStripButtonEditVersion");
+            ModalScript.Play(delegate { clickVersions(form, "toolStripButtonEditVersion"); },
+                ModalScript.Accept(delegate(Form dialog) { ModalScript.Find<TextBox>(dialog, "textBoxDocumentNumber").Text = "DOC-7"; }));
             Assert.Equal("DOC-7", field("CourseVersionHistory", "MAX(\"DocumentNumber\")", "Course_ID", form.DataSource.CourseID));
             grid.Rows[0].Selected = false;
             grid.Rows[1].Selected = true;
-            onDialogs(answer(DialogResult.Yes));
-            clickVersions(form, "toolStripButtonDeleteVersion");
+            ModalScript.Play(delegate { clickVersions(form, "toolStripButtonDeleteVersion"); }, ModalScript.Answer(DialogResult.Yes));
             Assert.Equal(1, count("CourseVersionHistory", "Course_ID", form.DataSource.CourseID));
             Assert.Equal(1, grid.Rows.Count);
         }
@@ -558,8 +484,7 @@ namespace TrainingManager.Tests
         public void CourseWithoutRecordsIsDeleted()
         {
             int course = listedCourse("Plain Delete");
-            onDialogs(answer(DialogResult.Yes));
-            click(view, "toolStrip1", "toolStripButtonDeleteCourse");
+            ModalScript.Play(delegate { click(view, "toolStrip1", "toolStripButtonDeleteCourse"); }, ModalScript.Answer(DialogResult.Yes));
             Assert.Equal(0, loadCourse(course).RowCount);
             Assert.Empty(listedTitles());
         }
@@ -569,9 +494,8 @@ namespace TrainingManager.Tests
         {
             int course = listedCourse("Keep Records");
             addRecords(course);
-            Queue<Action<Form>> pending = onDialogs(answer(DialogResult.No), answer(DialogResult.Yes));
-            click(view, "toolStrip1", "toolStripButtonDeleteCourse");
-            Assert.Empty(pending);
+            ModalScript.Play(delegate { click(view, "toolStrip1", "toolStripButtonDeleteCourse"); },
+                ModalScript.Answer(DialogResult.No), ModalScript.Answer(DialogResult.Yes));
             Assert.Equal((int)Courses.Status.Deactivated, loadCourse(course).Status_ID);
             Assert.Equal(1, count("Transcript", "Course_ID", course));
             Assert.Equal(0, count("TrainingTemplateItems", "Course_ID", course));
@@ -580,20 +504,18 @@ namespace TrainingManager.Tests
         [Fact]
         public void ExportCoursesToACsvFile()
         {
-            addCourse("Exported Course", -1);
+            TestDatabase.AddCourse("Exported Course", -1);
             string file = Path.Combine(Path.GetTempPath(), "issue5-courses.csv");
             File.Delete(file);
-            Queue<Action<Form>> pending = onDialogs(accept(delegate(Form dialog)
+            ModalScript.Play(delegate { click(view, "toolStrip1", "toolStripButtonExportCourses"); }, ModalScript.Accept(delegate(Form dialog)
             {
                 ((ExportForm)dialog).FileName = file;
-                CheckedListBox columns = find<CheckedListBox>(dialog, "checkedListBoxColumns");
+                CheckedListBox columns = ModalScript.Find<CheckedListBox>(dialog, "checkedListBoxColumns");
                 for (int i = 0; i < columns.Items.Count; i++)
                 {
                     columns.SetItemChecked(i, (string)columns.Items[i] == "COURSETITLE");
                 }
-            }), answer(DialogResult.OK));
-            click(view, "toolStrip1", "toolStripButtonExportCourses");
-            Assert.Empty(pending);
+            }), ModalScript.Answer(DialogResult.OK));
             string[] lines = File.ReadAllLines(file);
             Assert.Equal("\"COURSETITLE\"", lines[0].Trim('\uFEFF'));
             Assert.Contains("\"Exported Course\"", lines);
@@ -602,14 +524,13 @@ namespace TrainingManager.Tests
         [Fact]
         public void ShowColumnsHidesAndOrdersColumns()
         {
-            onDialogs(accept(delegate(Form dialog)
+            ModalScript.Play(delegate { call(view.Grid.GridView.ContextMenuStrip.Items["selectColumnsToolStripMenuItem"], "PerformClick"); }, ModalScript.Accept(delegate(Form dialog)
             {
-                CheckedListBox columns = find<CheckedListBox>(dialog, "checkedListBoxColumns");
+                CheckedListBox columns = ModalScript.Find<CheckedListBox>(dialog, "checkedListBoxColumns");
                 columns.SetItemChecked(columns.Items.IndexOf("Default Trainer"), false);
                 columns.SelectedIndex = columns.Items.IndexOf("Status");
-                find<Button>(dialog, "buttonUp").PerformClick();
+                ModalScript.Find<Button>(dialog, "buttonUp").PerformClick();
             }));
-            call(view.Grid.GridView.ContextMenuStrip.Items["selectColumnsToolStripMenuItem"], "PerformClick");
             List<string> headers = new List<string>();
             foreach (DataGridViewColumn column in view.Grid.GridView.Columns)
             {
@@ -626,10 +547,8 @@ namespace TrainingManager.Tests
             int parent = addCategory("Loop Parent", -1);
             int child = addCategory("Loop Child", parent);
             showCategory(parent);
-            Queue<Action<Form>> pending = onDialogs(accept(delegate(Form dialog) { ((CourseCategoryForm)dialog).ParentCourseCategoryID = child; }),
-                answer(DialogResult.OK));
-            call(tree.ContextMenuStrip.Items[1], "PerformClick");
-            Assert.Empty(pending);
+            ModalScript.Play(delegate { call(tree.ContextMenuStrip.Items[1], "PerformClick"); },
+                ModalScript.Accept(delegate(Form dialog) { ((CourseCategoryForm)dialog).ParentCourseCategoryID = child; }), ModalScript.Answer(DialogResult.OK));
             Assert.Equal(-1, parentOf(parent));
         }
 
@@ -637,10 +556,11 @@ namespace TrainingManager.Tests
         public void TopCategoryIsNeitherRenamedNorDeleted()
         {
             tree.SelectedNode = tree.Nodes[0];
-            Queue<Action<Form>> pending = onDialogs(answer(DialogResult.OK), answer(DialogResult.OK));
-            call(tree.ContextMenuStrip.Items[2], "PerformClick");
-            renameInTree(tree.Nodes[0], "Renamed Top");
-            Assert.Empty(pending);
+            ModalScript.Play(delegate
+            {
+                call(tree.ContextMenuStrip.Items[2], "PerformClick");
+                renameInTree(tree.Nodes[0], "Renamed Top");
+            }, ModalScript.Answer(DialogResult.OK), ModalScript.Answer(DialogResult.OK));
             Assert.Equal("All Categories", tree.Nodes[0].Text);
         }
 
@@ -649,9 +569,7 @@ namespace TrainingManager.Tests
         {
             CourseForm form = withVersions("Version Last", 2);
             form.VersionHistoryControl.Grid.GridView.SelectAll();
-            Queue<Action<Form>> pending = onDialogs(answer(DialogResult.OK));
-            clickVersions(form, "toolStripButtonDeleteVersion");
-            Assert.Empty(pending);
+            ModalScript.Play(delegate { clickVersions(form, "toolStripButtonDeleteVersion"); }, ModalScript.Answer(DialogResult.OK));
             Assert.Equal(2, count("CourseVersionHistory", "Course_ID", form.DataSource.CourseID));
         }
 

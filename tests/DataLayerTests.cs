@@ -481,9 +481,9 @@ namespace TrainingManager.Tests
 
                 Operator = jobRole("Operator");
                 Welder = jobRole("Welder");
-                Plant = group("Plant", -1);
-                ShiftA = group("Shift A", Plant);
-                Office = group("Office", -1);
+                Plant = TestDatabase.AddGroup("Plant", -1);
+                ShiftA = TestDatabase.AddGroup("Shift A", Plant);
+                Office = TestDatabase.AddGroup("Office", -1);
                 Safety = category("Safety", -1);
                 Fire = category("Fire", Safety);
                 Quality = category("Quality", -1);
@@ -536,16 +536,6 @@ namespace TrainingManager.Tests
                 value.DisplayText = name;
                 value.Save();
                 return value.PickListValueID;
-            }
-
-            private static int group(string name, int parentID)
-            {
-                PersonnelGroups group = new PersonnelGroups();
-                group.AddNew();
-                group.PersonnelGroupName = name;
-                group.ParentPersonnelGroup_ID = parentID;
-                group.Save();
-                return group.PersonnelGroupID;
             }
 
             private static int category(string name, int parentID)

@@ -7,15 +7,20 @@ using Xunit;
 namespace TrainingManager.Tests
 {
     /// <summary>
-    /// Answers the modal windows a job opens while it runs: each step acts on the next modal window
-    /// that comes to the top, and the captions of the windows met are kept.
+    /// Answers the modal windows a job opens while it runs: each step acts on the modal window at
+    /// the top once no step is at work on it, so a step may leave its window to the next one, and
+    /// the captions of the windows met are kept. A window left when the steps are used up is
+    /// closed and reported.
     /// </summary>
     internal sealed class ModalScript : IDisposable
     {
+        private const BindingFlags Members = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
         private readonly Queue<Action<Form>> steps;
         private readonly Timer timer = new Timer();
-        private Form lastForm;
+        private readonly List<Form> acting = new List<Form>();
         public readonly List<string> Captions = new List<string>();
+        private readonly List<string> unexpected = new List<string>();
 
         public ModalScript(params Action<Form>[] steps)
         {
@@ -27,26 +32,45 @@ namespace TrainingManager.Tests
 
         private void timer_Tick(object sender, EventArgs e)
         {
-            if (steps.Count == 0 || Application.OpenForms.Count == 0)
+            if (Application.OpenForms.Count == 0)
             {
                 return;
             }
             Form top = Application.OpenForms[Application.OpenForms.Count - 1];
-            if (!top.Modal || top == lastForm || !top.Visible)
+            if (!top.Modal || acting.Contains(top) || !top.Visible || top.DialogResult != DialogResult.None)
             {
                 return;
             }
-            lastForm = top;
+            if (steps.Count == 0)
+            {
+                unexpected.Add(top.Text);
+                top.DialogResult = DialogResult.Abort;
+                return;
+            }
             Captions.Add(top.Text);
+            acting.Add(top);
             // The step runs after this tick returns: a window it opens then has its own modal
             // loop, in which the timer ticks again.
-            top.BeginInvoke(steps.Dequeue(), top);
+            top.BeginInvoke(new Action<Form, Action<Form>>(act), top, steps.Dequeue());
+        }
+
+        private void act(Form form, Action<Form> step)
+        {
+            try
+            {
+                step(form);
+            }
+            finally
+            {
+                acting.Remove(form);
+            }
         }
 
         public void Dispose()
         {
             timer.Stop();
             timer.Dispose();
+            Assert.Empty(unexpected);
             Assert.Empty(steps);
         }
 
@@ -58,9 +82,47 @@ namespace TrainingManager.Tests
             return delegate(Form form) { form.DialogResult = result; };
         }
 
+        /// <summary>
+        /// A step that acts on the dialog and then presses its OK button.
+        /// </summary>
+        public static Action<Form> Accept(Action<Form> fill)
+        {
+            return delegate(Form form)
+            {
+                fill(form);
+                Find<Button>(form, "buttonOk").PerformClick();
+            };
+        }
+
         public static T Find<T>(Control root, string name) where T : Control
         {
             return (T)root.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>
+        /// The value of a field of the owner, declared on its class or a base class.
+        /// </summary>
+        public static T Field<T>(object owner, string name)
+        {
+            Type type = owner.GetType();
+            while (type.GetField(name, Members) == null)
+            {
+                type = type.BaseType;
+            }
+            return (T)type.GetField(name, Members).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Calls a method of the owner, declared on its class or a base class, such as an event handler.
+        /// </summary>
+        public static void Call(object owner, string method, params object[] args)
+        {
+            Type type = owner.GetType();
+            while (type.GetMethod(method, Members) == null)
+            {
+                type = type.BaseType;
+            }
+            type.GetMethod(method, Members).Invoke(owner, args);
         }
 
         /// <summary>
@@ -69,6 +131,17 @@ namespace TrainingManager.Tests
         public static void Click(Control control)
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Runs the job with a script of the steps, and checks that each step was used.
+        /// </summary>
+        public static void Play(Action job, params Action<Form>[] steps)
+        {
+            using (ModalScript script = new ModalScript(steps))
+            {
+                script.Run(job);
+            }
         }
 
         /// <summary>

@@ -3,6 +3,7 @@ using System.IO;
 using TelreRo.Common;
 using TelreRo.Common.DAL;
 using TelreRo.TrainingManager;
+using TelreRo.TrainingManager.BLL;
 using TelreRo.TrainingManager.Properties;
 using Xunit;
 
@@ -62,6 +63,48 @@ namespace TrainingManager.Tests
                 mainView.Show();
             }
             return mainView;
+        }
+
+        /// <summary>
+        /// A person with an automatic personnel number, in the group unless groupID is -1.
+        /// </summary>
+        public static Personnel AddPerson(string first, string last, int groupID)
+        {
+            Personnel person = new Personnel();
+            person.AddNew();
+            person.FirstName = first;
+            person.LastName = last;
+            person.AutoBarcode = true;
+            if (groupID > 0)
+            {
+                person.PersonnelGroup_ID = groupID;
+            }
+            person.Save();
+            return person;
+        }
+
+        public static int AddGroup(string name, int parentID)
+        {
+            PersonnelGroups group = new PersonnelGroups();
+            group.AddNew();
+            group.PersonnelGroupName = name;
+            group.ParentPersonnelGroup_ID = parentID;
+            group.Save();
+            return group.PersonnelGroupID;
+        }
+
+        /// <summary>
+        /// A course with an automatic course number, in the category (-1: none).
+        /// </summary>
+        public static int AddCourse(string title, int categoryID)
+        {
+            Courses course = new Courses();
+            course.AddNew();
+            course.CourseTitle = title;
+            course.AutoBarcode = true;
+            course.CourseCategory_ID = categoryID;
+            course.Save();
+            return course.CourseID;
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using DevExpress.XtraPrinting.Preview;
@@ -24,7 +23,6 @@ namespace TrainingManager.Tests
     /// </summary>
     public class TrainingRecordTests
     {
-        private const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Instance;
         private static int counter;
 
         public TrainingRecordTests()
@@ -35,35 +33,9 @@ namespace TrainingManager.Tests
 
         #region Helpers
 
-        private static T Field<T>(object owner, string name)
-        {
-            Type type = owner.GetType();
-            while (type.GetField(name, Hidden) == null)
-            {
-                type = type.BaseType;
-            }
-            return (T)type.GetField(name, Hidden).GetValue(owner);
-        }
-
-        private static void Call(object owner, string method, params object[] args)
-        {
-            Type type = owner.GetType();
-            while (type.GetMethod(method, Hidden) == null)
-            {
-                type = type.BaseType;
-            }
-            type.GetMethod(method, Hidden).Invoke(owner, args);
-        }
-
         private static int AddPerson(string last)
         {
-            Personnel person = new Personnel();
-            person.AddNew();
-            person.FirstName = "Tr";
-            person.LastName = last;
-            person.AutoBarcode = true;
-            person.Save();
-            return person.PersonnelID;
+            return TestDatabase.AddPerson("Tr", last, -1).PersonnelID;
         }
 
         /// <summary>
@@ -122,8 +94,8 @@ namespace TrainingManager.Tests
         {
             PersonnelForm form = PersonnelFormPresenter.CreatePersonnelForm(FormMode.Edit, personnelID);
             form.Show();
-            TabControl tabs = Field<TabControl>(form, "tabControlPersonnel");
-            tabs.SelectedTab = Field<TabPage>(form, "tabPageTranscript");
+            TabControl tabs = ModalScript.Field<TabControl>(form, "tabControlPersonnel");
+            tabs.SelectedTab = ModalScript.Field<TabPage>(form, "tabPageTranscript");
             return form;
         }
 
@@ -155,8 +127,8 @@ namespace TrainingManager.Tests
         private static void Fill(Form form, int courseID, int status, DateTime date, string score, string hours)
         {
             TrainingRecordForm record = (TrainingRecordForm)form;
-            Field<KZComboBox>(record, "comboBoxCourses").SelectedValue = courseID;
-            Field<KZComboBox>(record, "comboBoxVersions").SelectedValue = 1;
+            ModalScript.Field<KZComboBox>(record, "comboBoxCourses").SelectedValue = courseID;
+            ModalScript.Field<KZComboBox>(record, "comboBoxVersions").SelectedValue = 1;
             record.Status = status;
             record.CompletionDate = date;
             record.Score = score;
@@ -167,7 +139,7 @@ namespace TrainingManager.Tests
 
         private static void Press(Form form, string button)
         {
-            Field<Button>(form, button).PerformClick();
+            ModalScript.Field<Button>(form, button).PerformClick();
         }
 
         /// <summary>
@@ -182,7 +154,7 @@ namespace TrainingManager.Tests
         private static DataView Preview()
         {
             PrintPreviewFormEx preview = OpenForm<PrintPreviewFormEx>();
-            DataView rows = (DataView)Field<DataGridView>(preview, "gridRows").DataSource;
+            DataView rows = (DataView)ModalScript.Field<DataGridView>(preview, "gridRows").DataSource;
             preview.Close();
             return rows;
         }
@@ -203,7 +175,7 @@ namespace TrainingManager.Tests
             });
             using (script)
             {
-                script.Run(delegate { Field<ToolStripButton>(form.TranscriptControl, "toolStripButtonNewTranscriptEntry").PerformClick(); });
+                script.Run(delegate { ModalScript.Field<ToolStripButton>(form.TranscriptControl, "toolStripButtonNewTranscriptEntry").PerformClick(); });
             }
 
             Assert.Equal(1, form.TranscriptControl.Grid.GridView.Rows.Count);
@@ -236,7 +208,7 @@ namespace TrainingManager.Tests
                 script.Run(delegate
                 {
                     form.TranscriptControl.Grid.GridView.Rows[0].Selected = true;
-                    Call(form.TranscriptControl.Grid, "kryptonDataGridView1_KeyDown", form.TranscriptControl.Grid.GridView, new KeyEventArgs(Keys.Enter));
+                    ModalScript.Call(form.TranscriptControl.Grid, "kryptonDataGridView1_KeyDown", form.TranscriptControl.Grid.GridView, new KeyEventArgs(Keys.Enter));
                 });
             }
 
@@ -258,7 +230,7 @@ namespace TrainingManager.Tests
                 {
                     form.TranscriptControl.Grid.GridView.Rows[0].Selected = true;
                     Application.DoEvents();
-                    Call(form.TranscriptControl.Grid, "kryptonDataGridView1_KeyDown", form.TranscriptControl.Grid.GridView, new KeyEventArgs(Keys.Delete));
+                    ModalScript.Call(form.TranscriptControl.Grid, "kryptonDataGridView1_KeyDown", form.TranscriptControl.Grid.GridView, new KeyEventArgs(Keys.Delete));
                 });
                 Assert.Equal("Confirm delete", script.Captions[0]);
             }
@@ -274,7 +246,7 @@ namespace TrainingManager.Tests
             int course = AddCourse();
             int person = AddPerson("Preview");
             PersonnelForm form = OpenPerson(person);
-            ToolStripButton preview = Field<ToolStripButton>(form.TranscriptControl, "toolStripButtonPreviewTranscriptReport");
+            ToolStripButton preview = ModalScript.Field<ToolStripButton>(form.TranscriptControl, "toolStripButtonPreviewTranscriptReport");
             using (ModalScript script = new ModalScript(ModalScript.Answer(DialogResult.OK)))
             {
                 script.Run(delegate { preview.PerformClick(); });
@@ -284,7 +256,7 @@ namespace TrainingManager.Tests
 
             Enrol(person, AddSession(course, 0), course);
             form = OpenPerson(person);
-            Field<ToolStripButton>(form.TranscriptControl, "toolStripButtonPreviewTranscriptReport").PerformClick();
+            ModalScript.Field<ToolStripButton>(form.TranscriptControl, "toolStripButtonPreviewTranscriptReport").PerformClick();
             DataView rows = Preview();
             Assert.Equal(1, rows.Count);
             Assert.Equal(person, Convert.ToInt32(rows[0]["PERSONNELID"]));
@@ -318,7 +290,7 @@ namespace TrainingManager.Tests
             });
             using (script)
             {
-                script.Run(delegate { Field<ToolStripButton>(form.TranscriptControl, "toolStripButtonExportTranscript").PerformClick(); });
+                script.Run(delegate { ModalScript.Field<ToolStripButton>(form.TranscriptControl, "toolStripButtonExportTranscript").PerformClick(); });
             }
 
             string text = File.ReadAllText(file);
@@ -343,13 +315,13 @@ namespace TrainingManager.Tests
             string hoursShown = null;
             ModalScript script = new ModalScript(delegate(Form record)
             {
-                ModalScript.Click(Field<KryptonLinkLabel>(record, "kryptonLabelSessionID"));
+                ModalScript.Click(ModalScript.Field<KryptonLinkLabel>(record, "kryptonLabelSessionID"));
                 ClassSessionForm sessionForm = OpenForm<ClassSessionForm>();
                 Assert.Equal(session, sessionForm.ClassSessionID);
                 Assert.Equal(1, sessionForm.EnrolledStudentsControl.Grid.GridView.Rows.Count);
-                Field<KZTextBox>(sessionForm, "kzTextBoxHours").Text = "6";
-                Field<TextBox>(sessionForm, "textBoxNotes").Text = "Bring boots";
-                Field<ToolStripButton>(sessionForm, "toolStripButtonSaveAndClose").PerformClick();
+                ModalScript.Field<KZTextBox>(sessionForm, "kzTextBoxHours").Text = "6";
+                ModalScript.Field<TextBox>(sessionForm, "textBoxNotes").Text = "Bring boots";
+                ModalScript.Field<ToolStripButton>(sessionForm, "toolStripButtonSaveAndClose").PerformClick();
                 hoursShown = ((TrainingRecordForm)record).Hours;
                 ((TrainingRecordForm)record).Status = (int)TrainingStatus.Complete;
                 Press(record, "buttonOk");
@@ -383,20 +355,20 @@ namespace TrainingManager.Tests
             ModalScript script = new ModalScript(delegate(Form dialog)
             {
                 SelectStudents select = (SelectStudents)dialog;
-                DataGridView selected = Field<TelreRo.TrainingManager.UserControls.GridBase>(select, "gridBaseSelectedStudents").GridView;
-                DataGridView all = Field<TelreRo.TrainingManager.UserControls.GridBase>(select, "gridBaseStudents").GridView;
+                DataGridView selected = ModalScript.Field<TelreRo.TrainingManager.UserControls.GridBase>(select, "gridBaseSelectedStudents").GridView;
+                DataGridView all = ModalScript.Field<TelreRo.TrainingManager.UserControls.GridBase>(select, "gridBaseStudents").GridView;
                 selected.Rows[0].Selected = true;
-                Field<KryptonButton>(select, "kryptonButtonRemoveSelected").PerformClick();
-                Field<TelreRo.Common.Forms.TextSearchBox>(select, "textBoxStudentSearch").Text = "Searched";
+                ModalScript.Field<KryptonButton>(select, "kryptonButtonRemoveSelected").PerformClick();
+                ModalScript.Field<TelreRo.Common.Forms.TextSearchBox>(select, "textBoxStudentSearch").Text = "Searched";
                 all.Rows[0].Selected = true;
-                Field<KryptonButton>(select, "kryptonButtonAddSelected").PerformClick();
-                Call(select, "kryptonContextMenuItemAllAssigned_Click", null, EventArgs.Empty);
-                overbooked = Field<Label>(select, "labelOverbooked").Visible;
+                ModalScript.Field<KryptonButton>(select, "kryptonButtonAddSelected").PerformClick();
+                ModalScript.Call(select, "kryptonContextMenuItemAllAssigned_Click", null, EventArgs.Empty);
+                overbooked = ModalScript.Field<Label>(select, "labelOverbooked").Visible;
                 Press(select, "buttonOk");
             });
             using (script)
             {
-                script.Run(delegate { Field<ToolStripButton>(sessionForm.EnrolledStudentsControl, "toolStripButtonAddStudent").PerformClick(); });
+                script.Run(delegate { ModalScript.Field<ToolStripButton>(sessionForm.EnrolledStudentsControl, "toolStripButtonAddStudent").PerformClick(); });
             }
 
             Assert.True(overbooked);
@@ -404,7 +376,7 @@ namespace TrainingManager.Tests
             Assert.Equal(2, Count("SELECT COUNT(*) FROM \"Transcript\" WHERE \"ClassSession_ID\" = @p0 AND \"Status_ID\" = 0 AND \"StudentCost\" = 40", session));
             Assert.Equal(2, sessionForm.EnrolledStudentsControl.Grid.GridView.Rows.Count);
             Application.RaiseIdle(EventArgs.Empty);
-            Assert.Equal("Confirmed Seats: 2", Field<KryptonHeader>(sessionForm.EnrolledStudentsControl, "kryptonHeader1").Values.Description);
+            Assert.Equal("Confirmed Seats: 2", ModalScript.Field<KryptonHeader>(sessionForm.EnrolledStudentsControl, "kryptonHeader1").Values.Description);
             sessionForm.Close();
         }
 
@@ -425,8 +397,8 @@ namespace TrainingManager.Tests
             {
                 script.Run(delegate
                 {
-                    Call(sessionForm.EnrolledStudentsControl, "toolStripButtonSelectAll_Click", null, EventArgs.Empty);
-                    Field<ToolStripSplitButton>(sessionForm.EnrolledStudentsControl, "toolStripSplitButton1").PerformButtonClick();
+                    ModalScript.Call(sessionForm.EnrolledStudentsControl, "toolStripButtonSelectAll_Click", null, EventArgs.Empty);
+                    ModalScript.Field<ToolStripSplitButton>(sessionForm.EnrolledStudentsControl, "toolStripSplitButton1").PerformButtonClick();
                 });
             }
 
@@ -451,13 +423,13 @@ namespace TrainingManager.Tests
             int keptDefault = AppSettings.Default.ClassRosterExtraRows;
             ModalScript script = new ModalScript(delegate(Form dialog)
             {
-                Field<KryptonNumericUpDown>(dialog, "kryptonNumericUpDownExtraRowsDefault").Value = 4;
-                Field<KryptonNumericUpDown>(dialog, "kryptonNumericUpDownExtraRowsThisTime").Value = 2;
+                ModalScript.Field<KryptonNumericUpDown>(dialog, "kryptonNumericUpDownExtraRowsDefault").Value = 4;
+                ModalScript.Field<KryptonNumericUpDown>(dialog, "kryptonNumericUpDownExtraRowsThisTime").Value = 2;
                 Press(dialog, "buttonOk");
             });
             using (script)
             {
-                script.Run(delegate { Field<ToolStripButton>(sessionForm, "toolStripButtonPrintRoster").PerformClick(); });
+                script.Run(delegate { ModalScript.Field<ToolStripButton>(sessionForm, "toolStripButtonPrintRoster").PerformClick(); });
             }
 
             DataView rows = Preview();
@@ -477,13 +449,13 @@ namespace TrainingManager.Tests
             ClassSessionForm sessionForm = OpenSession(session);
             ModalScript script = new ModalScript(delegate(Form dialog)
             {
-                Field<KryptonCheckBox>(dialog, "kryptonCheckBoxBlankHeader").Checked = true;
-                Field<KryptonCheckBox>(dialog, "kryptonCheckBoxBlankStudentList").Checked = true;
+                ModalScript.Field<KryptonCheckBox>(dialog, "kryptonCheckBoxBlankHeader").Checked = true;
+                ModalScript.Field<KryptonCheckBox>(dialog, "kryptonCheckBoxBlankStudentList").Checked = true;
                 Press(dialog, "buttonOk");
             });
             using (script)
             {
-                script.Run(delegate { Field<ToolStripButton>(sessionForm, "toolStripButtonPrintBlankRoster").PerformClick(); });
+                script.Run(delegate { ModalScript.Field<ToolStripButton>(sessionForm, "toolStripButtonPrintBlankRoster").PerformClick(); });
             }
 
             DataView rows = Preview();
@@ -519,7 +491,7 @@ namespace TrainingManager.Tests
                 string item = transcript == exempt ? "exemptToolStripMenuItem_Click" : "cancelledToolStripMenuItem_Click";
                 using (ModalScript script = new ModalScript(delegate(Form dialog) { Press(dialog, "buttonOk"); }))
                 {
-                    script.Run(delegate { Call(sessionForm.EnrolledStudentsControl, item, null, EventArgs.Empty); });
+                    script.Run(delegate { ModalScript.Call(sessionForm.EnrolledStudentsControl, item, null, EventArgs.Empty); });
                 }
             }
             sessionForm.Close();
@@ -559,9 +531,9 @@ namespace TrainingManager.Tests
                     Press(record, "buttonOk");
                     keptOpen = record.Visible;
                     ((TrainingRecordForm)record).Hours = string.Empty;
-                    Field<KZTextBox>(record, "textBoxScore").Text = "8x";
-                    Call(Field<KZTextBox>(record, "textBoxScore"), "OnValidating", new System.ComponentModel.CancelEventArgs());
-                    Field<KZTextBox>(record, "textBoxScore").Text = string.Empty;
+                    ModalScript.Field<KZTextBox>(record, "textBoxScore").Text = "8x";
+                    ModalScript.Call(ModalScript.Field<KZTextBox>(record, "textBoxScore"), "OnValidating", new System.ComponentModel.CancelEventArgs());
+                    ModalScript.Field<KZTextBox>(record, "textBoxScore").Text = string.Empty;
                     record.DialogResult = DialogResult.Cancel;
                 },
                 ModalScript.Answer(DialogResult.OK),
@@ -592,7 +564,7 @@ namespace TrainingManager.Tests
                 PersonnelForm form = OpenPerson(person);
                 using (ModalScript script = new ModalScript(ModalScript.Answer(DialogResult.OK)))
                 {
-                    script.Run(delegate { Field<ToolStripButton>(form.TranscriptControl, "toolStripButtonNewTranscriptEntry").PerformClick(); });
+                    script.Run(delegate { ModalScript.Field<ToolStripButton>(form.TranscriptControl, "toolStripButtonNewTranscriptEntry").PerformClick(); });
                     Assert.Equal("Trial Limit Reached", script.Captions[0]);
                 }
                 Assert.Equal(100, Count("SELECT COUNT(*) FROM \"Transcript\""));
