@@ -20,7 +20,7 @@ namespace TelreRo.TrainingManager.BLL
         private const int TrainingStatusPickListID = 1;
         private const int ClassificationPickListID = 2;
         internal const int JobRolePickListID = 3;
-        private const int LocationPickListID = 5;
+        internal const int LocationPickListID = 5;
 
         /// <summary>
         /// The in-memory column that the system-roles grid ticks for the roles a person holds.
@@ -54,16 +54,24 @@ namespace TelreRo.TrainingManager.BLL
         #region Static methods
 
         /// <summary>
+        /// The values of the pick list, sorted on the columns that sort names.
+        /// </summary>
+        public static PickListValues LoadPickList(int pickListID, string sort)
+        {
+            PickListValues values = new PickListValues();
+            values.Where.PickList_ID.Value = pickListID;
+            values.Where.PickList_ID.Operator = WhereParameter.Operand.Equal;
+            values.Query.Load();
+            values.Sort = sort;
+            return values;
+        }
+
+        /// <summary>
         /// The training statuses, in SortValue order.
         /// </summary>
         public static PickListValues GetTrainingStatusList()
         {
-            PickListValues statuses = new PickListValues();
-            statuses.Where.PickList_ID.Value = TrainingStatusPickListID;
-            statuses.Where.PickList_ID.Operator = WhereParameter.Operand.Equal;
-            statuses.Query.Load();
-            statuses.Sort = ColumnNames.SortValue + " ASC";
-            return statuses;
+            return LoadPickList(TrainingStatusPickListID, ColumnNames.SortValue + " ASC");
         }
 
         /// <summary>
@@ -86,11 +94,7 @@ namespace TelreRo.TrainingManager.BLL
         /// </summary>
         public static void SortAndSaveAlphabetically(int pickListID)
         {
-            PickListValues values = new PickListValues();
-            values.Where.PickList_ID.Value = pickListID;
-            values.Where.PickList_ID.Operator = WhereParameter.Operand.Equal;
-            values.Query.Load();
-            values.Sort = ColumnNames.DisplayText + " ASC";
+            PickListValues values = LoadPickList(pickListID, ColumnNames.DisplayText + " ASC");
             if (values.RowCount == 0)
             {
                 return;

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using MyGeneration.dOOdads;
 using TelreRo.Common.Forms;
 using TelreRo.TrainingManager.BLL;
 using TelreRo.TrainingManager.BLL.SelectionFields;
@@ -66,7 +65,7 @@ namespace TelreRo.TrainingManager.Presenters
             AssignmentForm form = new AssignmentForm();
             form.Mode = mode;
             form.AssignmentTypesDataSource = loadAssignmentTypes();
-            form.CourseDataSource = loadCourses(mode);
+            form.CourseDataSource = TrainingRecordFormPresenter.loadCourses(mode);
             // The list of the type is bound before the record, so the record's job role, group
             // or person has an item to select.
             bindTargetList(form, assignmentType);
@@ -99,30 +98,6 @@ namespace TelreRo.TrainingManager.Presenters
             types.Rows.Add(IndividualType, IndividualType);
             types.Rows.Add(GroupType, GroupType);
             return types;
-        }
-
-        /// <summary>
-        /// Edit offers all courses, so an assignment of an inactive course still shows it; a new
-        /// assignment offers the active ones. The empty choice comes first.
-        /// </summary>
-        private static CourseSelectionValues loadCourses(FormMode mode)
-        {
-            CourseSelectionValues courses = new CourseSelectionValues();
-            if (mode == FormMode.Edit)
-            {
-                courses.LoadAll();
-            }
-            else
-            {
-                courses.LoadActive();
-            }
-            courses.AddStatusAndSortColumns();
-            DataRow emptyRow = courses.DefaultView.Table.NewRow();
-            emptyRow[CourseSelectionValues.ColumnNames.COURSEID] = DBNull.Value;
-            emptyRow[CourseSelectionValues.ColumnNames.COURSETITLEANDNUMBERWITHSTATUS] = string.Empty;
-            courses.DefaultView.Table.Rows.Add(emptyRow);
-            courses.Sort = "SortColumn, " + CourseSelectionValues.ColumnNames.COURSETITLEANDNUMBERWITHSTATUS;
-            return courses;
         }
 
         /// <summary>

@@ -19,8 +19,6 @@ namespace TelreRo.TrainingManager.Presenters
     /// </summary>
     public class AssignmentsListPresenter
     {
-        private const int JobRolesPickListID = 3;
-
         private static AssignTrainingView assignTrainingView;
         private static RequiredCoursesAllDistinct assignments;
         private static BindingSource bindingSource;
@@ -213,12 +211,7 @@ namespace TelreRo.TrainingManager.Presenters
         /// </summary>
         public static PickListValues LoadJobRoles()
         {
-            PickListValues jobRoles = new PickListValues();
-            jobRoles.Where.PickList_ID.Value = JobRolesPickListID;
-            jobRoles.Where.PickList_ID.Operator = WhereParameter.Operand.Equal;
-            jobRoles.Query.Load();
-            jobRoles.Sort = PickListValues.ColumnNames.SortValue + " ASC, " + PickListValues.ColumnNames.DisplayText + " ASC";
-            return jobRoles;
+            return PickListValues.LoadPickList(PickListValues.JobRolePickListID, PickListValues.ColumnNames.SortValue + " ASC, " + PickListValues.ColumnNames.DisplayText + " ASC");
         }
 
         /// <summary>

@@ -23,8 +23,6 @@ namespace TelreRo.TrainingManager.Presenters
     {
         #region Private Fields
 
-        private const int LocationPickListID = 5;
-
         /// <summary>
         /// The columns of a roster row that tell of the session, and those that tell of the student.
         /// </summary>
@@ -66,7 +64,7 @@ namespace TelreRo.TrainingManager.Presenters
                 ClassSessionForm form = new ClassSessionForm();
                 form.Mode = mode;
                 // The lists are bound before the session, so its values have items to select.
-                form.CoursesDataSource = loadCourses(mode);
+                form.CoursesDataSource = TrainingRecordFormPresenter.loadCourses(mode);
                 form.CourseVersionsDataSource = loadCourseVersions(session.Course_ID);
                 form.LocationDataSource = loadLocations();
                 form.TrainerDataSource = loadTrainers(session);
@@ -97,24 +95,6 @@ namespace TelreRo.TrainingManager.Presenters
 
         #region Load Lists
 
-        /// <summary>
-        /// A saved session keeps its course, which may since have become inactive; a new one offers
-        /// the active courses. The blank row gives the list an empty choice.
-        /// </summary>
-        private static CourseSelectionValues loadCourses(FormMode mode)
-        {
-            CourseSelectionValues courses = new CourseSelectionValues();
-            if (mode == FormMode.Edit) courses.LoadAll();
-            else courses.LoadActive();
-            courses.AddStatusAndSortColumns();
-            DataRow newRow = courses.DefaultView.Table.NewRow();
-            newRow["CourseID"] = DBNull.Value;
-            newRow["CourseTitleAndNumberWithStatus"] = string.Empty;
-            courses.DefaultView.Table.Rows.Add(newRow);
-            courses.Sort = "SortColumn, CourseTitleAndNumberWithStatus";
-            return courses;
-        }
-
         private static CourseDocumentVersions loadCourseVersions(int courseID)
         {
             CourseDocumentVersions versions = new CourseDocumentVersions();
@@ -127,15 +107,11 @@ namespace TelreRo.TrainingManager.Presenters
 
         private static PickListValues loadLocations()
         {
-            PickListValues locations = new PickListValues();
-            locations.Where.PickList_ID.Value = LocationPickListID;
-            locations.Where.PickList_ID.Operator = WhereParameter.Operand.Equal;
-            locations.Query.Load();
+            PickListValues locations = PickListValues.LoadPickList(PickListValues.LocationPickListID, PickListValues.ColumnNames.DisplayText + " ASC");
             DataRow newRow = locations.DefaultView.Table.NewRow();
             newRow[PickListValues.ColumnNames.PickListValueID] = DBNull.Value;
             newRow[PickListValues.ColumnNames.DisplayText] = string.Empty;
             locations.DefaultView.Table.Rows.Add(newRow);
-            locations.Sort = PickListValues.ColumnNames.DisplayText + " ASC";
             return locations;
         }
 

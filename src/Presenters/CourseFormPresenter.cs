@@ -86,8 +86,8 @@ namespace TelreRo.TrainingManager.Presenters
             form.Text = (mode == FormMode.New ? "New Course" : course.CourseTitle);
             // The lists are bound before the course, so its values have items to select.
             form.CourseCategoryDataSource = loadCategories();
-            form.CourseStatusDataSource = loadPickList(CourseStatusPickListID, PickListValues.ColumnNames.SortValue);
-            form.Locationdatasource = loadPickList(LocationPickListID, PickListValues.ColumnNames.DisplayText);
+            form.CourseStatusDataSource = PickListValues.LoadPickList(CourseStatusPickListID, PickListValues.ColumnNames.SortValue);
+            form.Locationdatasource = PickListValues.LoadPickList(LocationPickListID, PickListValues.ColumnNames.DisplayText);
             PersonnelSelectionValues trainers = new PersonnelSelectionValues();
             trainers.LoadAll();
             // Trainers, and the course's own default trainer should that person no longer train.
@@ -152,16 +152,6 @@ namespace TelreRo.TrainingManager.Presenters
             categories.LoadAll();
             categories.Sort = CourseCategory.ColumnNames.CourseCategoryName;
             return categories;
-        }
-
-        private static PickListValues loadPickList(int pickListID, string sort)
-        {
-            PickListValues values = new PickListValues();
-            values.Where.PickList_ID.Value = pickListID;
-            values.Where.PickList_ID.Operator = WhereParameter.Operand.Equal;
-            values.Query.Load();
-            values.Sort = sort;
-            return values;
         }
 
         #endregion

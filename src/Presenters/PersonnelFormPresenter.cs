@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using MyGeneration.dOOdads;
 using TelreRo.Common.Forms;
 using TelreRo.TrainingManager.BLL;
 using TelreRo.TrainingManager.BLL.SelectionFields;
@@ -177,12 +176,7 @@ namespace TelreRo.TrainingManager.Presenters
 
         private static PickListValues loadPickList(int pickListID)
         {
-            PickListValues values = new PickListValues();
-            values.Where.PickList_ID.Value = pickListID;
-            values.Where.PickList_ID.Operator = WhereParameter.Operand.Equal;
-            values.Query.Load();
-            values.Sort = PickListValues.ColumnNames.SortValue + " ASC, " + PickListValues.ColumnNames.DisplayText + " ASC";
-            return values;
+            return PickListValues.LoadPickList(pickListID, PickListValues.ColumnNames.SortValue + " ASC, " + PickListValues.ColumnNames.DisplayText + " ASC");
         }
 
         private static void form_SaveAndCloseClicked(object sender, EventArgs e)

@@ -98,14 +98,21 @@ namespace TelreRo.TrainingManager.Presenters {
             trainingRecordForm.StatusDataSource = PickListValues.GetTrainingStatusList();
         }
 
-        /// <summary>
-        /// Edit mode loads all courses, so a record pointing at an inactive course can still show
-        /// it. New mode offers only active courses.
-        /// </summary>
         private static void bindCourseComboBox(TrainingRecordForm trainingRecordForm)
         {
-            courses = new TelreRo.TrainingManager.BLL.SelectionFields.CourseSelectionValues();
-            if (trainingRecordForm.Mode == FormMode.Edit) courses.LoadAll();
+            courses = loadCourses(trainingRecordForm.Mode);
+            trainingRecordForm.CoursesDataSource = courses;
+        }
+
+        /// <summary>
+        /// Edit mode loads all courses, so a record pointing at an inactive course can still show
+        /// it. New mode offers only active courses. The class session and assignment forms offer
+        /// the same list.
+        /// </summary>
+        internal static TelreRo.TrainingManager.BLL.SelectionFields.CourseSelectionValues loadCourses(FormMode mode)
+        {
+            TelreRo.TrainingManager.BLL.SelectionFields.CourseSelectionValues courses = new TelreRo.TrainingManager.BLL.SelectionFields.CourseSelectionValues();
+            if (mode == FormMode.Edit) courses.LoadAll();
             else courses.LoadActive();
             courses.AddStatusAndSortColumns();
             DataRow newRow = courses.DefaultView.Table.NewRow();
@@ -115,7 +122,7 @@ namespace TelreRo.TrainingManager.Presenters {
             courses.DefaultView.Table.Rows.Add(newRow);
             // Sorting on SortColumn relies on AddStatusAndSortColumns having run first.
             courses.Sort = "SortColumn, CourseTitleAndNumberWithStatus";
-            trainingRecordForm.CoursesDataSource = courses;
+            return courses;
         }
 
 

@@ -78,10 +78,7 @@ namespace TelreRo.TrainingManager.UserControls.Reports
             CourseCategory categories = new CourseCategory();
             categories.LoadAll();
             bindList(kryptonComboBoxCategory, categories, CourseCategory.ColumnNames.CourseCategoryID, CourseCategory.ColumnNames.CourseCategoryName, "-1", "*All Categories*");
-            PickListValues jobRoles = new PickListValues();
-            jobRoles.Where.PickList_ID.Value = PickListValues.JobRolePickListID;
-            jobRoles.Where.PickList_ID.Operator = WhereParameter.Operand.Equal;
-            jobRoles.Query.Load();
+            PickListValues jobRoles = PickListValues.LoadPickList(PickListValues.JobRolePickListID, string.Empty);
             bindList(kryptonComboBoxJobRole, jobRoles, PickListValues.ColumnNames.PickListValueID, PickListValues.ColumnNames.DisplayText, "-1", "*All Job Roles*");
             bindAuditList(kryptonComboBoxSource, AuditTrailLog.ColumnNames.SOURCE);
             bindAuditList(kryptonComboBoxRecordType, AuditTrailLog.ColumnNames.RECORDTYPE);
