@@ -10,6 +10,17 @@ namespace TelreRo.TrainingManager.BLL
     public class PersonnelGroups : DAL._PersonnelGroups
     {
         /// <summary>
+        /// All the groups, sorted by name.
+        /// </summary>
+        public static PersonnelGroups LoadAllByName()
+        {
+            PersonnelGroups groups = new PersonnelGroups();
+            groups.LoadAll();
+            groups.Sort = ColumnNames.PersonnelGroupName + " ASC";
+            return groups;
+        }
+
+        /// <summary>
         /// The IDs of all groups below the group (children, their children and so on), without the
         /// group itself.
         /// </summary>

@@ -115,7 +115,7 @@ namespace TelreRo.TrainingManager.Presenters
                     form.PersonnelDataSource = form.PersonnelDataSource ?? loadPersonnel();
                     break;
                 default:
-                    form.PersonnelGroupsDataSource = form.PersonnelGroupsDataSource ?? AssignmentsListPresenter.LoadPersonnelGroups();
+                    form.PersonnelGroupsDataSource = form.PersonnelGroupsDataSource ?? PersonnelGroups.LoadAllByName();
                     break;
             }
         }

@@ -215,17 +215,6 @@ namespace TelreRo.TrainingManager.Presenters
         }
 
         /// <summary>
-        /// The personnel groups by name.
-        /// </summary>
-        public static PersonnelGroups LoadPersonnelGroups()
-        {
-            PersonnelGroups groups = new PersonnelGroups();
-            groups.LoadAll();
-            groups.Sort = PersonnelGroups.ColumnNames.PersonnelGroupName + " ASC";
-            return groups;
-        }
-
-        /// <summary>
         /// Fills the second filter box with the groups, job roles or people of the filter and
         /// chooses the first.
         /// </summary>
@@ -234,7 +223,7 @@ namespace TelreRo.TrainingManager.Presenters
             switch (assignTrainingView.RequirementTypeFilter)
             {
                 case "Group":
-                    assignTrainingView.AssignmentsGroupFilterDataSource = LoadPersonnelGroups();
+                    assignTrainingView.AssignmentsGroupFilterDataSource = PersonnelGroups.LoadAllByName();
                     break;
                 case "Job Role":
                     assignTrainingView.AssignmentsJobsFilterDataSource = LoadJobRoles();

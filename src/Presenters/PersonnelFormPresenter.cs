@@ -48,7 +48,7 @@ namespace TelreRo.TrainingManager.Presenters
             PersonnelForm form = new PersonnelForm();
             form.Mode = mode;
             // The lists are bound before the record, so the record's values have items to select.
-            form.PersonnelGroupDataSource = loadPersonnelGroups();
+            form.PersonnelGroupDataSource = PersonnelGroups.LoadAllByName();
             PersonnelSelectionValues supervisors = new PersonnelSelectionValues();
             supervisors.LoadAll();
             supervisors.Sort = PersonnelSelectionValues.ColumnNames.PERSONNELNAMEANDNUMBER + " ASC";
@@ -166,14 +166,6 @@ namespace TelreRo.TrainingManager.Presenters
             }
         }
 
-        private static PersonnelGroups loadPersonnelGroups()
-        {
-            PersonnelGroups groups = new PersonnelGroups();
-            groups.LoadAll();
-            groups.Sort = PersonnelGroups.ColumnNames.PersonnelGroupName + " ASC";
-            return groups;
-        }
-
         private static PickListValues loadPickList(int pickListID)
         {
             return PickListValues.LoadPickList(pickListID, PickListValues.ColumnNames.SortValue + " ASC, " + PickListValues.ColumnNames.DisplayText + " ASC");
@@ -230,7 +222,7 @@ namespace TelreRo.TrainingManager.Presenters
                     form.PersonnelGroupText = string.Empty;
                     return;
                 }
-                form.PersonnelGroupDataSource = loadPersonnelGroups();
+                form.PersonnelGroupDataSource = PersonnelGroups.LoadAllByName();
                 form.SetPersonnelGroupValue(groupID);
                 readValues(form, "NullablePersonnelGroupID");
             }
