@@ -9,6 +9,7 @@ using TelreRo.Common.Forms;
 using TelreRo.TrainingManager;
 using TelreRo.TrainingManager.BLL;
 using TelreRo.TrainingManager.Forms;
+using TelreRo.TrainingManager.Reports;
 using TelreRo.TrainingManager.UserControls;
 using Xunit;
 
@@ -100,6 +101,47 @@ namespace TrainingManager.Tests
             }, delegate(Form f) { message = f.Text; f.DialogResult = DialogResult.OK; });
 
             Assert.Equal("User guide not found", message);
+        }
+
+        [Fact]
+        public void ReportsShowTheHeaderFooterAndLogoChosenInOptions()
+        {
+            string logo = Path.Combine(Path.GetTempPath(), "AdministrationTestsLogo.png");
+            using (Bitmap image = new Bitmap(20, 10))
+            {
+                image.Save(logo, ImageFormat.Png);
+            }
+            keepingSharedFiles(delegate(string folder)
+            {
+                saveReportOptions("Acme Training Dept", "Page footer ACME", true, logo);
+                PersonnelListReport report = personnelListReport();
+                Assert.Equal("Acme Training Dept", report.HeaderLabel.Text);
+                Assert.Equal("Page footer ACME", report.FooterLabel.Text);
+                Assert.Equal(new Size(20, 10), report.LogoPicture.Image.Size);
+
+                saveReportOptions(string.Empty, string.Empty, false, null);
+                report = personnelListReport();
+                Assert.Null(report.HeaderLabel);
+                Assert.Null(report.FooterLabel);
+                Assert.Null(report.LogoPicture);
+            });
+        }
+
+        [Fact]
+        public void EmergencyRecoveryAsksToSaveOnlyAfterAnEditAndStaysOpenOnlyWhenTheSaveFails()
+        {
+            EmergencyPasswordRecoveryForm untouched = new EmergencyPasswordRecoveryForm();
+            untouched.Show();
+            ModalScript.Play(delegate { untouched.Close(); });
+            Assert.True(untouched.IsDisposed);
+
+            EmergencyPasswordRecoveryForm edited = new EmergencyPasswordRecoveryForm();
+            edited.Show();
+            ModalScript.Find<TextBox>(edited, "textBoxNewPassword").Text = "mismatch";
+            ModalScript.Play(delegate { edited.Close(); }, ModalScript.Answer(DialogResult.Yes), ModalScript.Answer(DialogResult.OK));
+            Assert.False(edited.IsDisposed);
+            ModalScript.Play(delegate { edited.Close(); }, ModalScript.Answer(DialogResult.No));
+            Assert.True(edited.IsDisposed);
         }
 
         #endregion
@@ -468,6 +510,39 @@ namespace TrainingManager.Tests
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Chooses the report header, footer and logo on the Options pages and presses OK.
+        /// </summary>
+        private static void saveReportOptions(string header, string footer, bool showLogo, string logo)
+        {
+            openFromMenu("optionsToolStripMenuItem", delegate(Form f)
+            {
+                Options options = (Options)f;
+                options.SelectTab("tabPageReports");
+                options.reportOptions1.SelectedHeader = header;
+                options.reportOptions1.SelectedFooter = footer;
+                options.reportOptions1.ShowLogo = showLogo;
+                if (logo != null)
+                {
+                    options.logoControl1.LogoName = logo;
+                    options.logoControl1.LogoChanged = true;
+                }
+                ((Button)f.AcceptButton).PerformClick();
+            });
+        }
+
+        /// <summary>
+        /// The Personnel List report built as the Reports tab builds it.
+        /// </summary>
+        private static PersonnelListReport personnelListReport()
+        {
+            ReportData data = new ReportData("PersonnelListReport");
+            data.Build();
+            PersonnelListReport report = new PersonnelListReport();
+            report.CustomDataSource = data;
+            return report;
         }
 
         private static string templateSubject()

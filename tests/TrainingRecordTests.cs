@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
@@ -352,6 +353,7 @@ namespace TrainingManager.Tests
             Enrol(leaving, session, course);
             ClassSessionForm sessionForm = OpenSession(session);
             bool overbooked = false;
+            List<int> availableAfterAdd = new List<int>();
             ModalScript script = new ModalScript(delegate(Form dialog)
             {
                 SelectStudents select = (SelectStudents)dialog;
@@ -362,6 +364,12 @@ namespace TrainingManager.Tests
                 ModalScript.Field<TelreRo.Common.Forms.TextSearchBox>(select, "textBoxStudentSearch").Text = "Searched";
                 all.Rows[0].Selected = true;
                 ModalScript.Field<KryptonButton>(select, "kryptonButtonAddSelected").PerformClick();
+                // Each person is on one side only, whatever the search shows.
+                ModalScript.Field<TelreRo.Common.Forms.TextSearchBox>(select, "textBoxStudentSearch").Text = string.Empty;
+                foreach (DataGridViewRow row in all.Rows)
+                {
+                    availableAfterAdd.Add(Convert.ToInt32(((DataRowView)row.DataBoundItem)["PERSONNELID"]));
+                }
                 ModalScript.Call(select, "kryptonContextMenuItemAllAssigned_Click", null, EventArgs.Empty);
                 overbooked = ModalScript.Field<Label>(select, "labelOverbooked").Visible;
                 Press(select, "buttonOk");
@@ -372,6 +380,8 @@ namespace TrainingManager.Tests
             }
 
             Assert.True(overbooked);
+            Assert.Contains(leaving, availableAfterAdd);
+            Assert.DoesNotContain(searched, availableAfterAdd);
             Assert.Equal(0, Count("SELECT COUNT(*) FROM \"Transcript\" WHERE \"ClassSession_ID\" = @p0 AND \"Personnel_ID\" = @p1", session, leaving));
             Assert.Equal(2, Count("SELECT COUNT(*) FROM \"Transcript\" WHERE \"ClassSession_ID\" = @p0 AND \"Status_ID\" = 0 AND \"StudentCost\" = 40", session));
             Assert.Equal(2, sessionForm.EnrolledStudentsControl.Grid.GridView.Rows.Count);

@@ -21,6 +21,8 @@ namespace TelreRo.TrainingManager.Forms
         {
             InitializeComponent();
             bindPersonnel();
+            // Binding the list selects the first account, which is not a change by the user.
+            changedSinceSave = false;
         }
 
         private void kryptonButtonSaveChanges_Click(object sender, EventArgs e)
@@ -75,12 +77,10 @@ namespace TelreRo.TrainingManager.Forms
 
         private void EmergencyPasswordRecoveryForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Any change since the last save holds the form open and offers to save. When nothing
-            // has changed, the close goes ahead.
+            // Any change since the last save offers to save. The form stays open only when a save
+            // was asked for and did not go through; otherwise the close goes ahead.
             if (changedSinceSave)
             {
-                e.Cancel = true;
-
                 String caption = "Save Changes?";
 
                 if
@@ -93,6 +93,7 @@ namespace TelreRo.TrainingManager.Forms
                 )
                 {
                     saveChanges();
+                    e.Cancel = changedSinceSave;
                 }
             }
         }

@@ -60,8 +60,9 @@ namespace TelreRo.TrainingManager.Forms
             if (FileName.Length == 0 || CheckedColumns.Count == 0)
             {
                 MessageBoxInformation.Show("Please choose at least one column and the file to export to.", "Export");
-                this.DialogResult = DialogResult.None;
+                return;
             }
+            this.DialogResult = DialogResult.OK;
         }
 
         #region Windows Form Designer generated code
@@ -84,6 +85,7 @@ namespace TelreRo.TrainingManager.Forms
             // 
             // buttonOk
             // 
+            this.buttonOk.DialogResult = System.Windows.Forms.DialogResult.None;
             this.buttonOk.Values.Text = "Export";
             this.buttonOk.Click += new System.EventHandler(this.buttonOk_Click);
             // 

@@ -336,7 +336,8 @@ namespace TelreRo.TrainingManager.Forms
                         StudentsToEnrollDataTable.Rows.Add(newStudentRow);
                     }
 
-                    this.gridBaseStudents.GridView.Rows.Remove(row);
+                    // The bound row itself: Mono's Rows.Remove leaves it in the table.
+                    ((DataRowView)row.DataBoundItem).Delete();
 
                     checkBookingStatus();
 
@@ -568,8 +569,9 @@ namespace TelreRo.TrainingManager.Forms
                         }
 
                         // The available row is removed even when the person is already selected,
-                        // so the two lists do not show the same person twice.
-                        this.gridBaseStudents.GridView.Rows.Remove(userRow);
+                        // so the two lists do not show the same person twice. The bound row
+                        // itself is deleted: Mono's Rows.Remove leaves it in the table.
+                        ((DataRowView)userRow.DataBoundItem).Delete();
 
                         checkBookingStatus();
 

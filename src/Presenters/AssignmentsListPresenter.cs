@@ -285,7 +285,9 @@ namespace TelreRo.TrainingManager.Presenters
             {
                 if (form.ShowDialog(Program.MainView) == DialogResult.OK)
                 {
+                    // Taken in here, so the tab does not merge and refilter again after the selection.
                     MergeChangesFromDatabase();
+                    AssignTrainingView.Refreshed = true;
                     selectAssignment(form.DataSource.TrainingTemplateItemID);
                 }
             }

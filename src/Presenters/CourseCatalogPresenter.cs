@@ -49,6 +49,7 @@ namespace TelreRo.TrainingManager.Presenters
 
             courseCatalogView.Grid.GridView.Sorted += new EventHandler(GridView_Sorted);
             courseCatalogView.RefreshClicked += new EventHandler(courseCatalogView_RefreshClicked);
+            courseCatalogView.VisibleChanged += new EventHandler(courseCatalogView_VisibleChanged);
 
             sortExpression = AppSettings.Default.SortExpressionCourses;
 
@@ -288,7 +289,23 @@ namespace TelreRo.TrainingManager.Presenters
 
         private void CourseCatalogView_CourseRowCountChanged(object sender, EventArgs e)
         {
-            Program.MainView.SetCurrentRowCount(Convert.ToInt32(sender));
+            showRowCount(Convert.ToInt32(sender));
+        }
+
+        private void courseCatalogView_VisibleChanged(object sender, EventArgs e)
+        {
+            showRowCount(bindingSource.Count);
+        }
+
+        /// <summary>
+        /// The status bar is shared by the tabs, so it shows the count only while this tab is.
+        /// </summary>
+        private static void showRowCount(int rowCount)
+        {
+            if (courseCatalogView.Visible)
+            {
+                Program.MainView.SetCurrentRowCount(rowCount);
+            }
         }
 
         private void courseCatalogView_RefreshClicked(object sender, EventArgs e)

@@ -1,7 +1,7 @@
 // Stand-in for DevExpress XtraPrinting (DevExpress.XtraPrinting.Preview.PrintPreviewFormEx),
 // written for this project from its callers: a plain preview window. It shows the report's
-// text lines (such as its filter) above a read-only grid of the report's rows; it draws no
-// paper page and does not print.
+// picture (such as a logo) and text lines (such as its filter) above a read-only grid of the
+// report's rows; it draws no paper page and does not print.
 using System;
 using System.Data;
 using System.Drawing;
@@ -12,6 +12,7 @@ namespace DevExpress.XtraPrinting.Preview
     public class PrintPreviewFormEx : Form
     {
         private readonly Label labelLines;
+        private readonly PictureBox pictureBox;
         private readonly DataGridView gridRows;
         private bool saveState;
 
@@ -33,9 +34,16 @@ namespace DevExpress.XtraPrinting.Preview
             labelLines.Padding = new Padding(6, 4, 6, 4);
             labelLines.Visible = false;
 
-            // The grid is added first so that the docked-top label keeps its strip above it.
+            pictureBox = new PictureBox();
+            pictureBox.Dock = DockStyle.Top;
+            pictureBox.SizeMode = PictureBoxSizeMode.Zoom;
+            pictureBox.Visible = false;
+
+            // The grid is added first so that the docked-top label keeps its strip above it, and
+            // the picture its strip above the label.
             Controls.Add(gridRows);
             Controls.Add(labelLines);
+            Controls.Add(pictureBox);
             Text = "Print Preview";
             ClientSize = new Size(800, 560);
             StartPosition = FormStartPosition.CenterScreen;
@@ -52,12 +60,18 @@ namespace DevExpress.XtraPrinting.Preview
         }
 
         /// <summary>
-        /// Shows lines, one under the other, above the rows of dataSource: a DataView, a
-        /// DataTable (dataMember is then its own name), or anything a DataGridView binds to
-        /// through DataSource and DataMember.
+        /// Shows the picture (none when null), then lines, one under the other, above the rows of
+        /// dataSource: a DataView, a DataTable (dataMember is then its own name), or anything a
+        /// DataGridView binds to through DataSource and DataMember.
         /// </summary>
-        internal void ShowReport(string[] lines, object dataSource, string dataMember)
+        internal void ShowReport(string[] lines, Image picture, object dataSource, string dataMember)
         {
+            pictureBox.Image = picture;
+            pictureBox.Visible = picture != null;
+            if (picture != null)
+            {
+                pictureBox.Height = Math.Min(picture.Height, 100);
+            }
             labelLines.Text = string.Join(Environment.NewLine, lines);
             labelLines.Visible = lines.Length > 0;
             FitLines();

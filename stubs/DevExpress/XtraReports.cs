@@ -1,8 +1,10 @@
 // Stand-in for DevExpress XtraReports (DevExpress.XtraReports.UI), written for this project from
-// its callers: the report base with its data source and page settings, the label and group
-// footer band the project's reports hold, and the print tool that previews a report. A report
-// is not laid out on paper; its preview shows the report's label texts and its data rows.
+// its callers: the report base with its data source and page settings, the label, picture and
+// group footer band the project's reports hold, and the print tool that previews a report. A
+// report is not laid out on paper; its preview shows the report's label texts, its picture and
+// its data rows.
 using System.ComponentModel;
+using System.Drawing;
 using System.Drawing.Printing;
 
 namespace DevExpress.XtraReports.UI
@@ -76,6 +78,21 @@ namespace DevExpress.XtraReports.UI
         {
             get { return width; }
             set { width = value; }
+        }
+    }
+
+    /// <summary>
+    /// A picture on a report. The preview shows the Image of the first XRPictureBox that the
+    /// report exposes as a public property.
+    /// </summary>
+    public class XRPictureBox : Component
+    {
+        private Image image;
+
+        public Image Image
+        {
+            get { return image; }
+            set { image = value; }
         }
     }
 

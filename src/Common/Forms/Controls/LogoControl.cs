@@ -85,7 +85,7 @@ namespace TelreRo.Common.Forms.Controls
         /// <summary>
         /// CompanyLogo.png in the shared application-data folder.
         /// </summary>
-        private static string storedLogoPath
+        internal static string storedLogoPath
         {
             get
             {
@@ -98,7 +98,7 @@ namespace TelreRo.Common.Forms.Controls
         /// <summary>
         /// Loads an image without keeping its file open.
         /// </summary>
-        private static Image loadImage(string path)
+        internal static Image loadImage(string path)
         {
             using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
             using (Image image = Image.FromStream(stream))

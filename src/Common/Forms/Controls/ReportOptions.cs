@@ -16,9 +16,9 @@ namespace TelreRo.Common.Forms.Controls
     /// </summary>
     public class ReportOptions : UserControl
     {
-        private const string headerKey = "Header";
-        private const string footerKey = "Footer";
-        private const string showLogoKey = "ShowLogo";
+        internal const string headerKey = "Header";
+        internal const string footerKey = "Footer";
+        internal const string showLogoKey = "ShowLogo";
 
         private object reportFilter;
         private bool settingsLoaded;
@@ -91,27 +91,33 @@ namespace TelreRo.Common.Forms.Controls
         }
 
         /// <summary>
-        /// Reads the saved choices, one "Name=value" line each. A missing file keeps the current
-        /// values.
+        /// The saved choices by name, one "Name=value" line each; none when nothing is saved.
+        /// The reports read them too (TelreRoReport).
+        /// </summary>
+        internal static Dictionary<string, string> ReadSettings()
+        {
+            Dictionary<string, string> values = new Dictionary<string, string>();
+            string path = settingsFilePath;
+            if (File.Exists(path))
+            {
+                foreach (string line in File.ReadAllLines(path, Encoding.UTF8))
+                {
+                    int separator = line.IndexOf('=');
+                    if (separator > 0)
+                    {
+                        values[line.Substring(0, separator)] = line.Substring(separator + 1);
+                    }
+                }
+            }
+            return values;
+        }
+
+        /// <summary>
+        /// Reads the saved choices. A missing file keeps the current values.
         /// </summary>
         private void loadSettings()
         {
-            string path = settingsFilePath;
-            if (!File.Exists(path))
-            {
-                return;
-            }
-
-            Dictionary<string, string> values = new Dictionary<string, string>();
-            foreach (string line in File.ReadAllLines(path, Encoding.UTF8))
-            {
-                int separator = line.IndexOf('=');
-                if (separator > 0)
-                {
-                    values[line.Substring(0, separator)] = line.Substring(separator + 1);
-                }
-            }
-
+            Dictionary<string, string> values = ReadSettings();
             string value;
             if (values.TryGetValue(headerKey, out value))
             {
