@@ -61,6 +61,18 @@ namespace TelreRo.TrainingManager
             toolStripStatusLabelRowCount.Text = rowCount.ToString() + (rowCount == 1 ? " record" : " records");
         }
 
+        /// <summary>
+        /// The status bar is shared by the tabs, so a tab's list shows its count only while its
+        /// view is shown.
+        /// </summary>
+        public void SetCurrentRowCount(Control view, int rowCount)
+        {
+            if (view.Visible)
+            {
+                SetCurrentRowCount(rowCount);
+            }
+        }
+
         #region Window state
 
         private void MainForm_Load(object sender, EventArgs e)

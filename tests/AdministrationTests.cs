@@ -32,11 +32,7 @@ namespace TrainingManager.Tests
         [Fact]
         public void OptionsOkSavesTheEmailTemplateLogoAndReportChoices()
         {
-            string logo = Path.Combine(Path.GetTempPath(), "AdministrationTestsLogo.png");
-            using (Bitmap image = new Bitmap(20, 10))
-            {
-                image.Save(logo, ImageFormat.Png);
-            }
+            string logo = saveTestLogo();
             keepingSharedFiles(delegate(string folder)
             {
                 openFromMenu("optionsToolStripMenuItem", delegate(Form f)
@@ -106,11 +102,7 @@ namespace TrainingManager.Tests
         [Fact]
         public void ReportsShowTheHeaderFooterAndLogoChosenInOptions()
         {
-            string logo = Path.Combine(Path.GetTempPath(), "AdministrationTestsLogo.png");
-            using (Bitmap image = new Bitmap(20, 10))
-            {
-                image.Save(logo, ImageFormat.Png);
-            }
+            string logo = saveTestLogo();
             keepingSharedFiles(delegate(string folder)
             {
                 saveReportOptions("Acme Training Dept", "Page footer ACME", true, logo);
@@ -510,6 +502,19 @@ namespace TrainingManager.Tests
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// A 20 by 10 PNG to pick as the company logo.
+        /// </summary>
+        private static string saveTestLogo()
+        {
+            string logo = Path.Combine(Path.GetTempPath(), "AdministrationTestsLogo.png");
+            using (Bitmap image = new Bitmap(20, 10))
+            {
+                image.Save(logo, ImageFormat.Png);
+            }
+            return logo;
         }
 
         /// <summary>

@@ -169,24 +169,13 @@ namespace TelreRo.TrainingManager.Presenters
 
             assignTrainingView.ShowNoResultsMessage(bindingSource.Count == 0);
             assignTrainingView.Grid.FillColumnsEvenly();
-            showRowCount(bindingSource.Count);
+            Program.MainView.SetCurrentRowCount(assignTrainingView, bindingSource.Count);
         }
 
         private static string templateTypeFilter(TrainingTemplateItems.AssignMentTypes type)
         {
             return RequiredCoursesAllDistinct.ColumnNames.TEMPLATETYPE_ID + " = " + (int)type
                 + " AND " + RequiredCoursesAllDistinct.ColumnNames.REQID + " = " + assignTrainingView.ReqID;
-        }
-
-        /// <summary>
-        /// The status bar is shared by the tabs, so it shows the count only while this tab is.
-        /// </summary>
-        private static void showRowCount(int rowCount)
-        {
-            if (assignTrainingView.Visible)
-            {
-                Program.MainView.SetCurrentRowCount(rowCount);
-            }
         }
 
         /// <summary>
@@ -357,7 +346,7 @@ namespace TelreRo.TrainingManager.Presenters
 
         private void assignTrainingView_AssignmentsListRowCountChanged(object sender, EventArgs e)
         {
-            showRowCount(Convert.ToInt32(sender));
+            Program.MainView.SetCurrentRowCount(assignTrainingView, Convert.ToInt32(sender));
         }
 
         /// <summary>
@@ -367,7 +356,7 @@ namespace TelreRo.TrainingManager.Presenters
         private void assignTrainingView_VisibleChanged(object sender, EventArgs e)
         {
             AssignTrainingView.Refreshed = false;
-            showRowCount(bindingSource.Count);
+            Program.MainView.SetCurrentRowCount(assignTrainingView, bindingSource.Count);
         }
 
         private void GridView_Sorted(object sender, EventArgs e)

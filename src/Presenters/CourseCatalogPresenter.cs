@@ -289,23 +289,12 @@ namespace TelreRo.TrainingManager.Presenters
 
         private void CourseCatalogView_CourseRowCountChanged(object sender, EventArgs e)
         {
-            showRowCount(Convert.ToInt32(sender));
+            Program.MainView.SetCurrentRowCount(courseCatalogView, Convert.ToInt32(sender));
         }
 
         private void courseCatalogView_VisibleChanged(object sender, EventArgs e)
         {
-            showRowCount(bindingSource.Count);
-        }
-
-        /// <summary>
-        /// The status bar is shared by the tabs, so it shows the count only while this tab is.
-        /// </summary>
-        private static void showRowCount(int rowCount)
-        {
-            if (courseCatalogView.Visible)
-            {
-                Program.MainView.SetCurrentRowCount(rowCount);
-            }
+            Program.MainView.SetCurrentRowCount(courseCatalogView, bindingSource.Count);
         }
 
         private void courseCatalogView_RefreshClicked(object sender, EventArgs e)

@@ -120,18 +120,7 @@ namespace TelreRo.TrainingManager.Presenters
 
             personnelView.ShowNoResultsMessage(bindingSource.Count == 0);
             personnelView.Grid.FillColumnsEvenly();
-            showRowCount(bindingSource.Count);
-        }
-
-        /// <summary>
-        /// The status bar is shared by the tabs, so it shows the count only while this tab is.
-        /// </summary>
-        private static void showRowCount(int rowCount)
-        {
-            if (personnelView.Visible)
-            {
-                Program.MainView.SetCurrentRowCount(rowCount);
-            }
+            Program.MainView.SetCurrentRowCount(personnelView, bindingSource.Count);
         }
 
         private static void selectPerson(int personnelID)
@@ -231,12 +220,12 @@ namespace TelreRo.TrainingManager.Presenters
 
         private void personnelView_PersonnelListRowCountChanged(object sender, EventArgs e)
         {
-            showRowCount(Convert.ToInt32(sender));
+            Program.MainView.SetCurrentRowCount(personnelView, Convert.ToInt32(sender));
         }
 
         private void personnelView_VisibleChanged(object sender, EventArgs e)
         {
-            showRowCount(bindingSource.Count);
+            Program.MainView.SetCurrentRowCount(personnelView, bindingSource.Count);
         }
 
         private void personnelView_NewFilterSelected(object sender, EventArgs e)
