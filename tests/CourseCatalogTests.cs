@@ -438,6 +438,7 @@ namespace TrainingManager.Tests
             Application.RaiseIdle(EventArgs.Empty);
             Assert.Equal("Administrator, System", form.TrainingPlanControl.Grid.GridView.Rows[0].Cells[0].Value);
             Assert.Equal("Assignments (1)", ModalScript.Find<TabPage>(form, "tabPageAssignments").Text);
+            Assert.Equal(1, form.TrainingPlanDataSource.RowCount);
         }
 
         private static CourseForm withVersions(string title, int versions)
@@ -478,6 +479,7 @@ namespace TrainingManager.Tests
             ModalScript.Play(delegate { clickVersions(form, "toolStripButtonDeleteVersion"); }, ModalScript.Answer(DialogResult.Yes));
             Assert.Equal(1, count("CourseVersionHistory", "Course_ID", form.DataSource.CourseID));
             Assert.Equal(1, grid.Rows.Count);
+            Assert.Equal(1, form.VersionHistoryControl.DataSource.RowCount);
         }
 
         [Fact]

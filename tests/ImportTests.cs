@@ -139,6 +139,29 @@ namespace TrainingManager.Tests
         }
 
         [Fact]
+        public void TheWizardReopensWithTheStoredFileFormatAndNoQualifierReadsQuotesAsText()
+        {
+            string file = writeCsv("No;Name\r\nIMP-F1;{Fire} \"Safety\r\n");
+            string storedFormat = "SELECT \"FieldDelimiter\" || '|' || \"TextQualifier\" FROM \"ImportTemplates\" WHERE \"TemplateName\" = 'CoursesView'";
+            MyGeneration.dOOdads.BusinessEntity.ExecuteNonQuery("UPDATE OR INSERT INTO \"ImportTemplates\" (\"TemplateName\", \"HasHeaderRow\", \"FieldDelimiter\", \"TextQualifier\", \"ImportFilePath\") VALUES ('CoursesView', 1, ';', '\"', @p0) MATCHING (\"TemplateName\")", file);
+            using (ImportForm form = new ImportForm())
+            {
+                form.RecordType = "CoursesView";
+                form.Show();
+                ListView preview = (ListView)form.Controls.Find("listViewDataPreview", true)[0];
+                Assert.Equal(2, preview.Columns.Count);
+                Assert.Equal(";|\"", MyGeneration.dOOdads.BusinessEntity.ExecuteScalar(storedFormat));
+
+                ComboBox qualifier = (ComboBox)form.Controls.Find("comboBoxTextQualifier", true)[0];
+                qualifier.SelectedItem = "{none}";
+                ModalScript.Play(delegate { ModalScript.Call(form.Controls.Find("importDataSource1", true)[0], "comboBoxTextQualifier_SelectionChangeCommitted", null, EventArgs.Empty); });
+                Assert.Equal("{Fire} \"Safety", preview.Items[0].SubItems[1].Text);
+                Assert.Equal(";|\0", MyGeneration.dOOdads.BusinessEntity.ExecuteScalar(storedFormat));
+            }
+            MyGeneration.dOOdads.BusinessEntity.ExecuteNonQuery("DELETE FROM \"ImportTemplates\" WHERE \"TemplateName\" = 'CoursesView'");
+        }
+
+        [Fact]
         public void TrainingRecordsCreateOneClassSessionAndReuseIt()
         {
             addPersonAndCourse("IMP-T1", "IMP-TC");

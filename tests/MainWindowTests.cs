@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using TelreRo.TrainingManager;
 using TelreRo.TrainingManager.BLL;
@@ -94,8 +95,33 @@ namespace TrainingManager.Tests
             UserAccount.ChangePassword("admin", "admin", "secret");
         }
 
+        /// <summary>
+        /// Recovers the account from the login control; unticking Administrator is confirmed.
+        /// </summary>
+        private void recover(int personnelID, bool administrator)
+        {
+            List<Action<Form>> steps = new List<Action<Form>>();
+            steps.Add(delegate(Form form)
+            {
+                ComboBox account = ModalScript.Find<ComboBox>(form, "comboBoxAccount");
+                account.SelectedValue = personnelID;
+                ModalScript.Find<TextBox>(form, "textBoxLogin").Text = "erin";
+                ModalScript.Find<TextBox>(form, "textBoxNewPassword").Text = "pass1";
+                ModalScript.Find<TextBox>(form, "textBoxConfirmNewPassword").Text = "pass1";
+                ModalScript.Find<CheckBox>(form, "kryptonCheckBoxAdministrator").Checked = administrator;
+                ((Button)form.AcceptButton).PerformClick();
+            });
+            if (!administrator)
+            {
+                steps.Add(ModalScript.Answer(DialogResult.Yes));
+            }
+            steps.Add(delegate(Form form) { Assert.Equal("Account updated", form.Text); form.Close(); });
+            steps.Add(delegate(Form form) { form.Close(); });
+            ModalScript.Play(delegate { ModalScript.Click(ModalScript.Find<Control>(main, "linkLabelEmergencyRecovery")); }, steps.ToArray());
+        }
+
         [Fact]
-        public void EmergencyRecoveryResetsTheLoginAndGrantsBothAdministratorRoles()
+        public void EmergencyRecoveryResetsTheLoginAndGrantsOrRemovesBothAdministratorRoles()
         {
             UserAccount.Login("admin", "admin");
             Personnel person = new Personnel();
@@ -107,26 +133,16 @@ namespace TrainingManager.Tests
             int personnelID = person.PersonnelID;
             UserAccount.Logoff();
 
-            using (ModalScript script = new ModalScript(
-                delegate(Form form)
-                {
-                    ComboBox account = ModalScript.Find<ComboBox>(form, "comboBoxAccount");
-                    account.SelectedValue = personnelID;
-                    ModalScript.Find<TextBox>(form, "textBoxLogin").Text = "erin";
-                    ModalScript.Find<TextBox>(form, "textBoxNewPassword").Text = "pass1";
-                    ModalScript.Find<TextBox>(form, "textBoxConfirmNewPassword").Text = "pass1";
-                    ((Button)form.AcceptButton).PerformClick();
-                },
-                delegate(Form form) { Assert.Equal("Account updated", form.Text); form.Close(); },
-                delegate(Form form) { form.Close(); }))
-            {
-                script.Run(delegate { ModalScript.Click(ModalScript.Find<Control>(main, "linkLabelEmergencyRecovery")); });
-            }
-
+            recover(personnelID, true);
             Assert.True(UserAccount.CheckLogin("erin", "pass1"));
             TrainingManagerUser user = new TrainingManagerUser("erin");
             Assert.True(user.IsSystemAdministrator);
             Assert.True(user.IsTrainingRecordsAdministrator);
+
+            recover(personnelID, false);
+            user = new TrainingManagerUser("erin");
+            Assert.False(user.IsSystemAdministrator);
+            Assert.False(user.IsTrainingRecordsAdministrator);
 
             // Other tests count on the seeded administrator being the only one.
             UserAccount.Login("admin", "admin");

@@ -349,8 +349,11 @@ namespace TrainingManager.Tests
             int leaving = AddPerson("Leaving");
             int searched = AddPerson("Searched");
             int assigned = AddPerson("Assigned");
+            int inactive = AddPerson("Inactive");
+            BusinessEntity.ExecuteNonQuery("UPDATE \"Personnel\" SET \"Status_ID\" = 6 WHERE \"PersonnelID\" = @p0", inactive);
             BusinessEntity.ExecuteNonQuery("INSERT INTO \"TrainingTemplateItems\" (\"TemplateType_ID\", \"Record_ID\", \"Course_ID\") VALUES (4, @p0, @p1)", assigned, course);
             Enrol(leaving, session, course);
+            Enrol(inactive, session, course);
             ClassSessionForm sessionForm = OpenSession(session);
             bool overbooked = false;
             List<int> availableAfterAdd = new List<int>();
@@ -359,12 +362,13 @@ namespace TrainingManager.Tests
                 SelectStudents select = (SelectStudents)dialog;
                 DataGridView selected = ModalScript.Field<TelreRo.TrainingManager.UserControls.GridBase>(select, "gridBaseSelectedStudents").GridView;
                 DataGridView all = ModalScript.Field<TelreRo.TrainingManager.UserControls.GridBase>(select, "gridBaseStudents").GridView;
-                selected.Rows[0].Selected = true;
+                selected.SelectAll();
                 ModalScript.Field<KryptonButton>(select, "kryptonButtonRemoveSelected").PerformClick();
                 ModalScript.Field<TelreRo.Common.Forms.TextSearchBox>(select, "textBoxStudentSearch").Text = "Searched";
                 all.Rows[0].Selected = true;
                 ModalScript.Field<KryptonButton>(select, "kryptonButtonAddSelected").PerformClick();
-                // Each person is on one side only, whatever the search shows.
+                // Each person is on one side only, whatever the search shows; a removed inactive
+                // person stays hidden.
                 ModalScript.Field<TelreRo.Common.Forms.TextSearchBox>(select, "textBoxStudentSearch").Text = string.Empty;
                 foreach (DataGridViewRow row in all.Rows)
                 {
@@ -381,10 +385,12 @@ namespace TrainingManager.Tests
 
             Assert.True(overbooked);
             Assert.Contains(leaving, availableAfterAdd);
+            Assert.DoesNotContain(inactive, availableAfterAdd);
             Assert.DoesNotContain(searched, availableAfterAdd);
             Assert.Equal(0, Count("SELECT COUNT(*) FROM \"Transcript\" WHERE \"ClassSession_ID\" = @p0 AND \"Personnel_ID\" = @p1", session, leaving));
             Assert.Equal(2, Count("SELECT COUNT(*) FROM \"Transcript\" WHERE \"ClassSession_ID\" = @p0 AND \"Status_ID\" = 0 AND \"StudentCost\" = 40", session));
             Assert.Equal(2, sessionForm.EnrolledStudentsControl.Grid.GridView.Rows.Count);
+            Assert.Equal(2, sessionForm.EnrolledStudentsControl.DataSource.RowCount);
             Application.RaiseIdle(EventArgs.Empty);
             Assert.Equal("Confirmed Seats: 2", ModalScript.Field<KryptonHeader>(sessionForm.EnrolledStudentsControl, "kryptonHeader1").Values.Description);
             sessionForm.Close();

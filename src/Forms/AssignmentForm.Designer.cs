@@ -13,6 +13,7 @@ namespace TelreRo.TrainingManager.Forms
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
+            System.Windows.Forms.Application.Idle -= new System.EventHandler(Application_Idle);
             if ( disposing && (components != null) )
             {
                 components.Dispose();

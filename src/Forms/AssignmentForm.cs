@@ -194,6 +194,7 @@ namespace TelreRo.TrainingManager.Forms
                         break;
                     case "Group":
                         comboBoxAssignmentType.SelectedIndex = 2;
+                        DataSource.TemplateType_ID = (int)BLL.TrainingTemplateItems.AssignMentTypes.Group;
                         break;
                     case "Job Role":
                         comboBoxAssignmentType.SelectedIndex = 0;

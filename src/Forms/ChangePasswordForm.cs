@@ -142,7 +142,7 @@ namespace TelreRo.TrainingManager.Forms
                 {
                      loginName = Personnel.CurrentUser.LOGINNAME;
                 }
-                 else if (!string.IsNullOrEmpty(loginName))
+                 else if (string.IsNullOrEmpty(loginName))
                 {
                     loginName = Program.MainView.LoginControl.LoginName;
                 }

@@ -16,6 +16,7 @@ namespace TelreRo.TrainingManager.Forms
     /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
     protected override void Dispose(bool disposing)
     {
+      TelreRo.TrainingManager.BLL.Courses.CourseSaved -= new System.EventHandler(CourseForm_CourseSaved);
       if (disposing && (components != null)) {
         components.Dispose();
       }

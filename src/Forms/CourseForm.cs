@@ -34,6 +34,7 @@ namespace TelreRo.TrainingManager.Forms
 		private PickListValues courseStatusDatasource;
 		private PersonnelSelectionValues trainerDataSource;
 		private PickListValues locationdatasource;
+		private RequiredCoursesAllDistinct trainingPlanDatasource;
 
 		private bool isdirty;
 
@@ -146,13 +147,11 @@ namespace TelreRo.TrainingManager.Forms
 		{
 			get
 			{
-				return (RequiredCoursesAllDistinct)this.assignmentsForCourse1.Grid.GridView.DataSource;
+				return trainingPlanDatasource;
 			}
 			set
 			{
-				// The setter stores the DefaultView, but the getter casts the grid's DataSource to
-				// RequiredCoursesAllDistinct, so reading this after a set does not return the same
-				// object.
+				trainingPlanDatasource = value;
 				this.assignmentsForCourse1.Grid.GridView.DataSource = value.DefaultView;
 			}
 		}

@@ -177,7 +177,7 @@ namespace TelreRo.TrainingManager.Forms {
         private void CourseVersionForm_FormClosing(object sender,
                                     FormClosingEventArgs e) {
             // Only a close that isn't already OK and has a changed row prompts. Setting e.Cancel
-            // first keeps the form open unless the user answers No.
+            // first keeps the form open when the user answers Cancel.
             if (IsDirty && this.DialogResult != DialogResult.OK) {
                 e.Cancel = true;
                 string productName = Application.ProductName;
@@ -193,9 +193,9 @@ namespace TelreRo.TrainingManager.Forms {
                         e.Cancel = false;
                         break;
                     case DialogResult.Yes:
-                        // The close stays cancelled, so the form remains open and returns OK to
-                        // the caller the next time it closes.
+                        // The form closes with OK, so the caller saves the changes.
                         this.DialogResult = DialogResult.OK;
+                        e.Cancel = false;
                         break;
                 }
             }

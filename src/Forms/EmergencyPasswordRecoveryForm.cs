@@ -237,6 +237,11 @@ namespace TelreRo.TrainingManager.Forms
                 String caption = "Invalid login name";
                 MessageBoxWarning.Show("The changes could not be saved.  The login name is not valid.", caption);
             }
+            catch (CannotRemoveLastSystemAdministratorException ex)
+            {
+                String caption = "Cannot remove the System Administrator role";
+                MessageBoxWarning.Show(ex.Message, caption);
+            }
             catch
             {
                 String caption = "Failed to save the changes";
@@ -246,9 +251,8 @@ namespace TelreRo.TrainingManager.Forms
         }
 
         /// <summary>
-        /// Adds the role row only when the account lacks it and the Administrator box is checked.
-        /// An existing row is never removed here, so unchecking the box leaves roles already held
-        /// in place.
+        /// Adds the role row when the account lacks it and the Administrator box is checked, and
+        /// removes it when the account holds it and the box is unchecked.
         /// </summary>
         private void saveSystemRole(int personnelID, int systemRoleID)
         {
@@ -267,6 +271,11 @@ namespace TelreRo.TrainingManager.Forms
                 personnelSystemRole.AddNew();
                 personnelSystemRole.Personnel_ID = personnelID;
                 personnelSystemRole.SystemRole_ID = systemRoleID;
+                personnelSystemRole.Save();
+            }
+            else if (personnelSystemRole.RowCount > 0 && !kryptonCheckBoxAdministrator.Checked)
+            {
+                personnelSystemRole.MarkAsDeleted();
                 personnelSystemRole.Save();
             }
         }

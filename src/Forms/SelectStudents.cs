@@ -325,6 +325,8 @@ namespace TelreRo.TrainingManager.Forms
                     newStudentRow["LASTNAME"] = ((DataRowView)row.DataBoundItem)["LASTNAME"];
                     newStudentRow["PersonnelName"] = ((DataRowView)row.DataBoundItem)["PersonnelName"];
                     newStudentRow["PERSONNELGROUPNAME"] = ((DataRowView)row.DataBoundItem)["PERSONNELGROUPNAME"];
+                    newStudentRow["PERSONNELSTATUSID"] = ((DataRowView)row.DataBoundItem)["PERSONNELSTATUSID"];
+                    newStudentRow["PERSONNELBARCODE"] = ((DataRowView)row.DataBoundItem)["PERSONNELBARCODE"];
                     // The job-role value is copied from JOBROLESUMMARY into the selected table's
                     // PERSONNELJOBROLES column.
                     newStudentRow["PERSONNELJOBROLES"] = ((DataRowView)row.DataBoundItem)["JOBROLESUMMARY"];
@@ -368,6 +370,8 @@ namespace TelreRo.TrainingManager.Forms
                     newStudentRow["LASTNAME"] = ((DataRowView)row.DataBoundItem)["LASTNAME"];
                     newStudentRow["PersonnelName"] = ((DataRowView)row.DataBoundItem)["PersonnelName"];
                     newStudentRow["PERSONNELGROUPNAME"] = ((DataRowView)row.DataBoundItem)["PERSONNELGROUPNAME"];
+                    newStudentRow["PERSONNELSTATUSID"] = ((DataRowView)row.DataBoundItem)["PERSONNELSTATUSID"];
+                    newStudentRow["PERSONNELBARCODE"] = ((DataRowView)row.DataBoundItem)["PERSONNELBARCODE"];
                     // The two tables name the job-role column differently: JOBROLESUMMARY on the
                     // available side and PERSONNELJOBROLES on the selected side. Moves in either
                     // direction must map between them.
@@ -561,6 +565,8 @@ namespace TelreRo.TrainingManager.Forms
                         newStudentRow["FIRSTNAME"] = ((DataRowView)userRow.DataBoundItem)["FIRSTNAME"];
                         newStudentRow["LASTNAME"] = ((DataRowView)userRow.DataBoundItem)["LASTNAME"];
                         newStudentRow["PERSONNELGROUPNAME"] = ((DataRowView)userRow.DataBoundItem)["PERSONNELGROUPNAME"];
+                        newStudentRow["PERSONNELSTATUSID"] = ((DataRowView)userRow.DataBoundItem)["PERSONNELSTATUSID"];
+                        newStudentRow["PERSONNELBARCODE"] = ((DataRowView)userRow.DataBoundItem)["PERSONNELBARCODE"];
                         newStudentRow["PERSONNELJOBROLES"] = ((DataRowView)userRow.DataBoundItem)["JOBROLESUMMARY"];
 
                         if (!studentIsInTable(this.StudentsToEnrollDataTable, Convert.ToInt32(newStudentRow["PERSONNELID"])))

@@ -59,18 +59,16 @@ namespace TelreRo.TrainingManager.Forms
                                 PickListValues plv = new PickListValues();
                                 plv.AddNew();
                                 plv.DisplayText = selectionFieldValueForm.SelectionFieldValueText;
-                                // The new value takes the current item count as its SortValue,
-                                // placing it after the existing values when they are numbered 0 to
-                                // n-1; the same number is then used as its list index to select
-                                // it.
-                                plv.SortValue = listViewSelectionValues.Items.Count;
+                                // The new value takes the SortValue after the last one listed,
+                                // placing it at the end of the list, where it is then selected.
+                                plv.SortValue = listViewSelectionValues.Items.Count == 0 ? 0 : Convert.ToInt32(listViewSelectionValues.Items[listViewSelectionValues.Items.Count - 1].SubItems[1].Text) + 1;
                                 plv.PickList_ID = this.selectedPickListID;
                                 plv.Save();
                                 // Reloading before selecting is required because the selection
                                 // works by list index, and the new row only appears after the
                                 // reload.
                                 loadSelectionValues(this.selectedPickListID);
-                                selectSelectionValueByIndex(plv.SortValue, this.listViewSelectionValues );
+                                selectSelectionValueByIndex(listViewSelectionValues.Items.Count - 1, this.listViewSelectionValues );
                             }
                         }
                     }

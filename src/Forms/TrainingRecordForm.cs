@@ -141,7 +141,10 @@ namespace TelreRo.TrainingManager.Forms
             // The session form opens with the ClassSession_ID of the current record. The listeners
             // below react only once that form saves.
             Program.ClassSessionFormPresenter.openClassSessionForm(FormMode.Edit, Datasource.ClassSession_ID);
-            // These handlers stay attached until FormClosed removes them.
+            // These handlers stay attached until FormClosed removes them; a later click first
+            // removes the ones it would add again.
+            ClassSessions.ClassSessionSaved -= new EventHandler(ClassSessions_ClassSessionSaved);
+            Transcript.TranscriptChanged -= new EventHandler(Transcript_TranscriptChanged);
             ClassSessions.ClassSessionSaved += new EventHandler(ClassSessions_ClassSessionSaved);
             Transcript.TranscriptChanged += new EventHandler(Transcript_TranscriptChanged);
             

@@ -292,6 +292,7 @@ namespace TelreRo.TrainingManager.Presenters {
             finally
             {
                 Cursor.Current = Cursors.Default;
+                if (trainingRecordForm != null) trainingRecordForm.Dispose();
             }
         }
 

@@ -70,8 +70,10 @@ namespace TelreRo.TrainingManager.Reports
                     case "AllDates":
                         // Uses the earliest date a DateTimePicker accepts, so the start can always
                         // be shown in a picker.
-                        DateTimePicker dtp = new DateTimePicker();
-                        return dtp.MinDate;
+                        using (DateTimePicker dtp = new DateTimePicker())
+                        {
+                            return dtp.MinDate;
+                        }
 
                     default:
                         // Next90Days and any unlisted value start today.

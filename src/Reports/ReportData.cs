@@ -850,11 +850,10 @@ namespace TelreRo.TrainingManager.Reports
 
             if (PersonnelGroupID != -1)
             {
-                // wherePresent is not set to true in this block, so a JobRoleID condition after a
-                // group-only filter gets no AND in front of it from this check.
                 if (wherePresent)
                     personnelData.Query.AddConjunction(WhereParameter.Conj.And);
 
+                wherePresent = true;
                 personnelData.Query.OpenParenthesis();
                 personnelData.Query.OpenParenthesis();
                 personnelData.Where.PERSONNELGROUPID.Value = PersonnelGroupID;
@@ -978,6 +977,7 @@ namespace TelreRo.TrainingManager.Reports
                 if (wherePresent)
                     personnelData.Query.AddConjunction(WhereParameter.Conj.And);
 
+                wherePresent = true;
                 personnelData.Query.OpenParenthesis();
                 personnelData.Query.OpenParenthesis();
                 personnelData.Where.PERSONNELGROUPID.Value = PersonnelGroupID;

@@ -16,7 +16,8 @@ namespace TelreRo.TrainingManager.UserControls
     public partial class AssignTrainingView : TwoPanelViewBase
     {
         #region Private Members
-
+        private PersonnelGroups groupFilterDataSource;
+        private PickListValues jobsFilterDataSource;
         #endregion
 
         #region De/Constructor
@@ -38,10 +39,11 @@ namespace TelreRo.TrainingManager.UserControls
         {
             get
             {
-                return (PersonnelGroups)this.toolStripComboBoxFilterValue.ComboBox.DataSource;
+                return groupFilterDataSource;
             }
             set
             {
+                groupFilterDataSource = value;
                 this.loadingCombo = true;
                 this.toolStripComboBoxFilterValue.ComboBox.DataSource = null;
                 this.toolStripComboBoxFilterValue.ComboBox.DisplayMember = "PersonnelGroupName";
@@ -55,10 +57,11 @@ namespace TelreRo.TrainingManager.UserControls
         {
             get
             {
-                return (PickListValues)this.toolStripComboBoxFilterValue.ComboBox.DataSource;
+                return jobsFilterDataSource;
             }
             set
             {
+                jobsFilterDataSource = value;
                 this.loadingCombo = true;
                 this.toolStripComboBoxFilterValue.ComboBox.DataSource = null;
                 this.toolStripComboBoxFilterValue.ComboBox.DisplayMember = "DisplayText";
@@ -397,6 +400,7 @@ namespace TelreRo.TrainingManager.UserControls
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
+            Application.Idle -= new EventHandler(this.Application_Idle);
             if (disposing && (components != null))
             {
                 components.Dispose();

@@ -156,9 +156,8 @@ namespace TelreRo.TrainingManager.UserControls
                 // the button becomes enabled again.
                 if (!BLL.Personnel.CurrentUser.IsSystemAdministrator) { throw new BLL.TrainingRecordAccessDeniedException(); }
 
-                // The comparison uses the full picker values, but the delete below uses date parts
-                // only.
-                if (kryptonDateTimePickerFromDate.Value > kryptonDateTimePickerToDate.Value)
+                // The comparison uses date parts only, as the delete below does.
+                if (kryptonDateTimePickerFromDate.Value.Date > kryptonDateTimePickerToDate.Value.Date)
                 {
                     string lCaption = "Wrong date settings";
                     Common.Forms.MessageBoxInformation.Show("Please select a 'From' date that comes before the 'To' date.", lCaption);

@@ -58,7 +58,7 @@ namespace TelreRo.TrainingManager.UserControls
 			this.Grid.RowCountChanged +=new EventHandler(courseCatalogGrid1_RowCountChanged);
 			this.CourseTreeView.CourseCategoryChanged += new EventHandler(CourseTreeView_CourseCategoryChanged);
             // Application.Idle is a static event and holds this control until the handler is
-            // removed, which the shown Dispose never does.
+            // removed, which Dispose does.
             Application.Idle += new EventHandler(Application_Idle);
             
 		}
@@ -256,6 +256,7 @@ namespace TelreRo.TrainingManager.UserControls
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
+			Application.Idle -= new EventHandler(Application_Idle);
 			if( disposing )
 			{
 				if(components != null)

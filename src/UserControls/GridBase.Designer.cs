@@ -6,6 +6,7 @@ namespace TelreRo.TrainingManager.UserControls
 
         protected override void Dispose(bool disposing)
         {
+            System.Windows.Forms.Application.Idle -= new System.EventHandler(Application_Idle);
             if (disposing && (components != null))
             {
                 components.Dispose();

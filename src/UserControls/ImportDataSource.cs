@@ -167,6 +167,8 @@ namespace TelreRo.TrainingManager.UserControls
                         return ' ';
                     case "{quote}":
                         return '\"';
+                    case "{none}":
+                        return '\0';
                     default:
                         return comboBoxTextQualifier.SelectedItem.ToString().ToCharArray()[0];
                 }
@@ -183,6 +185,9 @@ namespace TelreRo.TrainingManager.UserControls
                         break;
                     case '\"':
                         comboBoxTextQualifier.Text = "{quote}";
+                        break;
+                    case '\0':
+                        comboBoxTextQualifier.Text = "{none}";
                         break;
                     default:
                         comboBoxTextQualifier.Text = value.ToString();
@@ -249,15 +254,15 @@ namespace TelreRo.TrainingManager.UserControls
 
                 if (importTemplate.RowCount > 0)
                 {
-                    // Assigned first so the file is validated and previewed before the format
-                    // settings are applied; the setter ignores a path that no longer exists.
-                    FileName = importTemplate.ImportFilePath;
                     HasHeaders = Convert.ToBoolean(importTemplate.HasHeaderRow);
                     // Only the first character of each stored string is used; an empty stored
                     // delimiter or qualifier throws IndexOutOfRangeException, which the catch
                     // below swallows, leaving any settings applied before it in place.
                     FieldDelimiter = importTemplate.FieldDelimiter.ToCharArray()[0];
                     TextQualifier = importTemplate.TextQualifier.ToCharArray()[0];
+                    // Assigned last so the file is previewed, and the template saved again, with
+                    // the stored format settings; the setter ignores a path that no longer exists.
+                    FileName = importTemplate.ImportFilePath;
                 }
             }
             catch (System.IndexOutOfRangeException){}

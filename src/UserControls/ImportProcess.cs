@@ -276,8 +276,6 @@ namespace TelreRo.TrainingManager.UserControls
 				MessageBoxInformation.Show(
 					Application.ProductName + " was unable to open the error log.",
 							"Unable to open log file");
-				// The user is shown a message and the exception is still rethrown to the caller.
-				throw new Exception("Unable to open the error log.");
 			}
 		}
 
@@ -408,6 +406,7 @@ namespace TelreRo.TrainingManager.UserControls
 			// normal click.
 			if (mouseDownEventSkipped)
 			{
+				mouseDownEventSkipped = false;
 				base.OnMouseDown(e);
 			}
 			base.OnMouseClick(e);

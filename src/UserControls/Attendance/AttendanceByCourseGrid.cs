@@ -11,17 +11,17 @@ namespace TelreRo.TrainingManager.UserControls.Attendance
 
             GridView.Columns.Add("Student ID", "Student ID");
             GridView.Columns.Add("First Name", "First Name");
-            GridView.Columns.Add("Last Completed", "Last Completed");
+            GridView.Columns.Add("Last Name", "Last Name");
             GridView.Columns.Add("Date Completed", "Date Completed");
 
-            // Each pass adds three rows, so the grid holds 300 rows of sample data.
+            // Each pass adds three rows, so the grid holds 300 rows of sample data. One Random
+            // gives each row its own offset of 0 to 49 months back.
+            Random random = new Random();
             for (int i = 0; i < 100; i++)
             {
-                // A new Random is made for each row, so rows created close together can share a
-                // seed and get the same offset of 0 to 49 months back.
-                GridView.Rows.Add("1234234", "Alex", "Rivers", DateTime.Now.AddMonths(Convert.ToInt32(-(new Random().Next(50)))));
-                GridView.Rows.Add("3434234", "Sam", "Porter", DateTime.Now.AddMonths(Convert.ToInt32(-(new Random().Next(50)))));
-                GridView.Rows.Add("54545234", "Jamie", "Lane", DateTime.Now.AddMonths(Convert.ToInt32(-(new Random().Next(50)))));
+                GridView.Rows.Add("1234234", "Alex", "Rivers", DateTime.Now.AddMonths(Convert.ToInt32(-(random.Next(50)))));
+                GridView.Rows.Add("3434234", "Sam", "Porter", DateTime.Now.AddMonths(Convert.ToInt32(-(random.Next(50)))));
+                GridView.Rows.Add("54545234", "Jamie", "Lane", DateTime.Now.AddMonths(Convert.ToInt32(-(random.Next(50)))));
             }   
         }
     }

@@ -38,6 +38,7 @@ namespace TelreRo.TrainingManager.UserControls.ClassSessions
         private ToolStripButton toolStripButtonHelp;
         private ToolStripMenuItem pendingToolStripMenuItem;
         private ToolStripMenuItem waitListedToolStripMenuItem;
+        private EnrolledStudentsView dataSource;
 
         public EnrolledStudents()
         {
@@ -54,12 +55,13 @@ namespace TelreRo.TrainingManager.UserControls.ClassSessions
 
         public EnrolledStudentsView DataSource
         {
-            get { return (EnrolledStudentsView)this.enrolledStudentsGrid1.DataSource; }
+            get { return dataSource; }
             set
             {
                 // A null value is ignored, so the grid keeps its previous binding.
                 if ((value != null))
                 {
+                    dataSource = value;
                     this.enrolledStudentsGrid1.DataSource = value.DefaultView;
                 }
             }

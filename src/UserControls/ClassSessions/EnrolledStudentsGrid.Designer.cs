@@ -11,6 +11,7 @@ namespace TelreRo.TrainingManager.UserControls.ClassSessions
 
         protected override void Dispose(bool disposing)
         {
+            System.Windows.Forms.Application.Idle -= new EventHandler(Application_Idle);
             if (disposing && (components != null))
             {
                 components.Dispose();

@@ -8,6 +8,7 @@ namespace TelreRo.TrainingManager.UserControls.CourseCatalog
         public event EventHandler NewCourseVersionClicked;
         public event EventHandler EditCourseVersionClicked;
         public event EventHandler DeleteCourseVersionClicked;
+        private BLL.CourseVersionHistory dataSource;
 
         public CourseVersionHistory()
         {
@@ -67,9 +68,7 @@ namespace TelreRo.TrainingManager.UserControls.CourseCatalog
         {
             get
             {
-                // The getter casts whatever the grid is bound to, so it returns a usable value
-                // only when that object is a BLL.CourseVersionHistory.
-                return (BLL.CourseVersionHistory)CourseVersionHistoryGrid.GridView.DataSource;
+                return dataSource;
             }
             set
             {
@@ -79,6 +78,7 @@ namespace TelreRo.TrainingManager.UserControls.CourseCatalog
                 {
                     return;
                 }
+                dataSource = value;
                 CourseVersionHistoryGrid.GridView.DataSource = value.DefaultView;
             }
         }
@@ -150,10 +150,9 @@ namespace TelreRo.TrainingManager.UserControls.CourseCatalog
 
         private void deleteSelectedCourseVersions(EventArgs e)
         {
-            // This runs before the empty-selection check. On an empty grid both counts are 0, so
-            // the message appears even though nothing is selected. Selecting 3 of 3 rows is
-            // refused, while 2 of 3 passes.
-            if (courseVersionHistoryGrid1.GridView.SelectedRows.Count == courseVersionHistoryGrid1.GridView.Rows.Count)
+            // Selecting 3 of 3 rows is refused, while 2 of 3 passes. An empty selection is left to
+            // the check below.
+            if (courseVersionHistoryGrid1.GridView.SelectedRows.Count > 0 && courseVersionHistoryGrid1.GridView.SelectedRows.Count == courseVersionHistoryGrid1.GridView.Rows.Count)
             {
                 TelreRo.Common.Forms.MessageBoxInformation.Show("Each course must contain at least one version.  Please change your selection to leave at least one version remaining", "At least one version required.");
                 return;

@@ -131,6 +131,7 @@ namespace TelreRo.TrainingManager.UserControls.Personnel
                 {                                        
                     loadGridData();
                 }
+                newPlanForm.Dispose();
             }
             catch (NullReferenceException)
             {
@@ -292,6 +293,7 @@ namespace TelreRo.TrainingManager.UserControls.Personnel
             {
                 loadGridData();
             }
+            newAssignForm.Dispose();
         }
 
         private bool personnelIsActive(int personnelID)
@@ -367,6 +369,7 @@ namespace TelreRo.TrainingManager.UserControls.Personnel
 
         protected override void Dispose(bool disposing)
         {
+            Application.Idle -= Application_Idle;
             if (disposing && (components != null))
             {
                 components.Dispose();

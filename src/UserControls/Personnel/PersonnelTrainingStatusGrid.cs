@@ -23,11 +23,12 @@ namespace TelreRo.TrainingManager.UserControls.Personnel
             GridView.Columns.Add("Last Date Completed", "Last Date Completed");
             // Adds 300 rows, 100 of each of three sample courses. Each date is now minus 0–49
             // months; for example, Next(50) returning 12 gives a date twelve months ago.
+            Random random = new Random();
             for (int i = 0; i < 100; i++ )
             {
-                this.GridView.Rows.Add(new object[] { "1234234", "Change Control", "2.0", DateTime.Now.AddMonths(Convert.ToInt32(-new Random().Next(50))) });
-                this.GridView.Rows.Add(new object[] { "3434234", "How to work", "1.3", DateTime.Now.AddMonths(Convert.ToInt32(-new Random().Next(50))) });
-                this.GridView.Rows.Add(new object[] { "54545234", "Goofing off", "3.2", DateTime.Now.AddMonths(Convert.ToInt32(-new Random().Next(50))) });
+                this.GridView.Rows.Add(new object[] { "1234234", "Change Control", "2.0", DateTime.Now.AddMonths(Convert.ToInt32(-random.Next(50))) });
+                this.GridView.Rows.Add(new object[] { "3434234", "How to work", "1.3", DateTime.Now.AddMonths(Convert.ToInt32(-random.Next(50))) });
+                this.GridView.Rows.Add(new object[] { "54545234", "Goofing off", "3.2", DateTime.Now.AddMonths(Convert.ToInt32(-random.Next(50))) });
             }
         }
 

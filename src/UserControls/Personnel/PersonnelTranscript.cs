@@ -154,6 +154,8 @@ namespace TelreRo.TrainingManager.UserControls.Personnel
                 transcriptView.Where.PERSONNELID.Value = PersonnelID;
                 transcriptView.Where.PERSONNELID.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
                 transcriptView.Query.Load();
+                transcriptView.UpdateCompletionDateBasedOnStatus();
+                transcriptView.AddBeginDateColumn();
 
                 if (this.Grid == null) throw new ApplicationException("Null Grid");
                 if (this.Grid.DataSource == null) throw new ApplicationException("Null Grid.DataSource");

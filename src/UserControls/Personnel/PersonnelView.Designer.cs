@@ -41,6 +41,7 @@ namespace TelreRo.TrainingManager.UserControls.Personnel
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
+            System.Windows.Forms.Application.Idle -= new System.EventHandler(Application_Idle);
             if (disposing && (components != null))
             {
                 components.Dispose();
