@@ -211,7 +211,7 @@ namespace TelreRo.TrainingManager.Forms
 
                 SchemaVersion.ExecuteStoredProc("RESETPASSWORD", sqlParameters);
 
-                // Both role IDs go through the same check, so each role is added or left alone
+                // Both role IDs go through the same check, so each role is added or removed
                 // depending on the Administrator box. The numbers are passed as they stand.
                 saveSystemRole(SelectedPersonnelID, 19);
                 saveSystemRole(SelectedPersonnelID, 20);

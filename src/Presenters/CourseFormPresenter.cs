@@ -126,7 +126,6 @@ namespace TelreRo.TrainingManager.Presenters
             form.SaveAndCloseClicked += new EventHandler(form_SaveAndCloseClicked);
             form.CourseSaved += new EventHandler(form_CourseSaved);
             form.NewCourseCategoryEntered += new EventHandler(form_NewCourseCategoryEntered);
-            form.FormClosed += new FormClosedEventHandler(form_FormClosed);
             form.VersionHistoryControl.NewCourseVersionClicked += new EventHandler(versionHistory_NewCourseVersionClicked);
             form.VersionHistoryControl.EditCourseVersionClicked += new EventHandler(versionHistory_EditCourseVersionClicked);
             form.VersionHistoryControl.DeleteCourseVersionClicked += new EventHandler(versionHistory_DeleteCourseVersionClicked);
@@ -206,12 +205,6 @@ namespace TelreRo.TrainingManager.Presenters
         {
             Courses course = (Courses)sender;
             CourseCatalogPresenter.UpdateRowByDbKey(course.CourseID, course.CourseCategory_ID);
-        }
-
-        private static void form_FormClosed(object sender, FormClosedEventArgs e)
-        {
-            // The form passes on every course save while it is subscribed, even once closed.
-            ((CourseForm)sender).CourseSaved -= new EventHandler(form_CourseSaved);
         }
 
         private static void form_NewCourseCategoryEntered(object sender, EventArgs e)
