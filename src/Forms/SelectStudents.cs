@@ -56,7 +56,7 @@ namespace TelreRo.TrainingManager.Forms
         {
             InitializeComponent();
             configureDatabinding();
-            gridBaseSelectedStudents.ItemClicked += new EventHandler(gridBase1_ItemClicked);
+            gridBaseSelectedStudents.ItemClicked += new EventHandler(gridBaseSelectedStudents_ItemClicked);
             gridBaseStudents.ItemClicked += new EventHandler(gridBaseStudents_ItemClicked);
             // The default grid context menus are turned off for both grids.
             gridBaseSelectedStudents.IncludeDefaultContextMenu = false;
@@ -78,7 +78,7 @@ namespace TelreRo.TrainingManager.Forms
         }
 
 
-        public DataView AllStudentsDataTable
+        public DataView AllStudentsDataView
         {
             get { return this.allStudents; }
             set
@@ -169,7 +169,7 @@ namespace TelreRo.TrainingManager.Forms
 
             addStatusAndSortColumn(persData.DefaultView.Table, "PERSONNELSTATUSID");
             persData.DefaultView.Sort = "SortColumn, PersonnelName";
-            AllStudentsDataTable = persData.DefaultView;
+            AllStudentsDataView = persData.DefaultView;
 
 
             // Build the columns for a new empty students to enroll DataTable
@@ -192,7 +192,7 @@ namespace TelreRo.TrainingManager.Forms
 
             this.gridBaseStudents.GridView.Columns[3].DataPropertyName = "JOBROLESUMMARY";  // Displayed
 
-            this.gridBaseStudents.GridView.DataSource = AllStudentsDataTable;
+            this.gridBaseStudents.GridView.DataSource = AllStudentsDataView;
             this.gridBaseStudents.GridView.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
 
             this.gridBaseSelectedStudents.GridView.Columns.Add("PersonnelName", "Display Name");
@@ -217,7 +217,7 @@ namespace TelreRo.TrainingManager.Forms
             filterResults();
         }
 
-        private static void addStatusAndSortColumn(DataTable PersonnelData, string StatusColumName)
+        private static void addStatusAndSortColumn(DataTable PersonnelData, string StatusColumnName)
         {
             {
                 // Both columns are added only when missing, so a second call on the same table, or
@@ -235,7 +235,7 @@ namespace TelreRo.TrainingManager.Forms
                     // prefix, so LASTNAME "Smith" and FIRSTNAME "Ann" give "Smith, Ann" or
                     // "[Inactive] Smith, Ann". filterResults matches on this prefix, so both
                     // places must change together.
-                    nameColumn.Expression = "iif(" + StatusColumName + " = " + 6.ToString() + "," + inactiveName + "," + normalName + ")";
+                    nameColumn.Expression = "iif(" + StatusColumnName + " = " + 6.ToString() + "," + inactiveName + "," + normalName + ")";
                     PersonnelData.Columns.Add(nameColumn);
                 }
 
@@ -243,10 +243,10 @@ namespace TelreRo.TrainingManager.Forms
                 {
                     System.Data.DataColumn numberColumn = new System.Data.DataColumn();
                     numberColumn.ColumnName = "SortColumn";
-                    // SortColumn is 0 when PERSONNELID is null or negative, 2 when the status
-                    // column equals 5, and 3 otherwise. Sorting on it before the name keeps those
+                    // SortColumn is 0 when PERSONNELID is null or negative, 2 when the status is
+                    // Active, and 3 otherwise. Sorting on it before the name keeps those
                     // groups in that order.
-                    numberColumn.Expression = "iif(IsNull([PERSONNELID],-1) < 0,0, iif(" + StatusColumName + " = " + 5.ToString() + ", 2, 3))";
+                    numberColumn.Expression = "iif(IsNull([PERSONNELID],-1) < 0,0, iif(" + StatusColumnName + " = " + ((int)Personnel.Status.Active).ToString() + ", 2, 3))";
                     PersonnelData.Columns.Add(numberColumn);
                 }
             }
@@ -285,7 +285,7 @@ namespace TelreRo.TrainingManager.Forms
         /// <summary>
         /// A click on an item in the selected grid removes the selected rows from it.
         /// </summary>
-        private void gridBase1_ItemClicked(object sender, EventArgs e)
+        private void gridBaseSelectedStudents_ItemClicked(object sender, EventArgs e)
         {
             removeSelectedStudents();
         }
@@ -364,7 +364,7 @@ namespace TelreRo.TrainingManager.Forms
                 {
                     // The row goes back into the table under the available view. The current
                     // filter and sort then decide whether and where it appears.
-                    DataRow newStudentRow = this.AllStudentsDataTable.Table.NewRow();
+                    DataRow newStudentRow = this.AllStudentsDataView.Table.NewRow();
                     newStudentRow["PERSONNELID"] = ((DataRowView)row.DataBoundItem)["PERSONNELID"];
                     newStudentRow["FIRSTNAME"] = ((DataRowView)row.DataBoundItem)["FIRSTNAME"];
                     newStudentRow["LASTNAME"] = ((DataRowView)row.DataBoundItem)["LASTNAME"];
@@ -378,9 +378,9 @@ namespace TelreRo.TrainingManager.Forms
                     newStudentRow["JOBROLESUMMARY"] = ((DataRowView)row.DataBoundItem)["PERSONNELJOBROLES"];
 
                     // "Add" to Available List 
-                    if (!studentIsInTable(this.AllStudentsDataTable.Table,Convert.ToInt32(newStudentRow["PERSONNELID"])))
+                    if (!studentIsInTable(this.AllStudentsDataView.Table,Convert.ToInt32(newStudentRow["PERSONNELID"])))
                     {
-                        this.AllStudentsDataTable.Table.Rows.Add(newStudentRow);
+                        this.AllStudentsDataView.Table.Rows.Add(newStudentRow);
                     }
 
                     // Remove from Selected List (the bound row itself: Mono's Rows.Remove leaves it
@@ -452,10 +452,10 @@ namespace TelreRo.TrainingManager.Forms
             // Bulk adds only consider records with PERSONNELSTATUS "Active" for this CourseID.
             reqCourseData.Where.PERSONNELSTATUS.Value = "Active";
             reqCourseData.Where.PERSONNELSTATUS.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
-            reqCourseData.Where.PERSONNELSTATUS.Conjuction = MyGeneration.dOOdads.WhereParameter.Conj.AND;
+            reqCourseData.Where.PERSONNELSTATUS.Conjuction = MyGeneration.dOOdads.WhereParameter.Conj.And;
             reqCourseData.Where.COURSEID.Value = this.CourseID;
             reqCourseData.Where.COURSEID.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
-            reqCourseData.Where.COURSEID.Conjuction = MyGeneration.dOOdads.WhereParameter.Conj.AND;
+            reqCourseData.Where.COURSEID.Conjuction = MyGeneration.dOOdads.WhereParameter.Conj.And;
             Reports.ReportData.calculateTrainingStatus(reqCourseData);
             // The lower bound drops records whose expiration equals DateTime.MinValue. The upper
             // bound includes everything expiring on or before today plus 60 days, which also
@@ -477,10 +477,10 @@ namespace TelreRo.TrainingManager.Forms
             RequiredCoursesAllWithRequiredVersion reqCourseData = new RequiredCoursesAllWithRequiredVersion();
             reqCourseData.Where.PERSONNELSTATUS.Value = "Active";
             reqCourseData.Where.PERSONNELSTATUS.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
-            reqCourseData.Where.PERSONNELSTATUS.Conjuction = MyGeneration.dOOdads.WhereParameter.Conj.AND;
+            reqCourseData.Where.PERSONNELSTATUS.Conjuction = MyGeneration.dOOdads.WhereParameter.Conj.And;
             reqCourseData.Where.COURSEID.Value = this.CourseID;
             reqCourseData.Where.COURSEID.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
-            reqCourseData.Where.COURSEID.Conjuction = MyGeneration.dOOdads.WhereParameter.Conj.AND;
+            reqCourseData.Where.COURSEID.Conjuction = MyGeneration.dOOdads.WhereParameter.Conj.And;
             Reports.ReportData.calculateTrainingStatus(reqCourseData);
             // Same window as the 60-day handler, with the upper bound at today plus 30 days.
             reqCourseData.Filter = "(EXPIRATIONDATE > '" + DateTime.MinValue.ToShortDateString() + "' AND EXPIRATIONDATE <= '" + DateTime.Today.AddDays(30).ToShortDateString() + "')";
@@ -499,10 +499,10 @@ namespace TelreRo.TrainingManager.Forms
             RequiredCoursesAllWithRequiredVersion reqCourseData = new RequiredCoursesAllWithRequiredVersion();
             reqCourseData.Where.PERSONNELSTATUS.Value = "Active";
             reqCourseData.Where.PERSONNELSTATUS.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
-            reqCourseData.Where.PERSONNELSTATUS.Conjuction = MyGeneration.dOOdads.WhereParameter.Conj.AND;
+            reqCourseData.Where.PERSONNELSTATUS.Conjuction = MyGeneration.dOOdads.WhereParameter.Conj.And;
             reqCourseData.Where.COURSEID.Value = this.CourseID;
             reqCourseData.Where.COURSEID.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
-            reqCourseData.Where.COURSEID.Conjuction = MyGeneration.dOOdads.WhereParameter.Conj.AND;
+            reqCourseData.Where.COURSEID.Conjuction = MyGeneration.dOOdads.WhereParameter.Conj.And;
             Reports.ReportData.calculateTrainingStatus(reqCourseData);
 
             if (reqCourseData.RowCount == 0)
@@ -519,10 +519,10 @@ namespace TelreRo.TrainingManager.Forms
             RequiredCoursesAllWithRequiredVersion reqCourseData = new RequiredCoursesAllWithRequiredVersion();
             reqCourseData.Where.PERSONNELSTATUS.Value = "Active";
             reqCourseData.Where.PERSONNELSTATUS.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
-            reqCourseData.Where.PERSONNELSTATUS.Conjuction = MyGeneration.dOOdads.WhereParameter.Conj.AND;
+            reqCourseData.Where.PERSONNELSTATUS.Conjuction = MyGeneration.dOOdads.WhereParameter.Conj.And;
             reqCourseData.Where.COURSEID.Value = this.CourseID;
             reqCourseData.Where.COURSEID.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
-            reqCourseData.Where.COURSEID.Conjuction = MyGeneration.dOOdads.WhereParameter.Conj.AND;
+            reqCourseData.Where.COURSEID.Conjuction = MyGeneration.dOOdads.WhereParameter.Conj.And;
             Reports.ReportData.calculateTrainingStatus(reqCourseData);
 
             // The Status column used here is the one filled in by calculateTrainingStatus on the

@@ -229,9 +229,9 @@ namespace TelreRo.TrainingManager.Presenters
                 // The enrolled students start on the selected side only.
                 foreach (int personnelID in enrolledIDs)
                 {
-                    foreach (DataRow row in selectStudents.AllStudentsDataTable.Table.Select("PERSONNELID = " + personnelID.ToString()))
+                    foreach (DataRow row in selectStudents.AllStudentsDataView.Table.Select("PERSONNELID = " + personnelID.ToString()))
                     {
-                        selectStudents.AllStudentsDataTable.Table.Rows.Remove(row);
+                        selectStudents.AllStudentsDataView.Table.Rows.Remove(row);
                     }
                 }
                 selectStudents.Overbooked = form.Capacity != -1 && enrolledIDs.Count > form.Capacity;

@@ -14,14 +14,13 @@ namespace MyGeneration.dOOdads
         }
 
         /// <summary>
-        /// UseDefault joins with AND. AND is a second spelling of And that callers use.
+        /// UseDefault joins with AND.
         /// </summary>
         public enum Conj
         {
             UseDefault,
             And,
-            Or,
-            AND = And
+            Or
         }
 
         private readonly string column;
