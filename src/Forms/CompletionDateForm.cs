@@ -43,9 +43,9 @@ namespace TelreRo.TrainingManager.Forms {
         /// Shows or hides the 'completion date' and score fields based on the selected status.
         /// </summary>
         private void hideOrShowFieldsBasedOnStatus() {
-            // Score is shown only for status values 2 and 3.
-            this.textBoxScore.Visible = Convert.ToInt32(this.comboBoxStatus.SelectedValue) == 2 ||
-                                        Convert.ToInt32(this.comboBoxStatus.SelectedValue) == 3;
+            // Score is shown only for the Complete and Failed statuses.
+            this.textBoxScore.Visible = this.comboBoxStatus.SelectedValue == (int)TrainingStatus.Complete ||
+                                        this.comboBoxStatus.SelectedValue == (int)TrainingStatus.Failed;
 
             // Clear a hidden score so the Score property never returns text the user can no longer
             // see.
@@ -54,10 +54,10 @@ namespace TelreRo.TrainingManager.Forms {
             }
             this.labelScore.Visible = this.textBoxScore.Visible;
 
-            // Date is shown only for status 2 and the exempt status. Unlike Score, a hidden date
+            // Date is shown only for the Complete and Exempt statuses. Unlike Score, a hidden date
             // keeps its value.
-            this.dateTimePickerCompletionDate.Visible = Convert.ToInt32(this.comboBoxStatus.SelectedValue) == 2 ||
-                                                        Convert.ToInt32(this.comboBoxStatus.SelectedValue) == PickListValues.TrainingStatusExempt;
+            this.dateTimePickerCompletionDate.Visible = this.comboBoxStatus.SelectedValue == (int)TrainingStatus.Complete ||
+                                                        this.comboBoxStatus.SelectedValue == PickListValues.TrainingStatusExempt;
             this.label1.Visible = this.dateTimePickerCompletionDate.Visible;
         }
 
@@ -108,13 +108,13 @@ namespace TelreRo.TrainingManager.Forms {
         /// </summary>
         public int Status {
             get {
-                // Convert.ToInt32 turns a null SelectedValue (no selection) into 0.
-                return Convert.ToInt32(this.comboBoxStatus.SelectedValue);
+                // KZStatusComboBox gives -1 when nothing is selected.
+                return this.comboBoxStatus.SelectedValue;
             }
             set {
                 // Assigning SelectedValue here does not raise SelectionChangeCommitted, so field
                 // visibility only updates on Load or when the user commits a choice.
-                this.comboBoxStatus.SelectedValue = Convert.ToInt32(value);
+                this.comboBoxStatus.SelectedValue = value;
             }
         }
 

@@ -35,7 +35,7 @@ namespace TelreRo.TrainingManager.Forms
 
         #region controls
         private System.ComponentModel.IContainer components;
-        private ComponentFactory.Krypton.Toolkit.KryptonDateTimePicker dateTimePickerNewSession;
+        private ComponentFactory.Krypton.Toolkit.KryptonDateTimePicker dateTimePickerCompletionDate;
         private TelreRo.Common.Forms.Controls.KZComboBox comboBoxVersions;
         private TelreRo.Common.Forms.Controls.KZComboBox comboBoxCourses;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel label1;
@@ -96,7 +96,7 @@ namespace TelreRo.TrainingManager.Forms
         {
             // The completion date gets focus once the form is first shown, rather than buttonOk,
             // whose TabIndex is 0.
-            this.dateTimePickerNewSession.Focus();
+            this.dateTimePickerCompletionDate.Focus();
         }
         void TrainingRecordForm_FormClosed(object sender, FormClosedEventArgs e)
         {
@@ -168,7 +168,7 @@ namespace TelreRo.TrainingManager.Forms
             // controls below are refreshed from their first binding.
             this.textBoxScore.Text = Datasource.Score.ToString();
             ReadValueFromDataSource(KZComboBoxColorStatus);
-            ReadValueFromDataSource(dateTimePickerNewSession);
+            ReadValueFromDataSource(dateTimePickerCompletionDate);
             ReadValueFromDataSource(kryptonNumericUpDownStudentCost);
             ReadValueFromDataSource(textBoxNotes);
             ReadValueFromDataSource(kzTextBoxHours);
@@ -191,12 +191,12 @@ namespace TelreRo.TrainingManager.Forms
         {
             // The sender is expected to be a ClassSessions. Course, version and hours are copied
             // from the saved session so this record follows it.
-            ClassSessions openedCourse = (ClassSessions)sender;
-            comboBoxCourses.SelectedValue = openedCourse.Course_ID;
+            ClassSessions savedSession = (ClassSessions)sender;
+            comboBoxCourses.SelectedValue = savedSession.Course_ID;
             // Setting the version only selects an item if that version is already in
             // comboBoxVersions. Changing the course here does not reload the version list.
-            comboBoxVersions.SelectedValue = openedCourse.CourseVersion;
-            this.kzTextBoxHours.Text = openedCourse.Hours.ToString();
+            comboBoxVersions.SelectedValue = savedSession.CourseVersion;
+            this.kzTextBoxHours.Text = savedSession.Hours.ToString();
 
         }
 
@@ -283,12 +283,12 @@ namespace TelreRo.TrainingManager.Forms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        void dateTimePickerNewSession_ValueChanged(object sender, EventArgs e)
+        void dateTimePickerCompletionDate_ValueChanged(object sender, EventArgs e)
         {
             if (SelectedDateChanged != null)
             {
                 // The picker's DateTime is passed as the sender, with null EventArgs.
-                SelectedDateChanged(dateTimePickerNewSession.Value, null);
+                SelectedDateChanged(dateTimePickerCompletionDate.Value, null);
             }
         }
         /// <summary>
@@ -327,10 +327,10 @@ namespace TelreRo.TrainingManager.Forms
         /// </summary>
         private void hideOrShowFieldsBasedOnStatus()
         {
-            // A null SelectedValue converts to 0, which hides the fields. Only status IDs 2 and 3
-            // show Score and Hours.
-            int statusID = Convert.ToInt32(KZComboBoxColorStatus.SelectedValue);
-            textBoxScore.Visible = statusID == 2 || statusID == 3;
+            // No selection reads as -1, which hides the fields. Only Complete and Failed show
+            // Score and Hours.
+            int statusID = KZComboBoxColorStatus.SelectedValue;
+            textBoxScore.Visible = statusID == (int)TrainingStatus.Complete || statusID == (int)TrainingStatus.Failed;
             labelScore.Visible = textBoxScore.Visible;
             // When Score is hidden, its text is cleared. Because of the two-way binding, this also
             // clears Score on the Transcript.
@@ -352,7 +352,7 @@ namespace TelreRo.TrainingManager.Forms
             // OnPropertyChanged pushes each edit to the Transcript immediately rather than on
             // validation. The Transcript is therefore already changed even if the dialog is then
             // cancelled.
-            this.dateTimePickerNewSession.DataBindings.Add("Value", Datasource, "CompletionDate", true, DataSourceUpdateMode.OnPropertyChanged);
+            this.dateTimePickerCompletionDate.DataBindings.Add("Value", Datasource, "CompletionDate", true, DataSourceUpdateMode.OnPropertyChanged);
             this.textBoxScore.DataBindings.Add("Text", Datasource, "Score", true, DataSourceUpdateMode.OnPropertyChanged);
             this.KZComboBoxColorStatus.DataBindings.Add("SelectedValue", Datasource, "Status_ID", true, DataSourceUpdateMode.OnPropertyChanged);
             this.textBoxNotes.DataBindings.Add("Text", Datasource, Transcript.ColumnNames.Notes, true, DataSourceUpdateMode.OnPropertyChanged);
@@ -434,8 +434,8 @@ namespace TelreRo.TrainingManager.Forms
         {
             // The time part is dropped both ways, so for example 14:30 on a given day is stored as
             // midnight of that day.
-            get { return dateTimePickerNewSession.Value.Date; }
-            set { dateTimePickerNewSession.Value = value.Date; }
+            get { return dateTimePickerCompletionDate.Value.Date; }
+            set { dateTimePickerCompletionDate.Value = value.Date; }
         }
         /// <summary>
         /// gets or sets the Score
@@ -472,7 +472,7 @@ namespace TelreRo.TrainingManager.Forms
                 }
                 else
                 {
-                    comboBoxCourses.SelectedValue = Convert.ToInt32(value);
+                    comboBoxCourses.SelectedValue = value;
                 }
             }
         }
@@ -484,7 +484,7 @@ namespace TelreRo.TrainingManager.Forms
             // A null selection returns 0. A DBNull selection throws InvalidCastException from
             // Convert.ToInt32.
             get { return Convert.ToInt32(this.comboBoxVersions.SelectedValue); }
-            set { this.comboBoxVersions.SelectedValue = Convert.ToInt32(value); }
+            set { this.comboBoxVersions.SelectedValue = value; }
         }
         /// <summary>
         /// gets or sets the Status
@@ -492,7 +492,7 @@ namespace TelreRo.TrainingManager.Forms
         public Int32 Status
         {
             get { return this.KZComboBoxColorStatus.SelectedValue; }
-            set { KZComboBoxColorStatus.SelectedValue = Convert.ToInt32(value); }
+            set { KZComboBoxColorStatus.SelectedValue = value; }
         }
         /// <summary>
         /// gets or sets the StudentCost
@@ -623,7 +623,7 @@ namespace TelreRo.TrainingManager.Forms
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TrainingRecordForm));
             this.comboBoxCourses = new TelreRo.Common.Forms.Controls.KZComboBox();
             this.comboBoxVersions = new TelreRo.Common.Forms.Controls.KZComboBox();
-            this.dateTimePickerNewSession = new ComponentFactory.Krypton.Toolkit.KryptonDateTimePicker();
+            this.dateTimePickerCompletionDate = new ComponentFactory.Krypton.Toolkit.KryptonDateTimePicker();
             this.label1 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.label3 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.label2 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
@@ -698,7 +698,7 @@ namespace TelreRo.TrainingManager.Forms
             this.panelMiddle.Controls.Add(this.label2);
             this.panelMiddle.Controls.Add(this.label3);
             this.panelMiddle.Controls.Add(this.label1);
-            this.panelMiddle.Controls.Add(this.dateTimePickerNewSession);
+            this.panelMiddle.Controls.Add(this.dateTimePickerCompletionDate);
             this.panelMiddle.Controls.Add(this.comboBoxVersions);
             this.panelMiddle.Controls.Add(this.comboBoxCourses);
             this.panelMiddle.Size = new System.Drawing.Size(387, 295);
@@ -735,14 +735,14 @@ namespace TelreRo.TrainingManager.Forms
             this.comboBoxVersions.TabIndex = 3;
             this.comboBoxVersions.SelectedIndexChanged += new System.EventHandler(this.comboBoxVersions_SelectedIndexChanged);
             // 
-            // dateTimePickerNewSession
+            // dateTimePickerCompletionDate
             // 
-            this.dateTimePickerNewSession.Location = new System.Drawing.Point(81, 35);
-            this.dateTimePickerNewSession.MinimumSize = new System.Drawing.Size(0, 20);
-            this.dateTimePickerNewSession.Name = "dateTimePickerNewSession";
-            this.dateTimePickerNewSession.Size = new System.Drawing.Size(199, 20);
-            this.dateTimePickerNewSession.TabIndex = 0;
-            this.dateTimePickerNewSession.ValueChanged += new System.EventHandler(this.dateTimePickerNewSession_ValueChanged);
+            this.dateTimePickerCompletionDate.Location = new System.Drawing.Point(81, 35);
+            this.dateTimePickerCompletionDate.MinimumSize = new System.Drawing.Size(0, 20);
+            this.dateTimePickerCompletionDate.Name = "dateTimePickerCompletionDate";
+            this.dateTimePickerCompletionDate.Size = new System.Drawing.Size(199, 20);
+            this.dateTimePickerCompletionDate.TabIndex = 0;
+            this.dateTimePickerCompletionDate.ValueChanged += new System.EventHandler(this.dateTimePickerCompletionDate_ValueChanged);
             // 
             // label1
             // 
