@@ -18,7 +18,7 @@ namespace TelreRo.TrainingManager.BLL
         public const int TrainingStatusWaitListed = 23;
 
         private const int TrainingStatusPickListID = 1;
-        private const int ClassificationPickListID = 2;
+        internal const int ClassificationPickListID = 2;
         internal const int JobRolePickListID = 3;
         internal const int LocationPickListID = 5;
 

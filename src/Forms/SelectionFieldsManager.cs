@@ -68,7 +68,7 @@ namespace TelreRo.TrainingManager.Forms
                                 // works by list index, and the new row only appears after the
                                 // reload.
                                 loadSelectionValues(this.selectedPickListID);
-                                selectSelectionValueByIndex(listViewSelectionValues.Items.Count - 1, this.listViewSelectionValues );
+                                selectListViewItemByIndex(listViewSelectionValues.Items.Count - 1, this.listViewSelectionValues );
                             }
                         }
                     }
@@ -164,7 +164,7 @@ namespace TelreRo.TrainingManager.Forms
 
             // The index is kept so the same row can be selected again after the list is reloaded,
             // even if the dialog is cancelled.
-            int selectedIndex = Convert.ToInt32(this.listViewSelectionValues.SelectedIndices[0].ToString());
+            int selectedIndex = this.listViewSelectionValues.SelectedIndices[0];
             
             using (SelectionFieldValue selectionFieldValueForm = new SelectionFieldValue(this.selectedPickListValueText))
             {
@@ -195,7 +195,7 @@ namespace TelreRo.TrainingManager.Forms
                     }
                 }
             }
-            selectSelectionValueByIndex(selectedIndex, this.listViewSelectionValues);
+            selectListViewItemByIndex(selectedIndex, this.listViewSelectionValues);
         }
 
         /// <summary>
@@ -217,7 +217,7 @@ namespace TelreRo.TrainingManager.Forms
         {
             // Only the first selected index is kept; after the reload that position is selected
             // again, now holding the next value.
-            int selectedIndex = Convert.ToInt32(this.listViewSelectionValues.SelectedIndices[0].ToString());
+            int selectedIndex = this.listViewSelectionValues.SelectedIndices[0];
             PickListValues plv = new PickListValues();
             try
             {
@@ -234,7 +234,7 @@ namespace TelreRo.TrainingManager.Forms
                 }
             
                 this.loadSelectionValues(this.selectedPickListID);
-                selectSelectionValueByIndex(selectedIndex, this.listViewSelectionValues);
+                selectListViewItemByIndex(selectedIndex, this.listViewSelectionValues);
             }
             catch (TrainingRecordAccessDeniedException)
             {
@@ -263,11 +263,11 @@ namespace TelreRo.TrainingManager.Forms
             // have no original version.
             int pickListValueID = Convert.ToInt32(plv.DataRow["PickListValueID", DataRowVersion.Original]);
             string pickListValue = plv.DataRow["DisplayText", DataRowVersion.Original].ToString();
-            // Only pick lists 2, 3 and 5 are checked for use; any other list falls through with
-            // items at 0 and gets the plain yes/no question.
+            // Only the classification, job role and location pick lists are checked for use; any
+            // other list falls through with items at 0 and gets the plain yes/no question.
             switch (pickList)
             {
-                case 2: //Classification
+                case PickListValues.ClassificationPickListID:
                     Personnel empClasses = new Personnel();
                     empClasses.Where.Classification_ID.Value = pickListValueID;
                     empClasses.Query.AddResultColumn("Classification_ID");
@@ -287,7 +287,7 @@ namespace TelreRo.TrainingManager.Forms
                         }
                     }
                     break;
-                case 3: //Job Role / Job Function
+                case PickListValues.JobRolePickListID:
                     PersonnelJobFunctions empJobRoles = new PersonnelJobFunctions();
                     empJobRoles.Where.JobFunction_ID.Value = pickListValueID;
                     empJobRoles.Query.AddResultColumn("JobFunction_ID");
@@ -307,7 +307,7 @@ namespace TelreRo.TrainingManager.Forms
                         }
                     }
                     break;
-                case 5: //Location
+                case PickListValues.LocationPickListID:
                     Courses courseLocation = new Courses();
                     courseLocation.Where.DefaultLocation_ID.Value = pickListValueID;
                     courseLocation.Query.AddResultColumn("DefaultLocation_ID");
@@ -489,7 +489,7 @@ namespace TelreRo.TrainingManager.Forms
                 if (this.listViewPickLists.SelectedItems.Count < 1)
                     return;
 
-                int selectedIndex = Convert.ToInt32(listViewPickLists.SelectedIndices[0].ToString());
+                int selectedIndex = listViewPickLists.SelectedIndices[0];
                 using (SelectionFieldProperties selectionFieldProperties = new SelectionFieldProperties(listViewPickLists.SelectedItems[0].SubItems[1].Text))
                 {
                     selectionFieldProperties.ShowDialog();
@@ -507,7 +507,7 @@ namespace TelreRo.TrainingManager.Forms
                         }
                     }
                 }
-                selectSelectionValueByIndex(selectedIndex, this.listViewPickLists);
+                selectListViewItemByIndex(selectedIndex, this.listViewPickLists);
             }
             catch (TrainingRecordAccessDeniedException)
             {
@@ -538,7 +538,7 @@ namespace TelreRo.TrainingManager.Forms
                             this.loadPickLists();
                             // After reloading, the last row is selected as the new pick list,
                             // assuming the reload returns it last.
-                            selectSelectionValueByIndex(this.listViewPickLists.Items.Count - 1, this.listViewPickLists);
+                            selectListViewItemByIndex(this.listViewPickLists.Items.Count - 1, this.listViewPickLists);
                         }
                     }
                 }
@@ -564,12 +564,12 @@ namespace TelreRo.TrainingManager.Forms
             // the buttons by how many values are selected.
             if (this.listViewSelectionValues.SelectedItems.Count == 0 && this.listViewSelectionValues.Items.Count > 0)
             {
-                selectSelectionValueByIndex(0, this.listViewSelectionValues);
+                selectListViewItemByIndex(0, this.listViewSelectionValues);
             }
 
             if (this.listViewPickLists.SelectedItems.Count == 0 && this.listViewPickLists.Items.Count > 0)
             {
-                selectSelectionValueByIndex(0, this.listViewPickLists); 
+                selectListViewItemByIndex(0, this.listViewPickLists); 
             }
 
             bool oneItemIsSelected = this.listViewSelectionValues.SelectedItems.Count == 1;
@@ -583,11 +583,11 @@ namespace TelreRo.TrainingManager.Forms
        } 
                     
         /// <summary>
-        /// Selects a selectionValue by an index.
+        /// Selects the list view item at an index.
         /// </summary>
         /// <param name="selectedIndex">int</param>
         /// <param name="lv">ListView</param>
-        private static void selectSelectionValueByIndex(int selectedIndex, ListView lv)
+        private static void selectListViewItemByIndex(int selectedIndex, ListView lv)
         {
             lv.BeginUpdate();
             foreach (ListViewItem lvi in lv.Items)
@@ -618,7 +618,7 @@ namespace TelreRo.TrainingManager.Forms
         {
             try
             {
-                int selectedIndex = Convert.ToInt32(this.listViewPickLists.SelectedIndices[0].ToString());
+                int selectedIndex = this.listViewPickLists.SelectedIndices[0];
                 PickList pl = new PickList();
                 foreach (ListViewItem lvi in this.listViewPickLists.SelectedItems)
                 {
@@ -628,7 +628,7 @@ namespace TelreRo.TrainingManager.Forms
                 }
                                 
                 this.loadPickLists();
-                selectSelectionValueByIndex(selectedIndex, this.listViewPickLists);
+                selectListViewItemByIndex(selectedIndex, this.listViewPickLists);
             }
             catch (TrainingRecordAccessDeniedException)
             {
