@@ -212,9 +212,9 @@ namespace TelreRo.TrainingManager.Forms
                 SchemaVersion.ExecuteStoredProc("RESETPASSWORD", sqlParameters);
 
                 // Both role IDs go through the same check, so each role is added or removed
-                // depending on the Administrator box. The numbers are passed as they stand.
-                saveSystemRole(SelectedPersonnelID, 19);
-                saveSystemRole(SelectedPersonnelID, 20);
+                // depending on the Administrator box.
+                saveSystemRole(SelectedPersonnelID, PersonnelSystemRoles.SystemAdministratorRoleID);
+                saveSystemRole(SelectedPersonnelID, PersonnelSystemRoles.TrainingRecordsAdministratorRoleID);
 
                 // This is cleared only after the stored procedure and both role saves succeed. Any
                 // exception leaves it set, so closing still prompts.
