@@ -16,7 +16,7 @@ namespace TelreRo.TrainingManager.Forms
     /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
     protected override void Dispose(bool disposing)
     {
-      TelreRo.TrainingManager.BLL.Courses.CourseSaved -= new System.EventHandler(CourseForm_CourseSaved);
+      TelreRo.TrainingManager.BLL.Courses.CourseSaved -= new System.EventHandler(Courses_CourseSaved);
       if (disposing && (components != null)) {
         components.Dispose();
       }
@@ -142,7 +142,7 @@ namespace TelreRo.TrainingManager.Forms
             this.toolStripButtonHelp.Name = "toolStripButtonHelp";
             this.toolStripButtonHelp.Size = new System.Drawing.Size(23, 22);
             this.toolStripButtonHelp.Text = "Help";
-            this.toolStripButtonHelp.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.toolStripButtonHelp.Click += new System.EventHandler(this.toolStripButtonHelp_Click);
             // 
             // tabControl1
             // 

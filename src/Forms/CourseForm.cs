@@ -33,7 +33,7 @@ namespace TelreRo.TrainingManager.Forms
 		private CourseCategory courseCategoryDatasource;
 		private PickListValues courseStatusDatasource;
 		private PersonnelSelectionValues trainerDataSource;
-		private PickListValues locationdatasource;
+		private PickListValues locationDatasource;
 		private RequiredCoursesAllDistinct trainingPlanDatasource;
 
 		private bool isdirty;
@@ -95,7 +95,7 @@ namespace TelreRo.TrainingManager.Forms
 			comboBoxDefaultLocation.ValueMember = _PickListValues.ColumnNames.PickListValueID;
 			// DisplayMember and ValueMember are set before DataSource so the list binds with the
 			// right columns the first time.
-			comboBoxDefaultLocation.DataSource = Locationdatasource.DefaultView;
+			comboBoxDefaultLocation.DataSource = LocationDataSource.DefaultView;
 		}
 
 		private void bindCourseStatus()
@@ -139,7 +139,7 @@ namespace TelreRo.TrainingManager.Forms
 				// Assigning DataSource twice adds this handler a second time, so CourseSaved would
 				// then be raised twice per save. Bindings are added again too, and the same
 				// property cannot be bound twice on one control.
-				Courses.CourseSaved += new EventHandler(CourseForm_CourseSaved);
+				Courses.CourseSaved += new EventHandler(Courses_CourseSaved);
 			}
 		}
 
@@ -164,15 +164,15 @@ namespace TelreRo.TrainingManager.Forms
 			}
 		}
 
-		public PickListValues Locationdatasource
+		public PickListValues LocationDataSource
 		{
 			get
 			{
-				return locationdatasource;
+				return locationDatasource;
 			}
 			set
 			{
-				locationdatasource = value;
+				locationDatasource = value;
 				bindLocations();
 			}
 		}
@@ -340,7 +340,7 @@ namespace TelreRo.TrainingManager.Forms
 			}
 		}
 
-		private void CourseForm_CourseSaved(object sender, EventArgs e)
+		private void Courses_CourseSaved(object sender, EventArgs e)
 		{
 			if (CourseSaved != null)
 			{
@@ -422,7 +422,7 @@ namespace TelreRo.TrainingManager.Forms
 			}
 		}
 
-		private void toolStripButton1_Click(object sender, EventArgs e)
+		private void toolStripButtonHelp_Click(object sender, EventArgs e)
 		{
 			Program.OpenHelp("Course_Form.htm");
 		}

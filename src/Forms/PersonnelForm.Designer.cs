@@ -37,7 +37,7 @@ namespace TelreRo.TrainingManager.Forms
             this.kryptonCheckBoxIsTrainer = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
             this.kryptonCheckBoxExcludeFromRequiredTraining = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
             this.kryptonCheckBoxIsSupervisor = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
-            this.groupBoxAssetNumberAssignment = new System.Windows.Forms.GroupBox();
+            this.groupBoxPersonnelNumber = new System.Windows.Forms.GroupBox();
             this.radioButtonManual = new System.Windows.Forms.RadioButton();
             this.textBoxPersonnelNumber = new System.Windows.Forms.TextBox();
             this.radioButtonAutomatic = new System.Windows.Forms.RadioButton();
@@ -77,7 +77,7 @@ namespace TelreRo.TrainingManager.Forms
             ((System.ComponentModel.ISupportInitialize)(this.kryptonPanel)).BeginInit();
             this.kryptonPanel.SuspendLayout();
             this.groupBoxOrganizationInformation.SuspendLayout();
-            this.groupBoxAssetNumberAssignment.SuspendLayout();
+            this.groupBoxPersonnelNumber.SuspendLayout();
             this.groupBoxContactInformation.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.comboBoxPersonnelGroup)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.comboBoxSupervisor)).BeginInit();
@@ -93,7 +93,7 @@ namespace TelreRo.TrainingManager.Forms
             // 
             this.kryptonPanel.Controls.Add(this.pictureNavigator1);
             this.kryptonPanel.Controls.Add(this.groupBoxOrganizationInformation);
-            this.kryptonPanel.Controls.Add(this.groupBoxAssetNumberAssignment);
+            this.kryptonPanel.Controls.Add(this.groupBoxPersonnelNumber);
             this.kryptonPanel.Controls.Add(this.groupBoxContactInformation);
             this.kryptonPanel.Controls.Add(this.tabControlPersonnel);
             this.kryptonPanel.Controls.Add(this.toolStrip1);
@@ -159,18 +159,18 @@ namespace TelreRo.TrainingManager.Forms
             this.kryptonCheckBoxIsSupervisor.Text = "Supervisor";
             this.kryptonCheckBoxIsSupervisor.Values.Text = "Supervisor";
             // 
-            // groupBoxAssetNumberAssignment
+            // groupBoxPersonnelNumber
             // 
-            this.groupBoxAssetNumberAssignment.BackColor = System.Drawing.Color.Transparent;
-            this.groupBoxAssetNumberAssignment.Controls.Add(this.radioButtonManual);
-            this.groupBoxAssetNumberAssignment.Controls.Add(this.textBoxPersonnelNumber);
-            this.groupBoxAssetNumberAssignment.Controls.Add(this.radioButtonAutomatic);
-            this.groupBoxAssetNumberAssignment.Location = new System.Drawing.Point(310, 38);
-            this.groupBoxAssetNumberAssignment.Name = "groupBoxAssetNumberAssignment";
-            this.groupBoxAssetNumberAssignment.Size = new System.Drawing.Size(204, 74);
-            this.groupBoxAssetNumberAssignment.TabIndex = 1;
-            this.groupBoxAssetNumberAssignment.TabStop = false;
-            this.groupBoxAssetNumberAssignment.Text = "Personnel Number";
+            this.groupBoxPersonnelNumber.BackColor = System.Drawing.Color.Transparent;
+            this.groupBoxPersonnelNumber.Controls.Add(this.radioButtonManual);
+            this.groupBoxPersonnelNumber.Controls.Add(this.textBoxPersonnelNumber);
+            this.groupBoxPersonnelNumber.Controls.Add(this.radioButtonAutomatic);
+            this.groupBoxPersonnelNumber.Location = new System.Drawing.Point(310, 38);
+            this.groupBoxPersonnelNumber.Name = "groupBoxPersonnelNumber";
+            this.groupBoxPersonnelNumber.Size = new System.Drawing.Size(204, 74);
+            this.groupBoxPersonnelNumber.TabIndex = 1;
+            this.groupBoxPersonnelNumber.TabStop = false;
+            this.groupBoxPersonnelNumber.Text = "Personnel Number";
             // 
             // radioButtonManual
             // 
@@ -558,8 +558,8 @@ namespace TelreRo.TrainingManager.Forms
             this.kryptonPanel.PerformLayout();
             this.groupBoxOrganizationInformation.ResumeLayout(false);
             this.groupBoxOrganizationInformation.PerformLayout();
-            this.groupBoxAssetNumberAssignment.ResumeLayout(false);
-            this.groupBoxAssetNumberAssignment.PerformLayout();
+            this.groupBoxPersonnelNumber.ResumeLayout(false);
+            this.groupBoxPersonnelNumber.PerformLayout();
             this.groupBoxContactInformation.ResumeLayout(false);
             this.groupBoxContactInformation.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.comboBoxPersonnelGroup)).EndInit();
@@ -595,7 +595,7 @@ namespace TelreRo.TrainingManager.Forms
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.Label label9;
         private TelreRo.Common.Forms.Controls.KZComboBox comboBoxSupervisor;
-        private System.Windows.Forms.GroupBox groupBoxAssetNumberAssignment;
+        private System.Windows.Forms.GroupBox groupBoxPersonnelNumber;
         private System.Windows.Forms.RadioButton radioButtonManual;
         private System.Windows.Forms.TextBox textBoxPersonnelNumber;
         private System.Windows.Forms.RadioButton radioButtonAutomatic;

@@ -215,7 +215,7 @@ namespace TelreRo.TrainingManager.Forms
                 this.personnelGeneral1.DataSource = this.DataSource;
                 // Saves reported by the record are forwarded as this form's PersonnelSaved event,
                 // with the record as sender.
-                value.PersonnelSaved += new EventHandler(PersonnelForm_PersonnelSaved);
+                value.PersonnelSaved += new EventHandler(DataSource_PersonnelSaved);
             }
         }
 
@@ -304,7 +304,7 @@ namespace TelreRo.TrainingManager.Forms
             set { personnelGeneral1.PersonnelClassificationDataSource = value; }
         }
 
-        private void PersonnelForm_PersonnelSaved(object sender, EventArgs e)
+        private void DataSource_PersonnelSaved(object sender, EventArgs e)
         {
             if (PersonnelSaved != null)
                 PersonnelSaved(sender, e);
@@ -379,8 +379,7 @@ namespace TelreRo.TrainingManager.Forms
             }
             catch (InvalidLoginNameException)
             {
-                string captionText = "Invalid login name.";
-                MessageBoxInformation.Show("Please enter a valid login name.", captionText);
+                MessageBoxInformation.Show("Please enter a valid login name.", "Invalid login name.");
             }
         }
 
@@ -417,8 +416,7 @@ namespace TelreRo.TrainingManager.Forms
                 // Closing is cancelled first, so every answer except No keeps the form open. On
                 // Yes the close has to come from whoever handles SaveAndCloseClicked.
                 e.Cancel = true;
-                string productName = Application.ProductName;
-                DialogResult r = MessageBox.Show("Do you want to save your changes?", productName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                DialogResult r = MessageBox.Show("Do you want to save your changes?", Application.ProductName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
                 switch (r)
                 {
                     case DialogResult.Yes:

@@ -87,7 +87,7 @@ namespace TelreRo.TrainingManager.Presenters
             // The lists are bound before the course, so its values have items to select.
             form.CourseCategoryDataSource = loadCategories();
             form.CourseStatusDataSource = PickListValues.LoadPickList(CourseStatusPickListID, PickListValues.ColumnNames.SortValue);
-            form.Locationdatasource = PickListValues.LoadPickList(LocationPickListID, PickListValues.ColumnNames.DisplayText);
+            form.LocationDataSource = PickListValues.LoadPickList(LocationPickListID, PickListValues.ColumnNames.DisplayText);
             PersonnelSelectionValues trainers = new PersonnelSelectionValues();
             trainers.LoadAll();
             // Trainers, and the course's own default trainer should that person no longer train.
