@@ -45,8 +45,8 @@ namespace TelreRo.TrainingManager.Forms
         {
             // "Immediately" hides the grace period. "By Specific Date" shows the date picker as
             // well as the grace period.
-            bool immediateRetraining = comboBoxTrainingIsDue.SelectedItem.ToString() == "Immediately";
-            kryptonLabelGracePeriod.Visible = kryptonNumericUpDownGracePeriod.Visible = kryptonLabelDays.Visible = !immediateRetraining;
+            bool dueImmediately = comboBoxTrainingIsDue.SelectedItem.ToString() == "Immediately";
+            kryptonLabelGracePeriod.Visible = kryptonNumericUpDownGracePeriod.Visible = kryptonLabelDays.Visible = !dueImmediately;
             kryptonDateTimePickerSpecificDate.Visible = comboBoxTrainingIsDue.SelectedItem.ToString() == "By Specific Date";
             // The subgroup option only applies to group assignments.
             kryptonCheckBoxSubgroups.Visible = AssignmentType == "Group";
@@ -84,20 +84,18 @@ namespace TelreRo.TrainingManager.Forms
 
         private void bindCourses()
         {
-            KryptonComboBox c = comboBoxCourses as KryptonComboBox;            
-            c.DisplayMember = "CourseTitleAndNumberWithStatus";
-            c.ValueMember = "CourseID";
-            c.DataSource = CourseDataSource.DefaultView;
+            comboBoxCourses.DisplayMember = "CourseTitleAndNumberWithStatus";
+            comboBoxCourses.ValueMember = "CourseID";
+            comboBoxCourses.DataSource = CourseDataSource.DefaultView;
         }
 
        
 
         private void bindGroups()
         {
-            KryptonComboBox c = comboBoxReqTypeValues as KryptonComboBox;
-            c.DataSource = PersonnelGroupsDataSource.DefaultView;
-            c.DisplayMember = "PersonnelGroupName";
-            c.ValueMember = "PersonnelGroupID";
+            comboBoxReqTypeValues.DataSource = PersonnelGroupsDataSource.DefaultView;
+            comboBoxReqTypeValues.DisplayMember = "PersonnelGroupName";
+            comboBoxReqTypeValues.ValueMember = "PersonnelGroupID";
             kryptonLabelReqType.Text = "Group:";
         }
 
@@ -106,18 +104,16 @@ namespace TelreRo.TrainingManager.Forms
             kryptonLabelReqType.Text = "Personnel:";
             // Repaints the label at once, before the list rebinds.
             kryptonLabelReqType.Refresh();
-            KryptonComboBox c = comboBoxReqTypeValues as KryptonComboBox;
-            c.DataSource = PersonnelDataSource.DefaultView;
-            c.DisplayMember = "PERSONNELNAMEANDNUMBERWITHSTATUS";
-            c.ValueMember = "PersonnelID";
+            comboBoxReqTypeValues.DataSource = PersonnelDataSource.DefaultView;
+            comboBoxReqTypeValues.DisplayMember = "PERSONNELNAMEANDNUMBERWITHSTATUS";
+            comboBoxReqTypeValues.ValueMember = "PersonnelID";
         }
 
         private void bindJobs()
         {
-            KryptonComboBox c = comboBoxReqTypeValues as KryptonComboBox;
-            c.DataSource = JobRolesDataSource.DefaultView;
-            c.DisplayMember = "DisplayText";
-            c.ValueMember = "PickListValueID";
+            comboBoxReqTypeValues.DataSource = JobRolesDataSource.DefaultView;
+            comboBoxReqTypeValues.DisplayMember = "DisplayText";
+            comboBoxReqTypeValues.ValueMember = "PickListValueID";
             kryptonLabelReqType.Text = "Job Role:";
         }
 
