@@ -173,7 +173,7 @@ namespace TelreRo.TrainingManager.Forms {
             this.Controls.Add(this.kryptonPanel);
             this.Name = "ChangePasswordForm";
             this.Text = "Change Password";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.SetPasswordForm_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ChangePasswordForm_FormClosing);
             this.Load += new System.EventHandler(this.ChangePasswordForm_Load);
             this.Controls.SetChildIndex(this.kryptonPanel, 0);
             this.Controls.SetChildIndex(this.panelMiddle, 0);

@@ -80,7 +80,7 @@ namespace TelreRo.TrainingManager.Forms
 			return true;
         }
 
-        private void SetPasswordForm_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+        private void ChangePasswordForm_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
             // Cancelling the close keeps the dialog open with the entries intact so a failed check
             // can be corrected.

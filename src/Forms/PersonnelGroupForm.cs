@@ -15,7 +15,7 @@ namespace TelreRo.TrainingManager.Forms {
         private ComponentFactory.Krypton.Toolkit.KryptonManager kryptonManager;
         private ComponentFactory.Krypton.Toolkit.KryptonPanel kryptonPanel;
         private System.Windows.Forms.TextBox textBoxPersonnelGroup;
-        private ComponentFactory.Krypton.Toolkit.KryptonLabel labelCategory;
+        private ComponentFactory.Krypton.Toolkit.KryptonLabel labelPersonnelGroup;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel label1;
         private System.Windows.Forms.ComboBox comboBoxParentGroup;
 
@@ -34,11 +34,11 @@ namespace TelreRo.TrainingManager.Forms {
 
 
         /// <summary>
-        ///   Focus the description input control right away.
+        ///   Focus the group name box right away.
         /// </summary>
         /// <param name="sender"> The sender. </param>
         /// <param name="e"> The <see cref="EventArgs" /> instance containing the event data. </param>
-        private void CourseCategoryForm_Shown(object sender, EventArgs e) {
+        private void PersonnelGroupForm_Shown(object sender, EventArgs e) {
             // Runs on Shown rather than Load, so focus is given once the dialog is visible;
             // SelectAll lets typing replace an existing name.
             textBoxPersonnelGroup.Focus();
@@ -105,7 +105,7 @@ namespace TelreRo.TrainingManager.Forms {
             this.kryptonManager = new ComponentFactory.Krypton.Toolkit.KryptonManager(this.components);
             this.kryptonPanel = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
             this.textBoxPersonnelGroup = new System.Windows.Forms.TextBox();
-            this.labelCategory = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.labelPersonnelGroup = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.comboBoxParentGroup = new System.Windows.Forms.ComboBox();
             this.label1 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             ((System.ComponentModel.ISupportInitialize)(this.panelMiddle)).BeginInit();
@@ -127,7 +127,7 @@ namespace TelreRo.TrainingManager.Forms {
             this.panelMiddle.Controls.Add(this.comboBoxParentGroup);
             this.panelMiddle.Controls.Add(this.textBoxPersonnelGroup);
             this.panelMiddle.Controls.Add(this.label1);
-            this.panelMiddle.Controls.Add(this.labelCategory);
+            this.panelMiddle.Controls.Add(this.labelPersonnelGroup);
             this.panelMiddle.Size = new System.Drawing.Size(320, 111);
             // 
             // panelBottom
@@ -152,13 +152,13 @@ namespace TelreRo.TrainingManager.Forms {
             this.textBoxPersonnelGroup.Size = new System.Drawing.Size(197, 20);
             this.textBoxPersonnelGroup.TabIndex = 0;
             // 
-            // labelCategory
+            // labelPersonnelGroup
             // 
-            this.labelCategory.Location = new System.Drawing.Point(7, 60);
-            this.labelCategory.Name = "labelCategory";
-            this.labelCategory.Size = new System.Drawing.Size(99, 16);
-            this.labelCategory.TabIndex = 4;
-            this.labelCategory.Values.Text = "Personnel Group:";
+            this.labelPersonnelGroup.Location = new System.Drawing.Point(7, 60);
+            this.labelPersonnelGroup.Name = "labelPersonnelGroup";
+            this.labelPersonnelGroup.Size = new System.Drawing.Size(99, 16);
+            this.labelPersonnelGroup.TabIndex = 4;
+            this.labelPersonnelGroup.Values.Text = "Personnel Group:";
             // 
             // comboBoxParentGroup
             // 
@@ -185,7 +185,7 @@ namespace TelreRo.TrainingManager.Forms {
             this.Controls.Add(this.kryptonPanel);
             this.Name = "PersonnelGroupForm";
             this.Text = "Personnel Groups";
-            this.Shown += new System.EventHandler(this.CourseCategoryForm_Shown);
+            this.Shown += new System.EventHandler(this.PersonnelGroupForm_Shown);
             this.Controls.SetChildIndex(this.panelBottom, 0);
             this.Controls.SetChildIndex(this.kryptonPanel, 0);
             this.Controls.SetChildIndex(this.panelMiddle, 0);
