@@ -34,8 +34,8 @@ namespace TelreRo.TrainingManager.Forms {
 
       // Set our BLL Entity to an existing record to edit
       private void setDataSourceToEditRecord(int courseVersionID) {
-            ((TelreRo.TrainingManager.DAL._CourseVersionHistory)this.DataSource).Where.CourseVersionID.Value = courseVersionID;
-            ((TelreRo.TrainingManager.DAL._CourseVersionHistory)this.DataSource).Where.CourseVersionID.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
+            this.DataSource.Where.CourseVersionID.Value = courseVersionID;
+            this.DataSource.Where.CourseVersionID.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
             // The Where clause must be set before Load, or the query would not filter by
             // CourseVersionID.
             this.DataSource.Query.Load();
@@ -46,7 +46,7 @@ namespace TelreRo.TrainingManager.Forms {
             // AddNew must come before Course_ID is set so the value lands on the new row.
             // SetDefaultValues then runs against that row.
             this.DataSource.AddNew();
-            ((TelreRo.TrainingManager.DAL._CourseVersionHistory)this.DataSource).Course_ID = courseID;
+            this.DataSource.Course_ID = courseID;
             this.DataSource.SetDefaultValues(courseID);
         }
         #endregion
@@ -180,8 +180,7 @@ namespace TelreRo.TrainingManager.Forms {
             // first keeps the form open when the user answers Cancel.
             if (IsDirty && this.DialogResult != DialogResult.OK) {
                 e.Cancel = true;
-                string productName = Application.ProductName;
-                switch (MessageBox.Show("Do you want to save your changes?", productName,
+                switch (MessageBox.Show("Do you want to save your changes?", Application.ProductName,
                                         MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question)) {
                     // Cancel leaves e.Cancel true, so the form stays open with its edits.
                     case DialogResult.Cancel:

@@ -37,17 +37,17 @@ namespace TelreRo.TrainingManager.Forms
             Cursor.Current = Cursors.WaitCursor;
             try
             {
-                FileInfo fileName = new FileInfo(Path.GetTempPath() + @"\Logs\datavalidationlog.txt");
-                BLL.ValidationReporter r = new BLL.ValidationReporter(TelreRo.Common.DAL.TelreRoDatabase.ConnectionString, fileName);
+                FileInfo reportFile = new FileInfo(Path.GetTempPath() + @"\Logs\datavalidationlog.txt");
+                BLL.ValidationReporter r = new BLL.ValidationReporter(TelreRo.Common.DAL.TelreRoDatabase.ConnectionString, reportFile);
                 r.CreateValidationReport();
                 // Opens the report with the program associated with .txt files.
                 try
                 {
-                    Process.Start(fileName.FullName);
+                    Process.Start(reportFile.FullName);
                 }
                 catch (System.ComponentModel.Win32Exception ex)
                 {
-                    TelreRo.Common.Forms.MessageBoxInformation.Show("The report was written to " + fileName.FullName + " but could not be opened: " + ex.Message, "Data Validation Report");
+                    TelreRo.Common.Forms.MessageBoxInformation.Show("The report was written to " + reportFile.FullName + " but could not be opened: " + ex.Message, "Data Validation Report");
                 }
             }
             finally
