@@ -97,13 +97,11 @@ namespace TelreRo.TrainingManager.UserControls.ClassSessions
                     // Enrolled, Complete, Failed and Pending rows each take a seat. Cancelled, No
                     // Show, Exempt and Wait-Listed rows do not. Like ContainsCompletedTraining,
                     // this queries the whole table rather than the view.
-                    string filter = "STATUSVALUE = " + (int)TrainingStatus.Enrolled + " OR STATUSVALUE = " + (int)TrainingStatus.Complete + " OR STATUSVALUE = " + (int)TrainingStatus.Failed + " OR STATUSVALUE = " + (int)PickListValues.TrainingStatusPending;
+                    string filter = "STATUSVALUE = " + (int)TrainingStatus.Enrolled + " OR STATUSVALUE = " + (int)TrainingStatus.Complete + " OR STATUSVALUE = " + (int)TrainingStatus.Failed + " OR STATUSVALUE = " + PickListValues.TrainingStatusPending;
 
                     DataView view = (DataView)this.enrolledStudentsGrid1.DataSource;
                     DataRow[] rows = view.Table.Select(filter);
-                    int foundRows = rows.Length;
-
-                    return foundRows;
+                    return rows.Length;
                 }
                 else
                 { return 0; }
@@ -221,7 +219,7 @@ namespace TelreRo.TrainingManager.UserControls.ClassSessions
 
         private void exemptToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.Grid.PromptForCompletionDate((int)PickListValues.TrainingStatusExempt);
+            this.Grid.PromptForCompletionDate(PickListValues.TrainingStatusExempt);
         }
 
         private void completeToolStripMenuItem_Click(object sender, EventArgs e)

@@ -52,16 +52,16 @@ namespace TelreRo.TrainingManager.UserControls.ClassSessions
             {
                 // The array is built fresh on every read, so each use re-walks the current
                 // selection.
-                Int32[] _id = new Int32[GridView.SelectedRows.Count];
+                Int32[] transcriptIDs = new Int32[GridView.SelectedRows.Count];
                 Int32 n = 0;
                 foreach (DataGridViewRow row in GridView.SelectedRows)
                 {
                     // Reads the TRANSCRIPTID column of each bound row; every selected row must be
                     // bound to a DataRowView or the cast fails.
-                    _id[n] = Convert.ToInt32(((System.Data.DataRowView)row.DataBoundItem)["TRANSCRIPTID"]);
+                    transcriptIDs[n] = Convert.ToInt32(((System.Data.DataRowView)row.DataBoundItem)["TRANSCRIPTID"]);
                     n++;
                 }
-                return _id;
+                return transcriptIDs;
             }
         }
 
@@ -79,42 +79,42 @@ namespace TelreRo.TrainingManager.UserControls.ClassSessions
             {
                 if (selectedTranscriptIDs.Length == 0) { return; }
 
-                using (CompletionDateForm _form = new CompletionDateForm())
+                using (CompletionDateForm completionDateForm = new CompletionDateForm())
                 {
-                    _form.Status = statusID;
+                    completionDateForm.Status = statusID;
 
-                    Transcript _t = new Transcript();
+                    Transcript transcript = new Transcript();
                     // Only the first selected transcript seeds the dialog; the chosen values are
                     // then applied to every selected transcript.
-                    _t.LoadByPrimaryKey(selectedTranscriptIDs[0]);
+                    transcript.LoadByPrimaryKey(selectedTranscriptIDs[0]);
 
-                    if (_t.RowCount > 0)
+                    if (transcript.RowCount > 0)
                     {
                         // A transcript with no completion date defaults to the session's end date.
-                        if (_t.IsColumnNull("CompletionDate"))
+                        if (transcript.IsColumnNull("CompletionDate"))
                         {
-                            _form.CompletionDate = (TopLevelControl as ClassSessionForm).EndDate;
+                            completionDateForm.CompletionDate = (TopLevelControl as ClassSessionForm).EndDate;
                         }
                         else
                         {
-                            _form.CompletionDate = _t.CompletionDate;
+                            completionDateForm.CompletionDate = transcript.CompletionDate;
                         }
-                        _form.Notes = _t.Notes;
-                        _form.Score = _t.Score.ToString();
-                        _form.StudentCost = _t.StudentCost;
+                        completionDateForm.Notes = transcript.Notes;
+                        completionDateForm.Score = transcript.Score.ToString();
+                        completionDateForm.StudentCost = transcript.StudentCost;
                     }
                     else
                     {
                         // With no transcript row found, the dialog falls back to session defaults:
                         // end date, empty notes and score, and the default student cost.
-                        _form.CompletionDate = (TopLevelControl as ClassSessionForm).EndDate;
-                        _form.Notes = String.Empty;
-                        _form.Score = String.Empty;
-                        _form.StudentCost = (TopLevelControl as ClassSessionForm).DefaultStudentCost;
+                        completionDateForm.CompletionDate = (TopLevelControl as ClassSessionForm).EndDate;
+                        completionDateForm.Notes = String.Empty;
+                        completionDateForm.Score = String.Empty;
+                        completionDateForm.StudentCost = (TopLevelControl as ClassSessionForm).DefaultStudentCost;
                     }
                    
 
-                    if (_form.ShowDialog() == DialogResult.OK)
+                    if (completionDateForm.ShowDialog() == DialogResult.OK)
                     {
                         if (SetStatusClicked != null)
                         {
@@ -126,8 +126,8 @@ namespace TelreRo.TrainingManager.UserControls.ClassSessions
 
                                 // The selection is read again here, after the dialog closes, so it
                                 // is the current selection that gets the status.
-                                this.SetStatusClicked(this, new SetStatusEventArgs(_form.Score, _form.Status, selectedTranscriptIDs, _form.CompletionDate,
-                                this.ClassSessionID, _form.StudentCost, _form.Notes));
+                                this.SetStatusClicked(this, new SetStatusEventArgs(completionDateForm.Score, completionDateForm.Status, selectedTranscriptIDs, completionDateForm.CompletionDate,
+                                this.ClassSessionID, completionDateForm.StudentCost, completionDateForm.Notes));
                             }
                             finally
                             {
@@ -174,29 +174,27 @@ namespace TelreRo.TrainingManager.UserControls.ClassSessions
 
         private void enrolledToolStripMenuItem2_Click(object sender, EventArgs e)
         {
-            // Enrolled, cancelled, completed, failed and no-show pass literal codes 0, 1, 2, 3 and
-            // 4; the other statuses use PickListValues constants.
-            PromptForCompletionDate(0);
+            PromptForCompletionDate((int)TrainingStatus.Enrolled);
         }
 
         private void completedToolStripMenuItem2_Click(object sender, EventArgs e)
         {
-            PromptForCompletionDate(2);
+            PromptForCompletionDate((int)TrainingStatus.Complete);
         }
 
         private void cancelledToolStripMenuItem2_Click(object sender, EventArgs e)
         {
-            PromptForCompletionDate(1);
+            PromptForCompletionDate((int)TrainingStatus.Cancelled);
         }
 
         private void failedToolStripMenuItem2_Click(object sender, EventArgs e)
         {
-            PromptForCompletionDate(3);
+            PromptForCompletionDate((int)TrainingStatus.Failed);
         }
 
         private void noShowToolStripMenuItem2_Click(object sender, EventArgs e)
         {
-            PromptForCompletionDate(4);
+            PromptForCompletionDate((int)TrainingStatus.NoShow);
         }
 
         private void waitListedToolStripMenuItem2_Click(object sender, EventArgs e)
