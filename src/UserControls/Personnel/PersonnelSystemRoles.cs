@@ -60,11 +60,11 @@ namespace TelreRo.TrainingManager.UserControls.Personnel
         {
             // Walks the underlying table rather than the grid rows, so the grid's data source must
             // be a DataView; only rows with state Modified are saved.
-            foreach (DataRow d1 in ((DataView)this.Grid.DataSource).Table.Rows)
+            foreach (DataRow row in ((DataView)this.Grid.DataSource).Table.Rows)
             {
-                if (d1.RowState == DataRowState.Modified)
+                if (row.RowState == DataRowState.Modified)
                 {
-                    this.saveSystemRole(this.PersonnelID, Convert.ToInt32(d1["PickListValueID"]));
+                    this.saveSystemRole(this.PersonnelID, Convert.ToInt32(row["PickListValueID"]));
                 }
             }
         }
@@ -77,49 +77,49 @@ namespace TelreRo.TrainingManager.UserControls.Personnel
         private void saveSystemRole(int personnelID, int systemRoleID)
         {
 
-            BLL.PersonnelSystemRoles opSystemRole = new BLL.PersonnelSystemRoles();
-            opSystemRole.Where.Personnel_ID.Value = personnelID;
-            opSystemRole.Where.Personnel_ID.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
-            opSystemRole.Where.SystemRole_ID.Value = systemRoleID;
-            opSystemRole.Where.SystemRole_ID.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
-            opSystemRole.Where.SystemRole_ID.Conjuction = MyGeneration.dOOdads.WhereParameter.Conj.And;
-            opSystemRole.Query.Load();
+            BLL.PersonnelSystemRoles personnelSystemRole = new BLL.PersonnelSystemRoles();
+            personnelSystemRole.Where.Personnel_ID.Value = personnelID;
+            personnelSystemRole.Where.Personnel_ID.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
+            personnelSystemRole.Where.SystemRole_ID.Value = systemRoleID;
+            personnelSystemRole.Where.SystemRole_ID.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
+            personnelSystemRole.Where.SystemRole_ID.Conjuction = MyGeneration.dOOdads.WhereParameter.Conj.And;
+            personnelSystemRole.Query.Load();
 
             // Runs only when the checkbox differs from the database, so an unchanged row causes no
             // write even if its state reads Modified.
-            if (opSystemRole.RowCount > 0 && !(this.isSystemRoleChecked(systemRoleID)))
+            if (personnelSystemRole.RowCount > 0 && !(this.isSystemRoleChecked(systemRoleID)))
             {
                 //if row exists in DB and checkbox is NOT checked, delete it
-                if (systemRoleID == 19)
+                if (systemRoleID == BLL.PersonnelSystemRoles.SystemAdministratorRoleID)
                 {
                     if (BLL.Personnel.OnlyOneActiveSysAdminInDatabase())
                     {
                         throw (new CannotRemoveLastSystemAdministratorException());
                     }
                 }
-                opSystemRole.MarkAsDeleted();
-                opSystemRole.Save();
+                personnelSystemRole.MarkAsDeleted();
+                personnelSystemRole.Save();
             }
             // Uses the row count from before any delete, so a row removed above never also reaches
             // this insert branch.
-            if (opSystemRole.RowCount == 0 && this.isSystemRoleChecked(systemRoleID))
+            if (personnelSystemRole.RowCount == 0 && this.isSystemRoleChecked(systemRoleID))
             {
                 // Checked before AddNew, so a person without a saved login name gets an exception
                 // and no role row.
                 checkLoginName(personnelID);
                 //if row does not exist and and checkbox IS checked, add it
-                opSystemRole.AddNew();
-                opSystemRole.Personnel_ID = personnelID;
-                opSystemRole.SystemRole_ID = systemRoleID;
-                opSystemRole.Save(); 
+                personnelSystemRole.AddNew();
+                personnelSystemRole.Personnel_ID = personnelID;
+                personnelSystemRole.SystemRole_ID = systemRoleID;
+                personnelSystemRole.Save(); 
             }
 
         }
         private static void checkLoginName(int personnelID)
         {
-            BLL.Personnel opPersonnel = new BLL.Personnel();
-            opPersonnel.LoadByPrimaryKey(personnelID);
-            if (String.IsNullOrEmpty(opPersonnel.s_LOGINNAME))
+            BLL.Personnel person = new BLL.Personnel();
+            person.LoadByPrimaryKey(personnelID);
+            if (String.IsNullOrEmpty(person.s_LOGINNAME))
             {
                 throw (new InvalidLoginNameException("A login name must be saved before assigning a system role."));
             }
@@ -138,17 +138,17 @@ namespace TelreRo.TrainingManager.UserControls.Personnel
         private void ShowCurrentRoles()
 		{
             int personnelID = this.PersonnelID;
-            BLL.PersonnelSystemRoles opSystemRole = new BLL.PersonnelSystemRoles();
-            opSystemRole.Where.Personnel_ID.Value = personnelID;
-            opSystemRole.Where.Personnel_ID.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
-            opSystemRole.Query.Load();
+            BLL.PersonnelSystemRoles personnelSystemRole = new BLL.PersonnelSystemRoles();
+            personnelSystemRole.Where.Personnel_ID.Value = personnelID;
+            personnelSystemRole.Where.Personnel_ID.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
+            personnelSystemRole.Query.Load();
             // The guard is needed because the do-while reads the first row before MoveNext is
             // called.
-            if (opSystemRole.RowCount > 0){
+            if (personnelSystemRole.RowCount > 0){
                 do
                 {
-                    this.setSystemRoleChecked(opSystemRole.SystemRole_ID);
-                } while (opSystemRole.MoveNext());                
+                    this.setSystemRoleChecked(personnelSystemRole.SystemRole_ID);
+                } while (personnelSystemRole.MoveNext());                
             }
 		}
 
