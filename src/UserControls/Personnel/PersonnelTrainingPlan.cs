@@ -122,16 +122,16 @@ namespace TelreRo.TrainingManager.UserControls.Personnel
                     MessageBoxInformation.Show("'Group' and 'Job Role' type Assignments can be edited on the 'Main' Assignments tab. You may only edit 'Individual' type Assignments on the Personnel form.", noEdit);
                     return;
                 }
-                AssignmentForm newPlanForm = AssignmentFormPresenter.openAssignmentForm((PersonnelForm)TopLevelControl, FormMode.Edit, assignmentType, false, templateItemID);              
+                AssignmentForm editAssignmentForm = AssignmentFormPresenter.openAssignmentForm((PersonnelForm)TopLevelControl, FormMode.Edit, assignmentType, false, templateItemID);              
                 // Type and person are locked because this tab only edits the current person's
                 // individual assignments.
-                newPlanForm.AssignmentTypeEnabled = false;
-                newPlanForm.PersonnelSelectionEnabled = false;
-                if ((newPlanForm != null) && (newPlanForm.ShowDialog() == DialogResult.OK))
+                editAssignmentForm.AssignmentTypeEnabled = false;
+                editAssignmentForm.PersonnelSelectionEnabled = false;
+                if ((editAssignmentForm != null) && (editAssignmentForm.ShowDialog() == DialogResult.OK))
                 {                                        
                     loadGridData();
                 }
-                newPlanForm.Dispose();
+                editAssignmentForm.Dispose();
             }
             catch (NullReferenceException)
             {
@@ -186,7 +186,7 @@ namespace TelreRo.TrainingManager.UserControls.Personnel
         {
             try
             {
-                if ((PrintPreviewFormEx)sender != null)
+                if (sender != null)
                     ((PrintPreviewFormEx)sender).Dispose();
             }
             catch
@@ -195,7 +195,7 @@ namespace TelreRo.TrainingManager.UserControls.Personnel
         }
 
         /// <summary>
-        /// Only template type 4 can be deleted here, matching the 'Individual' rule in the message.
+        /// Only individual assignments can be deleted here, matching the 'Individual' rule in the message.
         /// If no row matches the ID, nothing happens.
         /// </summary>
         static void deleteAssignmentRecord(int templateItemID)
@@ -206,7 +206,7 @@ namespace TelreRo.TrainingManager.UserControls.Personnel
             records.Query.Load();
             if (records.RowCount > 0)
             {
-                if (records.TemplateType_ID != 4)
+                if (records.TemplateType_ID != (int)TrainingTemplateItems.AssignMentTypes.Personnel)
                 {
                     string noDelete = "Delete option not available";
                     MessageBoxInformation.Show("'Group' and 'Job Role' type Assignments can be deleted on the 'Main' Assignments tab. You may only delete or edit 'Individual' type Assignments on the Personnel form.", noDelete);
@@ -300,7 +300,7 @@ namespace TelreRo.TrainingManager.UserControls.Personnel
         {
             BLL.Personnel person = new BLL.Personnel();
             person.LoadByPrimaryKey(personnelID);
-            return person.Status_ID == 5;        // 5 is the value of the database lookup value for the "Active" status
+            return person.Status_ID == (int)BLL.Personnel.Status.Active;
         }
 
         /// <summary>
@@ -335,7 +335,7 @@ namespace TelreRo.TrainingManager.UserControls.Personnel
                 Cursor.Current = Cursors.Default;
                 statusMeterForm.Close();
                 PrintTool previewTool = new ReportPrintTool(report);
-                ((Form)previewTool.PreviewForm).FormClosed += new FormClosedEventHandler(PreviewForm_FormClosed);
+                previewTool.PreviewForm.FormClosed += new FormClosedEventHandler(PreviewForm_FormClosed);
                 previewTool.PreviewForm.SaveState = ReportUserControl.SaveReportState;
                 previewTool.ShowPreview();
             }

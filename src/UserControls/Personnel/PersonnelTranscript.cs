@@ -83,7 +83,7 @@ namespace TelreRo.TrainingManager.UserControls.Personnel
         {
             try
             {
-                if ((DevExpress.XtraPrinting.Preview.PrintPreviewFormEx)sender!=null)((DevExpress.XtraPrinting.Preview.PrintPreviewFormEx)sender).Dispose();
+                if (sender != null)((DevExpress.XtraPrinting.Preview.PrintPreviewFormEx)sender).Dispose();
             }
             catch { }
         }
