@@ -78,11 +78,11 @@ namespace TelreRo.TrainingManager.UserControls.Courses
                 foreach (DataGridViewRow item in dataGridViewRowCollection)
                 {
                     // Each dropped row must be bound to a DataRowView that has a CourseID column.
-                    Int32 oldGroupID = Convert.ToInt32(((DataRowView)item.DataBoundItem)["CourseID"]);
+                    Int32 courseID = Convert.ToInt32(((DataRowView)item.DataBoundItem)["CourseID"]);
                     // Narrows the loaded course set to one course so the category assignment lands
                     // on that row. Every course is loaded once and saved in one call after the
                     // loop.
-                    courses.Filter = "CourseID = " + oldGroupID.ToString();
+                    courses.Filter = "CourseID = " + courseID.ToString();
                     courses.CourseCategory_ID = newGroupID;
                 }
                 courses.Save();
@@ -225,10 +225,10 @@ namespace TelreRo.TrainingManager.UserControls.Courses
             }
         }
 
-        public void FillRecursiveTreeView(DataTable dt, TreeNode node, int Id, string parentKey, string childKey, string childName)
+        public void FillRecursiveTreeView(DataTable dt, TreeNode node, int parentId, string parentKey, string childKey, string childName)
         {
             // Always passes true as the final argument to the tree's own fill routine.
-            treeView1.FillRecursiveTreeView(dt, node, Id, parentKey, childKey, childName, true);
+            treeView1.FillRecursiveTreeView(dt, node, parentId, parentKey, childKey, childName, true);
         }
 
         public void SelectFirstNode()

@@ -62,9 +62,9 @@ namespace TelreRo.TrainingManager.UserControls.Personnel
             get { return treeView1.SelectedNode == null ? string.Empty : treeView1.SelectedNode.Text; }
         }
 
-        public void FillRecursiveTreeView(DataTable dt, TreeNode node, int Id, string parentKey, string childKey, string childName)
+        public void FillRecursiveTreeView(DataTable dt, TreeNode node, int parentId, string parentKey, string childKey, string childName)
         {
-            treeView1.FillRecursiveTreeView(dt, node, Id, parentKey, childKey, childName, true);
+            treeView1.FillRecursiveTreeView(dt, node, parentId, parentKey, childKey, childName, true);
         }
 
         private void movePersonnel(DataGridViewRow[] rows)
