@@ -359,7 +359,7 @@ namespace TelreRo.TrainingManager.UserControls
 
         private bool loadingCombo;
 
-        private void toolStripComboBoxFilterValue_SelectedIndexChanged_1(object sender, EventArgs e)
+        private void toolStripComboBoxFilterValue_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (!this.loadingCombo && this.NewSubFilterSelected != null)
             {
@@ -554,7 +554,7 @@ namespace TelreRo.TrainingManager.UserControls
             this.toolStripComboBoxFilterValue.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.toolStripComboBoxFilterValue.Name = "toolStripComboBoxFilterValue";
             this.toolStripComboBoxFilterValue.Size = new System.Drawing.Size(150, 25);
-            this.toolStripComboBoxFilterValue.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxFilterValue_SelectedIndexChanged_1);
+            this.toolStripComboBoxFilterValue.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxFilterValue_SelectedIndexChanged);
             // 
             // toolStripSeparator1
             // 

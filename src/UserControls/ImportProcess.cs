@@ -119,8 +119,8 @@ namespace TelreRo.TrainingManager.UserControls
 						break;
 				}
 
-				importer.RecordImported += BusinessEntityImporter_RecordImported;
-				importer.RecordSkipped += BusinessEntityImporter_RecordSkipped;
+				importer.RecordImported += importer_RecordImported;
+				importer.RecordSkipped += importer_RecordSkipped;
 				importer.ImportStarted += importer_ImportStarted;
 				importer.ImportCompleted += importer_ImportCompleted;
 				importer.FieldSkipped += importer_FieldSkipped;
@@ -164,8 +164,8 @@ namespace TelreRo.TrainingManager.UserControls
 				// count every event twice.
 				importer.ImportStarted -= importer_ImportStarted;
 				importer.ImportCompleted -= importer_ImportCompleted;
-				importer.RecordImported -= BusinessEntityImporter_RecordImported;
-				importer.RecordSkipped -= BusinessEntityImporter_RecordSkipped;
+				importer.RecordImported -= importer_RecordImported;
+				importer.RecordSkipped -= importer_RecordSkipped;
 				importer.FieldSkipped -= importer_FieldSkipped;
 
 			}
@@ -284,12 +284,12 @@ namespace TelreRo.TrainingManager.UserControls
 			skippedfields++;
 		}
 
-		void BusinessEntityImporter_RecordSkipped(object sender, EventArgs e)
+		void importer_RecordSkipped(object sender, EventArgs e)
 		{
 			skippedRecords += 1;
 		}
 
-		void BusinessEntityImporter_RecordImported(object sender, EventArgs e)
+		void importer_RecordImported(object sender, EventArgs e)
 		{
 			importedRecords += 1;
 			this.progressBarImportProcess.Increment(1);
