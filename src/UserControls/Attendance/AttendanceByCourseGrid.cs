@@ -19,9 +19,9 @@ namespace TelreRo.TrainingManager.UserControls.Attendance
             Random random = new Random();
             for (int i = 0; i < 100; i++)
             {
-                GridView.Rows.Add("1234234", "Alex", "Rivers", DateTime.Now.AddMonths(Convert.ToInt32(-(random.Next(50)))));
-                GridView.Rows.Add("3434234", "Sam", "Porter", DateTime.Now.AddMonths(Convert.ToInt32(-(random.Next(50)))));
-                GridView.Rows.Add("54545234", "Jamie", "Lane", DateTime.Now.AddMonths(Convert.ToInt32(-(random.Next(50)))));
+                GridView.Rows.Add("1234234", "Alex", "Rivers", DateTime.Now.AddMonths(-random.Next(50)));
+                GridView.Rows.Add("3434234", "Sam", "Porter", DateTime.Now.AddMonths(-random.Next(50)));
+                GridView.Rows.Add("54545234", "Jamie", "Lane", DateTime.Now.AddMonths(-random.Next(50)));
             }   
         }
     }

@@ -26,9 +26,9 @@ namespace TelreRo.TrainingManager.UserControls.Personnel
             Random random = new Random();
             for (int i = 0; i < 100; i++ )
             {
-                this.GridView.Rows.Add(new object[] { "1234234", "Change Control", "2.0", DateTime.Now.AddMonths(Convert.ToInt32(-random.Next(50))) });
-                this.GridView.Rows.Add(new object[] { "3434234", "How to work", "1.3", DateTime.Now.AddMonths(Convert.ToInt32(-random.Next(50))) });
-                this.GridView.Rows.Add(new object[] { "54545234", "Goofing off", "3.2", DateTime.Now.AddMonths(Convert.ToInt32(-random.Next(50))) });
+                this.GridView.Rows.Add(new object[] { "1234234", "Change Control", "2.0", DateTime.Now.AddMonths(-random.Next(50)) });
+                this.GridView.Rows.Add(new object[] { "3434234", "How to work", "1.3", DateTime.Now.AddMonths(-random.Next(50)) });
+                this.GridView.Rows.Add(new object[] { "54545234", "Goofing off", "3.2", DateTime.Now.AddMonths(-random.Next(50)) });
             }
         }
 

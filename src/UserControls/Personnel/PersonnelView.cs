@@ -19,8 +19,7 @@ namespace TelreRo.TrainingManager.UserControls.Personnel
             Grid.RowCountChanged += new EventHandler(Grid_RowCountChanged);
             personnelGroupsTreeView1.PersonnelGroupChanged += new EventHandler(personnelGroupsTreeView1_PersonnelGroupChanged);
             SearchBox = toolStripTextBoxSearch;
-            // The Idle handler is attached here and not detached in the code shown, so it keeps
-            // running for as long as the application stays idle.
+            // Application.Idle is a static event, so the handler is removed again in Dispose.
             Application.Idle += new EventHandler(Application_Idle);
         }
 
