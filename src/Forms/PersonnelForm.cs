@@ -16,7 +16,7 @@ namespace TelreRo.TrainingManager.Forms
     {
         private Personnel datasource;
         private PersonnelGroups personnelgroupsdatasource;
-        private SelectionFields.PersonnelSelectionValues supervisordatasource;
+        private BLL.SelectionFields.PersonnelSelectionValues supervisordatasource;
         private TranscriptView transcriptDataSource;
         private RequiredCourses_All trainingPlanDataSource;
         private bool trainingPlanLoaded;
@@ -280,7 +280,7 @@ namespace TelreRo.TrainingManager.Forms
             }
         }
 
-        public SelectionFields.PersonnelSelectionValues SupervisorDataSource
+        public BLL.SelectionFields.PersonnelSelectionValues SupervisorDataSource
         {
             get { return this.supervisordatasource; }
             set
