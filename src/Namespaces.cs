@@ -1,4 +1,4 @@
-// Namespaces that files import although no type of theirs is used yet.
+// Namespaces that files import although no type of theirs is used.
 namespace TelreRo.TrainingManager.Data
 {
 }
@@ -8,5 +8,11 @@ namespace TelreRo.TrainingManager.DataLayer
 }
 
 namespace TelreRo.TrainingManager.Reports.ReportUserControls
+{
+}
+
+// CourseCatalogPresenter imports this namespace. The conversion it calls, ConvertUTCToLocalTime,
+// is a method of CourseGridView, so the namespace holds nothing.
+namespace TelreRo.TrainingManager.DataBindingExtensions
 {
 }
