@@ -15,12 +15,10 @@ namespace TelreRo.TrainingManager.BLL
     public class Courses : DAL._Courses
     {
         /// <summary>
-        /// The status values the code compares: Completed is the training status (pick list 1)
-        /// of a completed training record, Active and Deactivated the course status (pick list 6).
+        /// The course statuses the code compares (pick list 6).
         /// </summary>
         public enum Status
         {
-            Completed = 2,
             Active = 15,
             Deactivated = 16
         }

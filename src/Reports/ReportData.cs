@@ -663,8 +663,8 @@ namespace TelreRo.TrainingManager.Reports
 
                 if (includeChildCategories)
                 {
-                    int[] childGroups = CourseCategory.GetChildCategories(CourseCategoryID);
-                    foreach (int i in childGroups)
+                    int[] childCategories = CourseCategory.GetChildCategories(CourseCategoryID);
+                    foreach (int i in childCategories)
                     {
                         ClassSessionsData.Query.AddConjunction(WhereParameter.Conj.Or);
                         ClassSessionsData.Query.OpenParenthesis();
@@ -788,8 +788,8 @@ namespace TelreRo.TrainingManager.Reports
 
                 if (includeChildCategories)
                 {
-                    int[] childGroups = CourseCategory.GetChildCategories(CourseCategoryID);
-                    foreach (int i in childGroups)
+                    int[] childCategories = CourseCategory.GetChildCategories(CourseCategoryID);
+                    foreach (int i in childCategories)
                     {
                         ClassRosterData.Query.AddConjunction(WhereParameter.Conj.Or);
                         ClassRosterData.Query.OpenParenthesis();
@@ -1046,7 +1046,7 @@ namespace TelreRo.TrainingManager.Reports
         /// </summary>
         private void setCompletedTranscriptViewWhereClause(TranscriptView TranscriptData)
         {
-            TranscriptData.Where.STATUSVALUE.Value = (int)Courses.Status.Completed;
+            TranscriptData.Where.STATUSVALUE.Value = (int)TrainingStatus.Complete;
             TranscriptData.Where.STATUSVALUE.Operator = WhereParameter.Operand.Equal;
             TranscriptData.Where.STATUSVALUE.Conjuction = WhereParameter.Conj.And;
 
@@ -1077,8 +1077,8 @@ namespace TelreRo.TrainingManager.Reports
 
                 if (includeChildCategories)
                 {
-                    int[] childGroups = CourseCategory.GetChildCategories(CourseCategoryID);
-                    foreach (int i in childGroups)
+                    int[] childCategories = CourseCategory.GetChildCategories(CourseCategoryID);
+                    foreach (int i in childCategories)
                     {
                         TranscriptData.Query.AddConjunction(WhereParameter.Conj.Or);
                         TranscriptData.Query.OpenParenthesis();
@@ -1213,8 +1213,8 @@ namespace TelreRo.TrainingManager.Reports
 
                 if (includeChildCategories)
                 {
-                    int[] childGroups = CourseCategory.GetChildCategories(CourseCategoryID);
-                    foreach (int i in childGroups)
+                    int[] childCategories = CourseCategory.GetChildCategories(CourseCategoryID);
+                    foreach (int i in childCategories)
                     {
                         TranscriptData.Query.AddConjunction(WhereParameter.Conj.Or);
                         TranscriptData.Query.OpenParenthesis();
@@ -1368,8 +1368,8 @@ namespace TelreRo.TrainingManager.Reports
 
                 if (includeChildCategories)
                 {
-                    int[] childGroups = CourseCategory.GetChildCategories(CourseCategoryID);
-                    foreach (int i in childGroups)
+                    int[] childCategories = CourseCategory.GetChildCategories(CourseCategoryID);
+                    foreach (int i in childCategories)
                     {
                         TranscriptData.Query.AddConjunction(WhereParameter.Conj.Or);
                         TranscriptData.Query.OpenParenthesis();
@@ -1457,8 +1457,8 @@ namespace TelreRo.TrainingManager.Reports
 
                 if (includeChildCategories)
                 {
-                    int[] childGroups = CourseCategory.GetChildCategories(CourseCategoryID);
-                    foreach (int i in childGroups)
+                    int[] childCategories = CourseCategory.GetChildCategories(CourseCategoryID);
+                    foreach (int i in childCategories)
                     {
                         RequiredCourseData.Query.AddConjunction(WhereParameter.Conj.Or);
                         RequiredCourseData.Query.OpenParenthesis();
@@ -1599,8 +1599,8 @@ namespace TelreRo.TrainingManager.Reports
 
                 if (includeChildCategories)
                 {
-                    int[] childGroups = CourseCategory.GetChildCategories(CourseCategoryID);
-                    foreach (int i in childGroups)
+                    int[] childCategories = CourseCategory.GetChildCategories(CourseCategoryID);
+                    foreach (int i in childCategories)
                     {
                         RequiredCourseData.Query.AddConjunction(WhereParameter.Conj.Or);
                         RequiredCourseData.Query.OpenParenthesis();
@@ -1813,8 +1813,8 @@ namespace TelreRo.TrainingManager.Reports
 
                 if (includeChildCategories)
                 {
-                    int[] childGroups = CourseCategory.GetChildCategories(CourseCategoryID);
-                    foreach (int i in childGroups)
+                    int[] childCategories = CourseCategory.GetChildCategories(CourseCategoryID);
+                    foreach (int i in childCategories)
                     {
                         CourseCatalogData.Query.AddConjunction(WhereParameter.Conj.Or);
                         CourseCatalogData.Query.OpenParenthesis();
@@ -1907,8 +1907,8 @@ namespace TelreRo.TrainingManager.Reports
 
                 if (includeChildCategories)
                 {
-                    int[] childGroups = CourseCategory.GetChildCategories(CourseCategoryID);
-                    foreach (int i in childGroups)
+                    int[] childCategories = CourseCategory.GetChildCategories(CourseCategoryID);
+                    foreach (int i in childCategories)
                     {
                         TrainingCostDetailData.Query.AddConjunction(WhereParameter.Conj.Or);
                         TrainingCostDetailData.Query.OpenParenthesis();
