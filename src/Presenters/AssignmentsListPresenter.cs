@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Data;
-using System.IO;
 using System.Windows.Forms;
 using MyGeneration.dOOdads;
 using TelreRo.Common.DAL;
@@ -340,7 +339,7 @@ namespace TelreRo.TrainingManager.Presenters
 
         private void assignTrainingView_ExportAssignmentsClicked(object sender, EventArgs e)
         {
-            ExportDataPresenter exportPresenter = new ExportDataPresenter(new ExportDataSource(TelreRoDatabase.ConnectionString, (FileInfo)null));
+            ExportDataPresenter exportPresenter = new ExportDataPresenter(new ExportDataSource(TelreRoDatabase.ConnectionString, null));
             exportPresenter.OpenForm("Assignments");
         }
 

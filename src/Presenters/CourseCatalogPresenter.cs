@@ -36,7 +36,7 @@ namespace TelreRo.TrainingManager.Presenters
             courseCatalogView.Grid.SetColumns();
 
             courseCatalogView.SelectedCourseCategoryChanged += new EventHandler(CourseCatalogView_SelectedCourseCategoryChanged);
-            courseCatalogView.CourseCatalogRowCountChanged += new EventHandler(CourseCatalogView_CourseRowCountChanged);
+            courseCatalogView.CourseCatalogRowCountChanged += new EventHandler(CourseCatalogView_CourseCatalogRowCountChanged);
             courseCatalogView.DeleteCourseClicked += new EventHandler(courseCatalogView_DeleteCourseClicked);
             courseCatalogView.Grid.DeleteItemClicked += new EventHandler(courseCatalogView_DeleteCourseClicked);
             courseCatalogView.ExportCoursesClicked += new EventHandler(courseCatalogView_ExportCoursesClicked);
@@ -277,7 +277,7 @@ namespace TelreRo.TrainingManager.Presenters
         private void courseCatalogView_ExportCoursesClicked(object sender, EventArgs e)
         {
             string title = "Courses";
-            ExportDataPresenter exportPresenter = new ExportDataPresenter(new TelreRo.TrainingManager.BLL.ExportDataSource(TelreRoDatabase.ConnectionString, (System.IO.FileInfo)null));
+            ExportDataPresenter exportPresenter = new ExportDataPresenter(new TelreRo.TrainingManager.BLL.ExportDataSource(TelreRoDatabase.ConnectionString, null));
             exportPresenter.OpenForm(title);
             return;
         }
@@ -287,7 +287,7 @@ namespace TelreRo.TrainingManager.Presenters
             confirmDeleteCourses(selectedCourseIDs);
         }
 
-        private void CourseCatalogView_CourseRowCountChanged(object sender, EventArgs e)
+        private void CourseCatalogView_CourseCatalogRowCountChanged(object sender, EventArgs e)
         {
             Program.MainView.SetCurrentRowCount(courseCatalogView, Convert.ToInt32(sender));
         }
@@ -314,7 +314,7 @@ namespace TelreRo.TrainingManager.Presenters
         /// <summary>
         /// Loads the course catalog list for the selected course category.
         /// </summary>
-        public static void LoadCourseCatalogList(int courseCategory)
+        public static void LoadCourseCatalogList(int courseCategoryID)
         {
             Cursor.Current = Cursors.WaitCursor;
             // The row index is captured before the reload, and the row at that index is selected
@@ -331,9 +331,9 @@ namespace TelreRo.TrainingManager.Presenters
                 // and returns; the load then happens through the selection-changed handler. When
                 // the tree is at the top level (-1), the current selection is loaded instead and
                 // the requested category is not selected.
-                if (courseCategory != courseCatalogView.CourseTreeView.SelectedGroupID && courseCatalogView.CourseTreeView.SelectedGroupID != -1)
+                if (courseCategoryID != courseCatalogView.CourseTreeView.SelectedGroupID && courseCatalogView.CourseTreeView.SelectedGroupID != -1)
                 {
-                    courseCatalogView.CourseTreeView.SelectedGroupID = courseCategory;
+                    courseCatalogView.CourseTreeView.SelectedGroupID = courseCategoryID;
                     return;
                 }
                 filterByCategoryID(courseCatalogView.CourseTreeView.SelectedGroupID);
@@ -353,23 +353,23 @@ namespace TelreRo.TrainingManager.Presenters
         /// <summary>
         /// Fills the grid with courses for the specified CategoryID
         /// </summary>
-        private static void filterByCategoryID(int courseCategory)
+        private static void filterByCategoryID(int courseCategoryID)
         {
             // A fresh query object is needed for each load, because Where and Query conditions
             // build up on an instance.
             courses = new CourseGridView();
-            if (courseCategory == -1)
+            if (courseCategoryID == -1)
             {
                 courses.LoadAll();
             }
             else
             {
                 if (courses == null) { courses = new CourseGridView(); }
-                courses.Where.COURSECATEGORY_ID.Value = courseCategory;
+                courses.Where.COURSECATEGORY_ID.Value = courseCategoryID;
                 courses.Where.COURSECATEGORY_ID.Operator = WhereParameter.Operand.Equal;
                 // Each child category adds an OR clause to the query, so the grid shows courses in
                 // the selected category and in all categories returned for it.
-                foreach (int category in CourseCategory.GetChildCategories(courseCategory))
+                foreach (int category in CourseCategory.GetChildCategories(courseCategoryID))
                 {
                     courses.Query.AddConjunction(MyGeneration.dOOdads.WhereParameter.Conj.Or);
                     courses.Query.OpenParenthesis();
@@ -656,9 +656,9 @@ namespace TelreRo.TrainingManager.Presenters
             get
             {
                 Hashtable courseIDs = new Hashtable();
-                foreach (DataGridViewRow gdvr in courseCatalogView.Grid.GridView.SelectedRows)
+                foreach (DataGridViewRow row in courseCatalogView.Grid.GridView.SelectedRows)
                 {
-                    int CourseID = Convert.ToInt32(((DataRowView)gdvr.DataBoundItem).Row["CourseID"]);
+                    int CourseID = Convert.ToInt32(((DataRowView)row.DataBoundItem).Row["CourseID"]);
                     courseIDs.Add(CourseID, CourseID);
                 }
                 return courseIDs;
@@ -670,7 +670,7 @@ namespace TelreRo.TrainingManager.Presenters
             // Binds to the table's DefaultView, so Filter and Sort on the binding source act on
             // that view.
             bindingSource = new BindingSource(courses, "DefaultView");
-            currencyManager = (CurrencyManager)bindingSource.CurrencyManager;
+            currencyManager = bindingSource.CurrencyManager;
         }
 
         public static CurrencyManager CurrencyManager

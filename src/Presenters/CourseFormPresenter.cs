@@ -19,7 +19,6 @@ namespace TelreRo.TrainingManager.Presenters
     class CourseFormPresenter
     {
         private const int CourseStatusPickListID = 6;
-        private const int LocationPickListID = 5;
 
         /// <summary>
         /// Field and header of each column of the version history grid.
@@ -87,7 +86,7 @@ namespace TelreRo.TrainingManager.Presenters
             // The lists are bound before the course, so its values have items to select.
             form.CourseCategoryDataSource = loadCategories();
             form.CourseStatusDataSource = PickListValues.LoadPickList(CourseStatusPickListID, PickListValues.ColumnNames.SortValue);
-            form.LocationDataSource = PickListValues.LoadPickList(LocationPickListID, PickListValues.ColumnNames.DisplayText);
+            form.LocationDataSource = PickListValues.LoadPickList(PickListValues.LocationPickListID, PickListValues.ColumnNames.DisplayText);
             PersonnelSelectionValues trainers = new PersonnelSelectionValues();
             trainers.LoadAll();
             // Trainers, and the course's own default trainer should that person no longer train.

@@ -58,7 +58,7 @@ namespace TelreRo.TrainingManager.Presenters
             classifications.LoadAll();
             classifications.Sort = ClassificationView.ColumnNames.SORTVALUE + " ASC, " + ClassificationView.ColumnNames.DISPLAYTEXT + " ASC";
             form.PersonnelClassificationDataSource = classifications;
-            form.JobRolesDataSource = loadPickList(3);
+            form.JobRolesDataSource = loadPickList(PickListValues.JobRolePickListID);
             form.DataSource = person;
             // An empty selection then reaches the record's nullable IDs as null (Mono's default
             // is DBNull).

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Data;
-using System.IO;
 using System.Windows.Forms;
 using TelreRo.Common;
 using TelreRo.Common.DAL;
@@ -214,7 +213,7 @@ namespace TelreRo.TrainingManager.Presenters
 
         private void personnelView_ExportPersonnelClicked(object sender, EventArgs e)
         {
-            ExportDataPresenter exportPresenter = new ExportDataPresenter(new ExportDataSource(TelreRoDatabase.ConnectionString, (FileInfo)null));
+            ExportDataPresenter exportPresenter = new ExportDataPresenter(new ExportDataSource(TelreRoDatabase.ConnectionString, null));
             exportPresenter.OpenForm("Personnel");
         }
 

@@ -196,9 +196,9 @@ namespace TelreRo.TrainingManager.Presenters {
                     originalClassSessionID = trainingRecordForm.Datasource.ClassSession_ID;
                 }
 
-                // Completion date is stored only for status 2 or exempt. For other statuses, the
+                // Completion date is stored only for Complete or Exempt. For other statuses, the
                 // session end date is shown instead.
-                if (mode == FormMode.Edit && trainingRecordForm.Datasource.Status_ID != 2 && trainingRecordForm.Datasource.Status_ID != TelreRo.TrainingManager.BLL.PickListValues.TrainingStatusExempt && trainingRecordForm.Datasource.IsColumnNull("ClassSession_ID") == false)
+                if (mode == FormMode.Edit && trainingRecordForm.Datasource.Status_ID != (int)TrainingStatus.Complete && trainingRecordForm.Datasource.Status_ID != TelreRo.TrainingManager.BLL.PickListValues.TrainingStatusExempt && trainingRecordForm.Datasource.IsColumnNull("ClassSession_ID") == false)
                 {
                     trainingRecordForm.CompletionDate = ClassSessionEndDate(trainingRecordForm.Datasource.ClassSession_ID);
                 }
@@ -237,7 +237,7 @@ namespace TelreRo.TrainingManager.Presenters {
 
                     // The time part is dropped, so the stored date matches the whole-day window
                     // used when looking up sessions.
-                    if(trainingRecordForm.Status == 2 || trainingRecordForm.Status == TelreRo.TrainingManager.BLL.PickListValues.TrainingStatusExempt)
+                    if(trainingRecordForm.Status == (int)TrainingStatus.Complete || trainingRecordForm.Status == TelreRo.TrainingManager.BLL.PickListValues.TrainingStatusExempt)
                     {
                         transcriptRecord.CompletionDate = trainingRecordForm.CompletionDate.Date;
                     }
@@ -248,7 +248,7 @@ namespace TelreRo.TrainingManager.Presenters {
 
                     // Hours belong to the session, not the transcript, so every record sharing
                     // that session sees the new value.
-                    if(trainingRecordForm.Status == 2 || trainingRecordForm.Status == 3)
+                    if(trainingRecordForm.Status == (int)TrainingStatus.Complete || trainingRecordForm.Status == (int)TrainingStatus.Failed)
                     {
                         classSession.Hours = trainingRecordForm.Hours;
                         classSession.Save();
@@ -364,13 +364,13 @@ namespace TelreRo.TrainingManager.Presenters {
         }
         /// <summary>
         /// Does nothing while no course is selected (-1) or when the status is anything other than
-        /// 2.
+        /// Complete.
         /// </summary>
         private static void SetTrainingHours()
         {
 
             if (trainingRecordForm.CourseID == -1) return;
-            if (trainingRecordForm.Status == 2)
+            if (trainingRecordForm.Status == (int)TrainingStatus.Complete)
             {
                 trainingRecordForm.Hours = GetTrainingHours();
             }
