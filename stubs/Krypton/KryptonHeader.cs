@@ -18,7 +18,7 @@ namespace ComponentFactory.Krypton.Toolkit
     /// </summary>
     public class ButtonSpecAny : Component
     {
-        private ButtonCheckState isChecked;
+        private ButtonCheckState checkState;
         private string text = string.Empty;
         private string uniqueName = string.Empty;
         private PaletteRelativeEdgeAlign edge;
@@ -33,12 +33,12 @@ namespace ComponentFactory.Krypton.Toolkit
 
         public ButtonCheckState Checked
         {
-            get { return isChecked; }
+            get { return checkState; }
             set
             {
-                if (isChecked != value)
+                if (checkState != value)
                 {
-                    isChecked = value;
+                    checkState = value;
                     OnChanged();
                 }
             }
