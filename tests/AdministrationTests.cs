@@ -43,7 +43,7 @@ namespace TrainingManager.Tests
                     options.reportOptions1.SelectedHeader = "Options test header";
                     options.logoControl1.LogoName = logo;
                     options.logoControl1.LogoChanged = true;
-                    ((Button)f.AcceptButton).PerformClick();
+                    f.AcceptButton.PerformClick();
                 });
 
                 Assert.Equal("Options test subject", templateSubject());
@@ -76,7 +76,7 @@ namespace TrainingManager.Tests
                     toggleEnabled = ModalScript.Find<Control>(f, "kryptonButtonToggleAuditTrailOnOff").Enabled;
                     ModalScript.Find<EmailTemplateControl>(f, "emailTemplate1").Subject = "Trainee subject";
                     ((Options)f).reportOptions1.SelectedHeader = "Trainee header";
-                    ((Button)f.AcceptButton).PerformClick();
+                    f.AcceptButton.PerformClick();
                 }, delegate(Form f) { message = f.Text; f.DialogResult = DialogResult.OK; });
 
                 Assert.Equal("Access denied", message);
@@ -212,7 +212,7 @@ namespace TrainingManager.Tests
         [Fact]
         public void APickListIsAddedRenamedAndDeleted()
         {
-            // The first commit's designer hides the pick-list buttons, so their handlers are run.
+            // The designer hides the pick-list buttons, so their handlers are run.
             openFromMenu("selectionFieldsToolStripMenuItem", delegate(Form f)
             {
                 ModalScript.Call(f, "buttonAddSelectionField_Click", null, EventArgs.Empty);
@@ -286,7 +286,7 @@ namespace TrainingManager.Tests
         [Fact]
         public void ADeletedJobRoleLeavesItsPeopleAndRaisesJobRolesChanged()
         {
-            int value = newValue(3, "Riveter", 0);
+            int value = newValue(PickListValues.JobRolePickListID, "Riveter", 0);
             Personnel riveter = new Personnel();
             riveter.AddNew();
             riveter.LastName = "Riveter";
@@ -438,7 +438,7 @@ namespace TrainingManager.Tests
                 {
                     control.Text = text;
                 }
-                ((Button)f.AcceptButton).PerformClick();
+                f.AcceptButton.PerformClick();
             };
         }
 
@@ -534,7 +534,7 @@ namespace TrainingManager.Tests
                     options.logoControl1.LogoName = logo;
                     options.logoControl1.LogoChanged = true;
                 }
-                ((Button)f.AcceptButton).PerformClick();
+                f.AcceptButton.PerformClick();
             });
         }
 

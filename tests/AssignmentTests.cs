@@ -23,7 +23,7 @@ namespace TrainingManager.Tests
     /// </summary>
     public class AssignmentTests
     {
-        private const BindingFlags Hidden = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+        private const BindingFlags Members = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
         private static MainForm mainForm;
 
         public AssignmentTests()
@@ -251,7 +251,6 @@ namespace TrainingManager.Tests
         {
             int course = addCourse("New From Tab");
             int group = TestDatabase.AddGroup("New Tab Group", -1);
-            int templateItemID = -1;
             run(delegate { click(view, "toolStripButtonNewAssignment"); },
                 save(delegate(AssignmentForm form)
                 {
@@ -274,7 +273,7 @@ namespace TrainingManager.Tests
                     ModalScript.Find<ListBox>(search, "listBoxItems").SelectedIndex = 0;
                     ModalScript.Find<Button>(search, "buttonOk").PerformClick();
                 });
-            templateItemID = Convert.ToInt32(BusinessEntity.ExecuteScalar("SELECT MAX(\"TrainingTemplateItemID\") FROM \"TrainingTemplateItems\" WHERE \"Course_ID\" = @p0", course));
+            int templateItemID = Convert.ToInt32(BusinessEntity.ExecuteScalar("SELECT MAX(\"TrainingTemplateItemID\") FROM \"TrainingTemplateItems\" WHERE \"Course_ID\" = @p0", course));
             TrainingTemplateItems saved = load(templateItemID);
             Assert.Equal((int)TrainingTemplateItems.AssignMentTypes.Group, saved.TemplateType_ID);
             Assert.Equal(group, saved.Record_ID);
@@ -314,7 +313,7 @@ namespace TrainingManager.Tests
             Assert.Equal(form.PersonnelID, Convert.ToInt32(row["PERSONNELID"]));
             Assert.Equal("Plan New, Al", Convert.ToString(row["REQNAME"]));
             // The tab tells the count when the program goes idle.
-            typeof(GridBase).GetMethod("Application_Idle", Hidden).Invoke(form.TrainingPlanControl.Grid, new object[] { null, EventArgs.Empty });
+            typeof(GridBase).GetMethod("Application_Idle", Members).Invoke(form.TrainingPlanControl.Grid, new object[] { null, EventArgs.Empty });
             call(form.TrainingPlanControl, "Application_Idle", null, EventArgs.Empty);
             Assert.Equal("Assignments (1)", ModalScript.Find<TabControl>(form, "tabControlPersonnel").TabPages["tabPageTrainingPlan"].Text);
             close(form);
@@ -391,7 +390,7 @@ namespace TrainingManager.Tests
             int person = addPerson("Plan Export", -1);
             assign(TrainingTemplateItems.AssignMentTypes.Personnel, person, addCourse("Plan Exported Course"), false);
             PersonnelForm form = personForm(person);
-            string file = Path.Combine(Path.GetTempPath(), "issue8-plan.csv");
+            string file = Path.Combine(Path.GetTempPath(), "AssignmentTests-plan.csv");
             File.Delete(file);
             run(delegate { click(form.TrainingPlanControl, "toolStripButtonExport"); },
                 delegate(Form dialog)
@@ -511,7 +510,7 @@ namespace TrainingManager.Tests
             int templateItemID = assign(TrainingTemplateItems.AssignMentTypes.Group, TestDatabase.AddGroup("Export Group", -1), addCourse("Exported Assignment"), false);
             refresh();
             select(view.Grid, templateItemID);
-            string file = Path.Combine(Path.GetTempPath(), "issue8-assignments.csv");
+            string file = Path.Combine(Path.GetTempPath(), "AssignmentTests-assignments.csv");
             File.Delete(file);
             run(delegate { click(view, "toolStripButtonExportAssignments"); },
                 delegate(Form dialog)

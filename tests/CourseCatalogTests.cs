@@ -415,14 +415,14 @@ namespace TrainingManager.Tests
         public void FilesAreAttachedAndRemovedWithTheCourse()
         {
             int course = listedCourse("Attach Course");
-            string file = Path.Combine(Path.GetTempPath(), "issue5-attachment.txt");
+            string file = Path.Combine(Path.GetTempPath(), "CourseCatalogTests-attachment.txt");
             File.WriteAllText(file, "notes");
             CourseForm form = editSelectedCourse();
             call(ModalScript.Find<ListBox>(form, "listBoxFiles"), "OnDragDrop",
                 new DragEventArgs(new DataObject(DataFormats.FileDrop, new string[] { file }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
             Assert.True(form.IsDirty);
             saveAndClose(form);
-            Assert.Equal("issue5-attachment.txt", field("FileAttachments", "\"FileName\"", "Course_ID", course));
+            Assert.Equal("CourseCatalogTests-attachment.txt", field("FileAttachments", "\"FileName\"", "Course_ID", course));
             form = editSelectedCourse();
             ModalScript.Find<ListBox>(form, "listBoxFiles").SelectedIndex = 0;
             click(form.FileAttachmentsControl, "toolStrip1", "toolStripButtonRemove");
@@ -507,7 +507,7 @@ namespace TrainingManager.Tests
         public void ExportCoursesToACsvFile()
         {
             TestDatabase.AddCourse("Exported Course", -1);
-            string file = Path.Combine(Path.GetTempPath(), "issue5-courses.csv");
+            string file = Path.Combine(Path.GetTempPath(), "CourseCatalogTests-courses.csv");
             File.Delete(file);
             ModalScript.Play(delegate { click(view, "toolStrip1", "toolStripButtonExportCourses"); }, ModalScript.Accept(delegate(Form dialog)
             {

@@ -13,13 +13,13 @@ namespace TrainingManager.Tests
     /// The data layer through its own code: log in and passwords, every report of ReportData on a
     /// small data set, the training status calculation and the rules Save enforces.
     /// </summary>
-    public class DataLayerTests : IClassFixture<DataLayerTests.DataSet>
+    public class DataLayerTests : IClassFixture<DataLayerTests.SampleData>
     {
-        private readonly DataSet d;
+        private readonly SampleData d;
 
-        public DataLayerTests(DataSet dataSet)
+        public DataLayerTests(SampleData sampleData)
         {
-            d = dataSet;
+            d = sampleData;
             TestDatabase.Use(d.File);
             UserAccount.Login("admin", "admin");
         }
@@ -339,7 +339,7 @@ namespace TrainingManager.Tests
             PersonnelSystemRoles roles = new PersonnelSystemRoles();
             roles.AddNew();
             roles.Personnel_ID = d.Tia;
-            roles.SystemRole_ID = 19;
+            roles.SystemRole_ID = PersonnelSystemRoles.SystemAdministratorRoleID;
             Assert.Throws<TrainingRecordAccessDeniedException>(() => roles.Save());
         }
 
@@ -375,7 +375,7 @@ namespace TrainingManager.Tests
             PersonnelSystemRoles roles = new PersonnelSystemRoles();
             roles.AddNew();
             roles.Personnel_ID = d.Tia;
-            roles.SystemRole_ID = 19;
+            roles.SystemRole_ID = PersonnelSystemRoles.SystemAdministratorRoleID;
             roles.Save();
             roles.MarkAsDeleted();
             roles.Save();
@@ -468,13 +468,13 @@ namespace TrainingManager.Tests
         /// (Office, Welder, no longer employed), Tia (Office, trainer); Ann and Tia are Training
         /// Records Administrators. Each logs in with their name in lower case as password.
         /// </summary>
-        public class DataSet
+        public class SampleData
         {
             public readonly int Operator, Welder, Plant, ShiftA, Office, Safety, Fire, Quality, Lockout, Extinguisher, Iso, Ann, Bob, Cid, Tia;
 
             public readonly string File = TestDatabase.Create();
 
-            public DataSet()
+            public SampleData()
             {
                 UserAccount.Login("admin", "admin");
                 AuditTrailLog.TurnOff();
@@ -487,16 +487,16 @@ namespace TrainingManager.Tests
                 Safety = category("Safety", -1);
                 Fire = category("Fire", Safety);
                 Quality = category("Quality", -1);
-                Ann = person("Ann", Plant, 5, Operator);
-                Bob = person("Bob", ShiftA, 5, Operator, Welder);
+                Ann = person("Ann", Plant, (int)Personnel.Status.Active, Operator);
+                Bob = person("Bob", ShiftA, (int)Personnel.Status.Active, Operator, Welder);
                 Cid = person("Cid", Office, 6, Welder);
-                Tia = person("Tia", Office, 5);
+                Tia = person("Tia", Office, (int)Personnel.Status.Active);
                 PersonnelSystemRoles roles = new PersonnelSystemRoles();
                 foreach (int personnelID in new int[] { Ann, Tia })
                 {
                     roles.AddNew();
                     roles.Personnel_ID = personnelID;
-                    roles.SystemRole_ID = 20;
+                    roles.SystemRole_ID = PersonnelSystemRoles.TrainingRecordsAdministratorRoleID;
                 }
                 roles.Save();
 
@@ -532,7 +532,7 @@ namespace TrainingManager.Tests
             {
                 PickListValues value = new PickListValues();
                 value.AddNew();
-                value.PickList_ID = 3;
+                value.PickList_ID = PickListValues.JobRolePickListID;
                 value.DisplayText = name;
                 value.Save();
                 return value.PickListValueID;

@@ -68,9 +68,8 @@ namespace TrainingManager.Tests
         public void ChangePasswordChecksTheCurrentPasswordAndTheConfirmation()
         {
             logIn("admin", "admin");
-            Action<Form> fill = null;
             string current = "wrong", confirm = "secret";
-            fill = delegate(Form form)
+            Action<Form> fill = delegate(Form form)
             {
                 ModalScript.Find<TextBox>(form, "textBoxCurrentPassword").Text = current;
                 ModalScript.Find<TextBox>(form, "textBoxPassword").Text = "secret";
@@ -109,7 +108,7 @@ namespace TrainingManager.Tests
                 ModalScript.Find<TextBox>(form, "textBoxNewPassword").Text = "pass1";
                 ModalScript.Find<TextBox>(form, "textBoxConfirmNewPassword").Text = "pass1";
                 ModalScript.Find<CheckBox>(form, "kryptonCheckBoxAdministrator").Checked = administrator;
-                ((Button)form.AcceptButton).PerformClick();
+                form.AcceptButton.PerformClick();
             });
             if (!administrator)
             {

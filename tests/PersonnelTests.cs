@@ -125,7 +125,7 @@ namespace TrainingManager.Tests
         {
             PickListValues role = new PickListValues();
             role.AddNew();
-            role.PickList_ID = 3;
+            role.PickList_ID = PickListValues.JobRolePickListID;
             role.DisplayText = "Welder";
             role.Save();
             Personnel person = TestDatabase.AddPerson("Job", "Roles", -1);
@@ -242,7 +242,7 @@ namespace TrainingManager.Tests
             PersonnelForm form = OpenForm(FormMode.Edit, 1);
             foreach (DataRowView row in form.SystemRolesDataSource.DefaultView)
             {
-                row["IsMember"] = Convert.ToInt32(row["PickListValueID"]) != 19;
+                row["IsMember"] = Convert.ToInt32(row["PickListValueID"]) != TelreRo.TrainingManager.BLL.PersonnelSystemRoles.SystemAdministratorRoleID;
             }
             Assert.Throws<CannotRemoveLastSystemAdministratorException>(delegate { form.PersonnelGeneralControl.SaveChanges(); });
             Close(form);
@@ -256,7 +256,7 @@ namespace TrainingManager.Tests
             PersonnelForm form = OpenForm(FormMode.Edit, person.PersonnelID);
             foreach (DataRowView row in form.SystemRolesDataSource.DefaultView)
             {
-                row["IsMember"] = Convert.ToInt32(row["PickListValueID"]) == 20;
+                row["IsMember"] = Convert.ToInt32(row["PickListValueID"]) == TelreRo.TrainingManager.BLL.PersonnelSystemRoles.TrainingRecordsAdministratorRoleID;
             }
             Assert.Throws<InvalidLoginNameException>(delegate { form.PersonnelGeneralControl.SaveChanges(); });
             Close(form);
