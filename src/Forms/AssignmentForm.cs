@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using TelreRo.TrainingManager.BLL;
 using TelreRo.TrainingManager.BLL.SelectionFields;
-using ComponentFactory.Krypton.Toolkit;
 using System.Data;
 using TelreRo.Common.Forms;
 
