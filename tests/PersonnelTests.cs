@@ -106,6 +106,24 @@ namespace TrainingManager.Tests
         }
 
         [Fact]
+        public void SaveAndCloseAPersonWithoutALoginNameClosesTheForm()
+        {
+            PersonnelForm form = OpenForm(FormMode.New, -1);
+            ModalScript.Field<TextBox>(form, "textBoxFirstName").Text = "Boris";
+            ModalScript.Field<TextBox>(form, "textBoxLastName").Text = "Kral";
+            ModalScript.Field<TextBox>(form, "textBoxLoginName").Text = string.Empty;
+            ModalScript.Play(delegate
+            {
+                ModalScript.Field<ToolStripButton>(form, "toolStripButtonSaveAndClosePersonnel").PerformClick();
+                Application.DoEvents();
+            });
+            Assert.True(form.IsDisposed);
+            Personnel saved = new Personnel();
+            Assert.True(saved.LoadByPrimaryKey(form.PersonnelID));
+            Assert.True(saved.IsColumnNull(Personnel.ColumnNames.LOGINNAME));
+        }
+
+        [Fact]
         public void SaveShowsTheMessageForADuplicatePersonnelNumber()
         {
             Personnel first = TestDatabase.AddPerson("Dup", "One", -1);

@@ -116,6 +116,16 @@ namespace TelreRo.TrainingManager.BLL
             set { AutoBarcode = !value; }
         }
 
+        /// <summary>
+        /// An empty login name is none, as it is saved, so that an empty login box writing its
+        /// text back leaves a person without a login unchanged.
+        /// </summary>
+        public override string LOGINNAME
+        {
+            get { return base.LOGINNAME; }
+            set { base.LOGINNAME = value == string.Empty ? null : value; }
+        }
+
         #endregion
 
         #region Static methods
