@@ -259,7 +259,7 @@ namespace TrainingManager.Tests
             form = OpenPerson(person);
             ModalScript.Field<ToolStripButton>(form.TranscriptControl, "toolStripButtonPreviewTranscriptReport").PerformClick();
             DataView rows = Preview();
-            Assert.Equal(1, rows.Count);
+            Assert.Single(rows);
             Assert.Equal(person, Convert.ToInt32(rows[0]["PERSONNELID"]));
             Close(form);
         }
