@@ -30,6 +30,8 @@ namespace TrainingManager.Tests
             TestDatabase.Open();
             mainForm = TestDatabase.MainView();
             UserAccount.Login("admin", "admin");
+            TabControl tabs = ModalScript.Field<TabControl>(mainForm, "tabControlMain");
+            tabs.SelectedTab = tabs.TabPages["tabPageCourseCatalog"];
             // A course form an earlier test left open would take part in this one.
             foreach (CourseForm form in courseForms())
             {
